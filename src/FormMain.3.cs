@@ -10,8 +10,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using DML.Json_Movie_Details;
-using DML_DVD_Library.DML.Json_Movie_Details;
 using Newtonsoft.Json;
 
 namespace DML
