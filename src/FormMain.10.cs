@@ -284,6 +284,14 @@ namespace DML
         public static Bitmap _discTypeStreamImage = Resources.winStreamWhiteDark;
 
 
+        /// <summary>
+        /// The page divisor the scroll arrows pass to LoadGridWithMovies, as the wheel and keys do.
+        /// </summary>
+        public static class DECREMENT_INCREMENT
+        {
+            public const int DECREMENT = 1;
+        }
+
         public static bool _reloadNow = true;
         public static bool _cancelOp = false;
 

@@ -13,6 +13,7 @@ using Microsoft.Win32;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using DML.Players;
 
 
 namespace DML

@@ -1295,12 +1295,12 @@ namespace DML
 
         /// <summary>
         /// This returns the second non-empty piece of _apiKey after splitting on _checkChar. Fewer
-        /// than two pieces throw IndexOutOfRangeException.
+        /// than two pieces give an empty string.
         /// </summary>
         public string GetChars()
         {
             string[] divided = _apiKey.Split(_checkChar, StringSplitOptions.RemoveEmptyEntries);
-            return divided[1];
+            return divided.Length > 1 ? divided[1] : "";
         }
         #endregion
 

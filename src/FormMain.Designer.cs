@@ -7,19 +7,6 @@ namespace DML
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -52,19 +39,16 @@ namespace DML
             this.ctxtmenuItemMaximize.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ctxtmenuItemMaximize.Size = new System.Drawing.Size(252, 30);
             this.ctxtmenuItemMaximize.Text = "Maximized - Title and Corners";
-            this.ctxtmenuItemMaximize.Click += new System.EventHandler(this.ctxtmenuItemMaximize_Click);
             // 
             // ctxtmenuItemMinimize
             // 
             this.ctxtmenuItemMinimize.Size = new System.Drawing.Size(252, 30);
             this.ctxtmenuItemMinimize.Text = "Minimized - No Titles or Corners";
-            this.ctxtmenuItemMinimize.Click += new System.EventHandler(this.ctxtmenuItemMinimize_Click);
             // 
             // ctxtmenuItemFull
             // 
             this.ctxtmenuItemFull.Size = new System.Drawing.Size(252, 30);
             this.ctxtmenuItemFull.Text = "Full screen (F11 key)";
-            this.ctxtmenuItemFull.Click += new System.EventHandler(this.ctxtmenuItemFull_Click);
             // 
             // FormMain
             // 
@@ -88,9 +72,7 @@ namespace DML
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Digital Media Librarian";
             this.Load += new System.EventHandler(this.FormMain_Load);
-            this.Shown += new System.EventHandler(this.FormMain_Shown);
-            this.ResizeEnd += new System.EventHandler(this.FormMain_ResizeEnd);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormMain_KeyDownEvent);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormMain_KeyDown);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FormMain_KeyUp);
             this.Resize += new System.EventHandler(this.FormMain_Resize);
             this.ContextMenuMinMax.ResumeLayout(false);

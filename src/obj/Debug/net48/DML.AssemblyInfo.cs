@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("DML")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+c17faaa8aa43857ad1667ac9fcc9889464bd39b1")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+9422ee8ac1b133945f50a6e9a54d41fc492f935c")]
 [assembly: System.Reflection.AssemblyProductAttribute("DML")]
 [assembly: System.Reflection.AssemblyTitleAttribute("DML")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]

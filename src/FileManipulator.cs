@@ -1,0 +1,14 @@
+namespace DML
+{
+    public class FileManipulator
+    {
+        public string GetSaveFileLocation(string filter)
+        {
+            return "";
+        }
+
+        public void CreateTextFile(string path, string text)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace DML
+{
+    public class StringCheck
+    {
+        public string CheckForAfflictions(string text)
+        {
+            return text;
+        }
+    }
+}
