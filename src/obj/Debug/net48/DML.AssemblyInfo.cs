@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("DML")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+d02271b3d345f5731d6a3034679a08f022de8d60")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+95086f3348c72bab6218ecf58a30a36902421971")]
 [assembly: System.Reflection.AssemblyProductAttribute("DML")]
 [assembly: System.Reflection.AssemblyTitleAttribute("DML")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
