@@ -922,6 +922,7 @@ namespace DML
                         for (int i = 0; i < lst.Count; i++)
                         {
                             _movie = lst[i];
+                            string _legalTitle = GetLegalMovieTitle(_movie.Title);
 
                             // When a row fills, the collected titles are written as a caption row
                             // under the images and a new table starts. The current movie then
@@ -940,24 +941,23 @@ namespace DML
                                     }
                                     _movieHTML += $"</tr>\r\n</table><br><table border=\"0\" cellpadding=\"5\" cellspacing=\"5\" width=\"190\"><tr>\r\n";
                                     _imgName = _movie.Title + " (" + _movie.GetReleaseYear() + ")";
-                                    // Mobile pages reference images relative to the page in
-                                    // Mobile_imgs, so the resized thumbnails must sit in
-                                    // _mobileFolder beside the HTML.
-                                    _movieHTML += $"</tr>\r\n<tr>\r\n<td><img src=\"Mobile_imgs\\{(_movie.Title)}_thumb.jpg\" alt=\"{_imgName}\"></td>\r\n";
+                                    // Mobile pages reference images relative to the page, so
+                                    // the resized thumbnails sit in _mobileFolder beside the HTML.
+                                    _movieHTML += $"</tr>\r\n<tr>\r\n<td><img src=\"{_legalTitle}_thumb.jpg\" alt=\"{_imgName}\"></td>\r\n";
                                     thumNames[rowNum] = $"{(_movie.Title)} ({_movie.GetReleaseYear()})";
                                     rowNum += 1;
 
                                     //make the thumbnails smaller here
-                                    if (File.Exists(_dvdThumbnails + _movie.Title + "_thumb.jpg"))
+                                    if (File.Exists(_dvdThumbnails + _legalTitle + "_thumb.jpg"))
                                     {
                                         // Mobile thumbnails are regenerated and overwritten on
                                         // every mobile export.
-                                        _fsThumb = new FileStream(_dvdThumbnails + _movie.Title + "_thumb.jpg", FileMode.OpenOrCreate);
+                                        _fsThumb = new FileStream(_dvdThumbnails + _legalTitle + "_thumb.jpg", FileMode.OpenOrCreate);
                                         bitmap = new Bitmap(Image.FromStream(_fsThumb));
                                         // GetThumbnailImage takes width first, so this call makes
                                         // mobile thumbnails 100 wide by 150 tall.
                                         bitmapResized = (Bitmap)bitmap.GetThumbnailImage(thumbPosterHeight, thumbPosterWidth, null, IntPtr.Zero);
-                                        bitmapResized.Save(_mobileFolder +"\\" + _movie.Title + "_thumb.jpg");
+                                        using (FileStream _fsSmall = new FileStream(_mobileFolder + "\\" + _legalTitle + "_thumb.jpg", FileMode.Create)) bitmapResized.Save(_fsSmall, System.Drawing.Imaging.ImageFormat.Jpeg);
                                         _fsThumb.Dispose();
                                     }//if (File.Exists(_movie.Title + "_thumb.jpg"))
 
@@ -974,7 +974,7 @@ namespace DML
                                     }
                                     _movieHTML += $"</tr>\r\n</table><br><table border=\"0\" cellpadding=\"5\" cellspacing=\"5\" width=\"190\"><tr>\r\n";
                                     _imgName = _movie.Title + " (" + _movie.GetReleaseYear() + ")" + "\r\nRating: " + _movie.Certification + "\r\nGenre: " + _movie.GetGenreInlineString();
-                                    _movieHTML += $"</tr>\r\n<tr>\r\n<td><img src=\"file://{_dvdThumbnails}{(_movie.Title)}_thumb.jpg\" alt=\"{_imgName}\"></td>\r\n";
+                                    _movieHTML += $"</tr>\r\n<tr>\r\n<td><img src=\"file://{_dvdThumbnails}{_legalTitle}_thumb.jpg\" alt=\"{_imgName}\"></td>\r\n";
                                     thumNames[rowNum] = $"{(_movie.Title)} ({_movie.GetReleaseYear()})";
                                     rowNum += 1;
                                 }//
@@ -984,17 +984,17 @@ namespace DML
                                 if (_isMobile)
                                 {
                                     _imgName = _movie.Title + " (" + _movie.GetReleaseYear() + ")";
-                                    _movieHTML += $"<td><img src=\"Mobile_imgs\\{(_movie.Title)}_thumb.jpg\"{" alt=\""}{_imgName}\"></td>\r\n";
+                                    _movieHTML += $"<td><img src=\"{_legalTitle}_thumb.jpg\"{" alt=\""}{_imgName}\"></td>\r\n";
                                     thumNames[rowNum] = $"{(_movie.Title)} ({_movie.GetReleaseYear()})";
                                     rowNum += 1;
 
                                     //make the thumbnails smaller here
-                                    if (File.Exists(_dvdThumbnails + _movie.Title + "_thumb.jpg"))
+                                    if (File.Exists(_dvdThumbnails + _legalTitle + "_thumb.jpg"))
                                     {
-                                        _fsThumb = new FileStream(_dvdThumbnails + _movie.Title + "_thumb.jpg", FileMode.OpenOrCreate);
+                                        _fsThumb = new FileStream(_dvdThumbnails + _legalTitle + "_thumb.jpg", FileMode.OpenOrCreate);
                                         bitmap = new Bitmap(Image.FromStream(_fsThumb));
                                         bitmapResized = (Bitmap)bitmap.GetThumbnailImage(thumbPosterHeight, thumbPosterWidth, null, IntPtr.Zero);
-                                        bitmapResized.Save(_mobileFolder + "\\" + _movie.Title + "_thumb.jpg");
+                                        using (FileStream _fsSmall = new FileStream(_mobileFolder + "\\" + _legalTitle + "_thumb.jpg", FileMode.Create)) bitmapResized.Save(_fsSmall, System.Drawing.Imaging.ImageFormat.Jpeg);
                                         _fsThumb.Dispose();
                                     }//if (File.Exists(_movie.Title + "_thumb.jpg"))
 
@@ -1002,7 +1002,7 @@ namespace DML
                                 else
                                 {
                                     _imgName = _movie.Title + " (" + _movie.GetReleaseYear() + ")" + "\r\nRating: " + _movie.Certification + "\r\nRuntime: " + _movie.GetRuntimeAsHoursMins() + "\r\nGenre: " + _movie.GetGenreInlineString();
-                                    _movieHTML += $"<td><img src=\"file://{_dvdThumbnails}{_movie.Title}_thumb.jpg{"\" alt=\""}{_imgName}\"></td>\r\n";
+                                    _movieHTML += $"<td><img src=\"file://{_dvdThumbnails}{_legalTitle}_thumb.jpg{"\" alt=\""}{_imgName}\"></td>\r\n";
                                     thumNames[rowNum] = $"{(_movie.Title)} ({_movie.GetReleaseYear()})";
                                     rowNum += 1;
                                 }//else

@@ -580,8 +580,7 @@ namespace DML
             Image img;
             Bitmap rtnBitmap;
 
-            // Image.FromFile keeps the file open for as long as the returned image lives.
-            img = Image.FromFile(imagefilename);
+            img = Image.FromStream(new MemoryStream(File.ReadAllBytes(imagefilename)));
 
             rtnBitmap = ScaleImage(img, width, height);
 
@@ -697,13 +696,14 @@ namespace DML
                     _cas = ArrayTostringList(_m.Cast, true, false);
                     _gen = ArrayTostringList(_m.Genre, false, false);
                     _thu = ArrayTostringList(_m.ImgThumb, false, true);
+                    string _legalTitle = GetLegalMovieTitle(_m.Title);
                     // The thumbnail is taken from the first of these that works: the saved thumb
                     // scaled to fit 270x405, then the cover, then the first ImgThumb URL, then the
                     // built-in placeholder image. The cover and URL routes also save a thumb file,
                     // so later runs take the first route.
-                    if (File.Exists(_ThumbnailLocation + _m.Title + "_thumb.jpg"))
+                    if (File.Exists(_ThumbnailLocation + _legalTitle + "_thumb.jpg"))
                     {
-                        bThumb = ImageToByteArray(GetImageBitmap(270, 405, _ThumbnailLocation + _m.Title + "_thumb.jpg"));
+                        bThumb = ImageToByteArray(GetImageBitmap(270, 405, _ThumbnailLocation + _legalTitle + "_thumb.jpg"));
                     }
                     else
                     {
@@ -711,8 +711,8 @@ namespace DML
                         {
                             // Unlike ScaleImage, this Bitmap constructor stretches the cover to
                             // exactly 270x405 without keeping its aspect ratio.
-                            var newImage = new Bitmap(Image.FromFile(_CoverlLocation + _m.Title + "_cover.jpg"), 270, 405);
-                            newImage.Save(_ThumbnailLocation + _m.Title + "_thumb.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                            var newImage = new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(_CoverlLocation + _legalTitle + "_cover.jpg"))), 270, 405);
+                            using (FileStream _fs = new FileStream(_ThumbnailLocation + _legalTitle + "_thumb.jpg", FileMode.Create)) newImage.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg);
                             bThumb = ImageToByteArray(newImage);
                         }
                         catch
@@ -722,7 +722,7 @@ namespace DML
                                 var newImageN = new Bitmap(Image.FromStream(new WebClient().OpenRead((string)_m.ImgThumb[0])));
                                 // The downloaded image is set to 72 dpi before it is saved.
                                 newImageN.SetResolution(72f, 72f);
-                                newImageN.Save(_ThumbnailLocation + _m.Title + "_thumb.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                                using (FileStream _fs = new FileStream(_ThumbnailLocation + _legalTitle + "_thumb.jpg", FileMode.Create)) newImageN.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg);
                                 bThumb = ImageToByteArray(newImageN);
                             }
                             catch
