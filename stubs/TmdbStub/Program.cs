@@ -207,7 +207,9 @@ namespace TmdbStub
         private static Reply Api(string path, Dictionary<string, string> query)
         {
             string key;
-            if (!query.TryGetValue("api_key", out key) || key.Trim() == "")
+            // A key has the form of TMDB's v3 keys, 32 hexadecimal characters; no key is checked
+            // beyond that form.
+            if (!query.TryGetValue("api_key", out key) || !Regex.IsMatch(key, "^[0-9a-fA-F]{32}$"))
             {
                 return Error(401, 7, "Invalid API key: You must be granted a valid key.");
             }
