@@ -205,6 +205,14 @@ namespace DML
                     SaveNewVolumeLevel();
                 }//if (_musicSelected
             }//key minus
+            else if (e.KeyCode == Keys.F11)
+            {
+                // F11 switches between full screen and the maximized window with its title.
+                if (ctxtmenuItemFull.Checked)
+                    ctxtmenuItemMaximize_Click(sender, e);
+                else
+                    ctxtmenuItemFull_Click(sender, e);
+            }//F11 key
         }//FormMain_KeyDown
 
         //handle form keyboard events
@@ -1191,5 +1199,50 @@ namespace DML
                 string _str = $"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}";
             }//catch
         }//MenuMultipleMovies_Click
+
+        private void FormMain_Shown(object sender, EventArgs e)
+        {
+            // The focus that LoadFormFromScratch gives the movie panel takes only once the window
+            // shows.
+            PanelMovies.Focus();
+        }//FormMain_Shown
+
+        private void FormMain_ResizeEnd(object sender, EventArgs e)
+        {
+            // Arms FormMain_Resize, so the next change of size lays the panels out again.
+            _changeDisplay = true;
+        }//FormMain_ResizeEnd
+
+        private void ctxtmenuItemMaximize_Click(object sender, EventArgs e)
+        {
+            SetWindowMode(ctxtmenuItemMaximize, FormBorderStyle.FixedSingle, FormWindowState.Maximized);
+        }//ctxtmenuItemMaximize_Click
+
+        private void ctxtmenuItemMinimize_Click(object sender, EventArgs e)
+        {
+            SetWindowMode(ctxtmenuItemMinimize, FormBorderStyle.None, FormWindowState.Normal);
+        }//ctxtmenuItemMinimize_Click
+
+        private void ctxtmenuItemFull_Click(object sender, EventArgs e)
+        {
+            SetWindowMode(ctxtmenuItemFull, FormBorderStyle.None, FormWindowState.Maximized);
+        }//ctxtmenuItemFull_Click
+
+        /// <summary>
+        /// Ticks the chosen mode of ContextMenuMinMax and gives the window its border and state.
+        /// The Resize that follows lays the panels out (FormMain_Resize, ResizeMainPanels).
+        /// </summary>
+        private void SetWindowMode(ToolStripMenuItem mode, FormBorderStyle border, FormWindowState state)
+        {
+            ctxtmenuItemMaximize.Checked = mode == ctxtmenuItemMaximize;
+            ctxtmenuItemMinimize.Checked = mode == ctxtmenuItemMinimize;
+            ctxtmenuItemFull.Checked = mode == ctxtmenuItemFull;
+            _changeDisplay = true;
+            FormBorderStyle = border;
+            // Normal first, so a maximized window without a border is maximized again and then
+            // covers the whole screen.
+            WindowState = FormWindowState.Normal;
+            WindowState = state;
+        }//SetWindowMode
     }//public partial class FormMain : Form
 }//namespace DML
