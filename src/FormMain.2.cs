@@ -518,6 +518,7 @@ namespace DML
             SetupLabelFonts();
 
             LoadInitialMovieItems();
+            LabelMovieNumOfNum.Text = _filteredText;
             // The count is taken before any titles are added in this session.
             _totMoviesOnFirstLoad = _movieList.Count;
 

@@ -453,6 +453,8 @@ namespace DML
                 // index requires that the reload above showed it.
                 _currentSelectedMovieNum = (int)_imagePictureDisplay[i].Tag;
                 SetLastMouseEntryPoint(i, _currentSelectedMovieNum);
+                GetLastMouseEntryPoint(false);
+                SetLabelText(false, false);
             }//if (j + (_loadNumColumnsForWidth
         }//go to end
 

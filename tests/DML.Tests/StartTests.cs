@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace DML.Tests
@@ -9,12 +11,64 @@ namespace DML.Tests
         public void FirstStartWritesTheDefaultParametersAndShowsAnEmptyLibrary()
         {
             Harness.Clean();
+            Harness.Run(form => Assert.Equal("0 Titles", Harness.Text(form, "LabelMovieNumOfNum")));
+            Assert.True(File.Exists(Path.Combine(Harness.DataDir, "dmlParameters.json")));
+            Harness.Run(form => Assert.Equal("0 Titles", Harness.Text(form, "LabelMovieNumOfNum")));
+            Assert.Empty(Harness.Messages);
+        }
+
+        [Fact]
+        public void StartShowsTheLibraryInTheHeaderGridAndDetails()
+        {
+            Harness.Clean();
+            Harness.WriteLibrary(Harness.Movie("Zebra Road"), Harness.Movie("Apple Field", genre: "Comedy"), Harness.Movie("Moon Lake"));
+            Directory.CreateDirectory(Harness.CoversDir);
+            using (var cover = new System.Drawing.Bitmap(20, 30))
+                cover.Save(Path.Combine(Harness.CoversDir, "Apple Field_cover.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             Harness.Run(form =>
             {
-                Assert.Contains("0", Harness.Text(form, "LabelMovieNumOfNum"));
+                Assert.Equal("1 of 3", Harness.Text(form, "LabelMovieNumOfNum"));
+                Assert.Equal("Apple Field", Harness.Text(form, "LabelTitle"));
+                Assert.Equal("Apple Field tagline", Harness.Text(form, "LabelTagline"));
+                var covers = (PictureBox[])Harness.Field(form, "_imagePictureDisplay");
+                Assert.Equal(new System.Drawing.Size(20, 30), covers[0].Image.Size);
+                Assert.All(covers.Take(3), c => Assert.NotNull(c.Image));
+                Harness.Click(form, "MenuViewAllDetails");
+                Assert.Equal("Apple Field overview", Harness.Text(form, "LabelOverviewText"));
             });
-            Assert.True(File.Exists(Path.Combine(Harness.DataDir, "dmlParameters.json")));
-            Harness.Run(form => Assert.Empty(Harness.Messages));
+        }
+
+        [Fact]
+        public void BrowseKeysMoveTheHighlightAndTheHeaderFollows()
+        {
+            Harness.Clean();
+            Harness.WriteLibrary(Enumerable.Range(0, 30).Select(i => Harness.Movie((char)('A' + i % 26) + " Title " + i.ToString("00"))).ToArray());
+            Harness.Run(form =>
+            {
+                string Header() => Harness.Text(form, "LabelMovieNumOfNum");
+                void Key(string handler, Keys key) { Harness.Call(form, handler, form, new KeyEventArgs(key)); Harness.Pump(100); }
+
+                Key("FormMain_KeyDown", Keys.Right);
+                Assert.Equal("2 of 30", Header());
+                Key("FormMain_KeyDown", Keys.Left);
+                Assert.Equal("1 of 30", Header());
+                int columns = (int)Harness.Field(form, "_loadNumColumnsForWidth");
+                Key("FormMain_KeyDown", Keys.Down);
+                Assert.Equal((columns + 1) + " of 30", Header());
+                Key("FormMain_KeyUp", Keys.End);
+                Assert.Equal("30 of 30", Header());
+                Key("FormMain_KeyDown", Keys.Right);
+                Assert.Equal("30 of 30", Header());
+                Key("FormMain_KeyUp", Keys.Home);
+                Assert.Equal("1 of 30", Header());
+                var down = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+                Harness.Call(form, "PctArrowDown_MouseUp", form, down);
+                Assert.Equal((columns + 1) + " of 30", Header());
+                Harness.Call(form, "PanelMainMouseWheelEvent", form, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+                Assert.Equal("1 of 30", Header());
+                Key("FormMain_KeyUp", Keys.D);
+                Assert.StartsWith("D Title", Harness.Text(form, "LabelTitle"));
+            });
         }
     }
 }
