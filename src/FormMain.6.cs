@@ -279,7 +279,7 @@ namespace DML
 		
 		private void MenuCheckThisImageDepth_Click(object sender, System.EventArgs e)
 		{
-			string checkThisBitmap = _movieTitles[_currentSelectedMovieNum] + "_backdrop.jpg";
+			string checkThisBitmap = GetLegalMovieTitle(_movieTitles[_currentSelectedMovieNum]) + "_backdrop.jpg";
 			
 			// The stream is disposed right after the Bitmap is built, which leaves the image file
 			// unlocked.
@@ -300,8 +300,8 @@ namespace DML
 		
 		/// <summary>
 		/// Measures every backdrop from the given index to the end of the list, then writes the
-		/// whole list to the JSON file once. Each backdrop is named "&lt;title&gt;_backdrop.jpg",
-		/// and a missing one throws and stops the loop before anything is saved.
+		/// whole list to the JSON file once. Each backdrop is named "&lt;legal title&gt;_backdrop.jpg",
+		/// as it is saved, and a movie without one is skipped.
 		/// </summary>
 		public void GetColorDepthFromAllBitmaps(int _startFrom)
 		{
@@ -332,7 +332,9 @@ namespace DML
 				// shows dialogs from here.
 				for (int i = _startFrom; i < _movieList.Count; i++)
 				{
-					string checkThisBitmap = _movieTitles[i] + "_backdrop.jpg";
+					string checkThisBitmap = GetLegalMovieTitle(_movieTitles[i]) + "_backdrop.jpg";
+					if (!File.Exists(_dvdBackdrops + checkThisBitmap))
+						continue;
 			
 					imgBackdrop = new FileStream(_dvdBackdrops + checkThisBitmap, FileMode.Open, FileAccess.Read);
 		           	Bitmap bmpThisBitmap = new Bitmap(imgBackdrop);
@@ -351,6 +353,7 @@ namespace DML
 				
 				JsonReadWrite _jrw = new JsonReadWrite();
 				_jrw.WriteMovieObjectsToJSON(_movieList);
+				f.Close();
 			}
 		}
 		

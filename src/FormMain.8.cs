@@ -965,7 +965,7 @@ namespace DML
 
             Parameters _numRowsToDisplayParam = new Parameters(_PARAMETER_NUMBER_ROWS_TO_VIEW, _numRowsToDisplay);
             SetParameterNumRowsToLoad(_numRowsToDisplayParam);
-            SetAndSaveAllParameters(true, null);
+            SetAndSaveAllParameters(true, _numRowsToDisplayParam);
             ChangeDisplayRows(_numRowsToDisplay);
             SetMenuDisplayRows();
         }

@@ -1747,6 +1747,7 @@ namespace DML
             this.PanelMovieBackground.Name = "PanelMovieBackground";
             this.PanelMovieBackground.Size = new System.Drawing.Size(1605, 973);
             this.PanelMovieBackground.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.PanelMovieBackground.Click += new System.EventHandler(this.PanelMovieDetail_Click);
             // 
             // PanelMovieDetail
             // 

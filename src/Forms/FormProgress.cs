@@ -6,14 +6,32 @@ using System.Windows.Forms;
 
 namespace DML
 {
+    /// <summary>
+    /// Shows how far a long run over the library has got, over the main window.
+    /// </summary>
     public class FormProgress : Form
     {
+        private Label _lblProgress;
+
+        public FormProgress()
+        {
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            StartPosition = FormStartPosition.Manual;
+            ClientSize = new Size(480, 40);
+            _lblProgress = new Label { Bounds = new Rectangle(10, 10, 460, 20) };
+            Controls.Add(_lblProgress);
+        }
+
         public void SetForm(FormMain form)
         {
+            Location = new Point(form.Left + (form.Width - Width) / 2, form.Top + (form.Height - Height) / 2);
         }
 
         public void SetLabelText(string text)
         {
+            _lblProgress.Text = text;
+            // The run holds this window's thread, so the text is drawn at once.
+            _lblProgress.Refresh();
         }
     }
 }
