@@ -891,8 +891,9 @@ namespace DML
 
         public void DeleteMovieImages(string _title)
         {
-            // Image files are named title + fixed suffix in each image folder. For "Alien" the
-            // cover is _dvdCovers + "Alien_cover.jpg".
+            // Image files are named by the legal title + fixed suffix in each image folder. For
+            // "Alien" the cover is _dvdCovers + "Alien_cover.jpg".
+            _title = GetLegalMovieTitle(_title);
             string cover = _dvdCovers + _title + "_cover.jpg";
             string backdrop = _dvdBackdrops + _title + "_backdrop.jpg";
             string thumb = _dvdThumbnails + _title + "_thumb.jpg";

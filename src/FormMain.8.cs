@@ -668,12 +668,10 @@ namespace DML
         /// </summary>
         private void MenuEdit_Click(object sender, EventArgs e)
         {
-            // The edit form receives _selectedMovieNum as its index but the movie at
-            // _currentSelectedMovieNum.
             FormEditMovieDetails _editMovie = new FormEditMovieDetails();
             _editMovie.SetupForEdit(
                 this,
-                this._selectedMovieNum,
+                this._currentSelectedMovieNum,
                 this._movieList[this._currentSelectedMovieNum]);
             _editMovie.Show();
         }

@@ -565,6 +565,7 @@ namespace DML
             if (movieOnLoan.Length > 1)
             {
                 // The report file is overwritten on each run.
+                Directory.CreateDirectory(_databaseDownloadFolder);
                 System.IO.File.WriteAllText(_databaseDownloadFolder + "MoviesOnLoan.txt", movieOnLoan);
                 MessageBox.Show("This report has been saved at the following location\r\n" + _databaseDownloadFolder + "MoviesOnLoan.txt\r\n\r\n" + movieOnLoan, "Movies On Loan");
             }
