@@ -1,15 +1,52 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace DML
 {
+    /// <summary>
+    /// Edits the twenty genre names of the genre filter menu; saving stores them in the
+    /// parameters file and puts them on the menu.
+    /// </summary>
     public class FormSetGenreNames : Form
     {
+        private FormMain _formMain;
+        public TextBox[] TxtGenres = new TextBox[20];
+        public Button BtnSave = new Button { Text = "Save", Left = 200, Top = 290 };
+        public Button BtnCancel = new Button { Text = "Cancel", Left = 285, Top = 290, DialogResult = DialogResult.Cancel };
+
+        public FormSetGenreNames()
+        {
+            Text = "Set Genre Names";
+            ClientSize = new System.Drawing.Size(370, 325);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            for (int i = 0; i < 20; i++)
+            {
+                TxtGenres[i] = new TextBox { Left = 10 + (i / 10) * 180, Top = 10 + (i % 10) * 27, Width = 170 };
+                Controls.Add(TxtGenres[i]);
+            }
+            Controls.Add(BtnSave);
+            Controls.Add(BtnCancel);
+            AcceptButton = BtnSave;
+            CancelButton = BtnCancel;
+            BtnSave.Click += BtnSave_Click;
+            BtnCancel.Click += (s, e) => Close();
+        }
+
         public void LoadFormParameters(FormMain form, string[] names)
         {
+            _formMain = form;
+            for (int i = 0; i < 20 && i < names.Length; i++)
+                TxtGenres[i].Text = names[i];
+        }
+
+        private void BtnSave_Click(object sender, EventArgs e)
+        {
+            string[] names = new string[20];
+            for (int i = 0; i < 20; i++)
+                names[i] = TxtGenres[i].Text.Trim();
+            _formMain.SaveGenreParameters(names);
+            _formMain.LoadGenreParameters();
+            Close();
         }
     }
 }
