@@ -1024,7 +1024,10 @@ namespace DML
             // The list is reloaded only when its count differs from the first load, so same-count
             // edits are not picked up.
             if (_movieList.Count != _totMoviesOnFirstLoad)
+            {
                 GetMoviesFromJsonDatabaseFile(); //Ensure current movie list is lates saved version
+                _isFiltered = false;
+            }
         }
 
         private void MenuSortAllReload_Click(object sender, EventArgs e)

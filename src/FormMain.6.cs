@@ -427,16 +427,15 @@ namespace DML
 		
 		
 		/// <summary>
-		/// Strips a leading "THE" in any case and trims the rest, so "The Matrix" becomes "Matrix".
-		/// This also matches words such as "Theory", so "Theory X" becomes "ory X". A value of
-		/// three characters or fewer is only trimmed.
+		/// Strips a leading "THE " in any case and trims the rest, so "The Matrix" becomes "Matrix"
+		/// and "Theory X" stays. A value of three characters or fewer is only trimmed.
 		/// </summary>
 		public string RemoveLeadingTHE(string val)
 		{
 			string retVal = "";
 			
 			// remove the 'THE" string from the title that was used for alphabetical sorting purposes
-			if (val.Length > 3 && val.Substring(0, 3).ToUpper() == "THE")
+			if (val.Length > 3 && val.Substring(0, 4).ToUpper() == "THE ")
 			{
 				retVal = val.Substring(3).Trim();
 			}
@@ -502,7 +501,7 @@ namespace DML
 
             for (int i = 0; i < _movieList.Count; i++)
 				{
-            		if (_movieFilePaths.ContainsKey(_movieList[i].Title))
+            		if (_movieFilePaths.ContainsKey(GetLegalMovieTitle(_movieList[i].Title)))
             		{
 						_filterMovieList.Add(_movieList[i]);
 
@@ -532,6 +531,8 @@ namespace DML
 		private void MenuShowAllMovies_Click(object sender, System.EventArgs e)
 		{
 			GetMoviesFromJsonDatabaseFile();
+			_isFiltered = false;
+			SortTitleAscending();
 			
 			SetSortedText("Sorted By Title - Ascending");
 			
