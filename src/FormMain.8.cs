@@ -144,6 +144,8 @@ namespace DML
                 if (ListNowPlaying.SelectedItems[0].SubItems[1].Text != "")
                 {
                     int songIndex = ListNowPlaying.SelectedItems[0].Index;
+                    this._changedPlayerIndex = this._currentPlayerIndex;
+                    this._currentPlayerList.Remove(ListNowPlaying.SelectedItems[0].SubItems[1].Text);
 
                     // A removed song after the playing index leaves that index unchanged, so the
                     // same row is reselected.
@@ -151,7 +153,6 @@ namespace DML
                     {
                         this.ListNowPlaying.Items.RemoveAt(songIndex);
                         this._loadedSongs.RemoveAt(songIndex);
-                        this._currentPlayerList.Remove(ListNowPlaying.SelectedItems[0].SubItems[1]);
                         this.ListNowPlaying.Items[this._changedPlayerIndex].Selected = true;
                         this._currentPlayerIndex = this._changedPlayerIndex;
                     }
@@ -218,14 +219,14 @@ namespace DML
             string newLocation = "";
             foreach (Song item in lst)
             {
-                // Re-roots each saved path onto the current music drive by replacing its first
-                // three characters. With _mp3Drive "D:\", "E:\Music\a.mp3" becomes
-                // "D:\Music\a.mp3". A FileLocation shorter than three characters makes Substring
-                // throw. The comparison is case-sensitive, so "d:\" is rewritten too, with the
-                // same result.
-                if (item.FileLocation.Substring(0, 3) != this._mp3Drive)
+                // Re-roots each saved path onto the current music drive by replacing its root, as
+                // long as _mp3Drive. With _mp3Drive "D:\", "E:\Music\a.mp3" becomes
+                // "D:\Music\a.mp3"; with "/" (Mono) a path stays as it is. A FileLocation shorter
+                // than the root makes Substring throw. The comparison is case-sensitive, so "d:\"
+                // is rewritten too, with the same result.
+                if (item.FileLocation.Substring(0, this._mp3Drive.Length) != this._mp3Drive)
                 {
-                    newLocation = this._mp3Drive + item.FileLocation.Substring(3);
+                    newLocation = this._mp3Drive + item.FileLocation.Substring(this._mp3Drive.Length);
                 }
                 else
                 {
@@ -399,7 +400,7 @@ namespace DML
             // delete empties the now-playing list.
             if (this._params_MusicPL1 != null)
             {
-                DeleteParameter(this._params_MusicPL1);
+                DeletePlaylist(this._params_MusicPL1);
                 this._params_MusicPL1 = null;
                 ClearPlayList();
             }
@@ -409,7 +410,7 @@ namespace DML
         {
             if (this._params_MusicPL2 != null)
             {
-                DeleteParameter(this._params_MusicPL2);
+                DeletePlaylist(this._params_MusicPL2);
                 this._params_MusicPL2 = null;
                 ClearPlayList();
             }
@@ -419,7 +420,7 @@ namespace DML
         {
             if (this._params_MusicPL3 != null)
             {
-                DeleteParameter(this._params_MusicPL3);
+                DeletePlaylist(this._params_MusicPL3);
                 this._params_MusicPL3 = null;
                 ClearPlayList();
             }
@@ -429,7 +430,7 @@ namespace DML
         {
             if (this._params_MusicPL4 != null)
             {
-                DeleteParameter(this._params_MusicPL4);
+                DeletePlaylist(this._params_MusicPL4);
                 this._params_MusicPL4 = null;
                 ClearPlayList();
             }
@@ -439,14 +440,14 @@ namespace DML
         {
             if (this._params_MusicPL5 != null)
             {
-                DeleteParameter(this._params_MusicPL5);
+                DeletePlaylist(this._params_MusicPL5);
                 this._params_MusicPL5 = null;
                 ClearPlayList();
             }
         }
 
         /// <summary>
-        /// delete a playlist from the JSON _params.txt file
+        /// delete a parameter from the JSON _params.txt file
         /// </summary>
         public void DeleteParameter(Parameters _key)
         {
@@ -515,7 +516,7 @@ namespace DML
                 if (this._params_MusicPL1 != null)
                 {
                     //if we're overwriting one already existing in the local param structure then delete it first
-                    DeleteParameter(this._params_MusicPL1);
+                    DeletePlaylist(this._params_MusicPL1);
                 }
 
                 // Shows the name form without waiting, so this method returns before any name is
@@ -531,7 +532,7 @@ namespace DML
                 if (this._params_MusicPL2 != null)
                 {
                     //if we're overwriting one already existing in the local param structure then delete it first
-                    DeleteParameter(this._params_MusicPL2);
+                    DeletePlaylist(this._params_MusicPL2);
                 }
 
                 GetPlayListName("Playlist 2", _PARAMETER_MUSIC_PLAYLIST_TWO);
@@ -545,7 +546,7 @@ namespace DML
                 if (this._params_MusicPL3 != null)
                 {
                     //if we're overwriting one already existing in the local param structure then delete it first
-                    DeleteParameter(this._params_MusicPL3);
+                    DeletePlaylist(this._params_MusicPL3);
                 }
 
                 GetPlayListName("Playlist 3", _PARAMETER_MUSIC_PLAYLIST_THREE);
@@ -559,7 +560,7 @@ namespace DML
                 if (this._params_MusicPL4 != null)
                 {
                     //if we're overwriting one already existing in the local param structure then delete it first
-                    DeleteParameter(this._params_MusicPL4);
+                    DeletePlaylist(this._params_MusicPL4);
                 }
 
                 GetPlayListName("Playlist 4", _PARAMETER_MUSIC_PLAYLIST_FOUR);
@@ -573,7 +574,7 @@ namespace DML
                 if (this._params_MusicPL5 != null)
                 {
                     //if we're overwriting one already existing in the local param structure then delete it first
-                    DeleteParameter(this._params_MusicPL5);
+                    DeletePlaylist(this._params_MusicPL5);
                 }
 
                 GetPlayListName("Playlist 5", _PARAMETER_MUSIC_PLAYLIST_FIVE);
