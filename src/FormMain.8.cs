@@ -144,7 +144,6 @@ namespace DML
                 if (ListNowPlaying.SelectedItems[0].SubItems[1].Text != "")
                 {
                     int songIndex = ListNowPlaying.SelectedItems[0].Index;
-                    this._changedPlayerIndex = this._currentPlayerIndex;
                     this._currentPlayerList.Remove(ListNowPlaying.SelectedItems[0].SubItems[1].Text);
 
                     // A removed song after the playing index leaves that index unchanged, so the

@@ -2129,6 +2129,7 @@ namespace DML
             this.PctCoverArt.Size = new System.Drawing.Size(290, 285);
             this.PctCoverArt.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.PctCoverArt.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.PctCoverArt.MouseDown += new System.Windows.Forms.MouseEventHandler(this.PctCoverArt_MouseDown);
             // 
             // ListAlbums
             // 
@@ -2248,6 +2249,7 @@ namespace DML
             this.TrkVolAll.Maximum = 100;
             this.TrkVolAll.TickFrequency = 10;
             this.TrkVolAll.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.TrkVolAll.Scroll += new System.EventHandler(this.TrkVolAll_Scroll);
             // 
             // LabelVol
             // 
@@ -2505,6 +2507,7 @@ namespace DML
             this.TrkBalance.Minimum = -100;
             this.TrkBalance.TickFrequency = 10;
             this.TrkBalance.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.TrkBalance.Scroll += new System.EventHandler(this.TrkBalance_Scroll);
             // 
             // LabelBalRight
             // 
@@ -2743,6 +2746,7 @@ namespace DML
             this.PctPlay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.PctPlay.Cursor = System.Windows.Forms.Cursors.Hand;
             this.PctPlay.TabStop = false;
+            this.PctPlay.Click += new System.EventHandler(this.PctPlay_Click);
             // 
             // PctPause
             // 
@@ -2752,6 +2756,7 @@ namespace DML
             this.PctPause.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.PctPause.Cursor = System.Windows.Forms.Cursors.Hand;
             this.PctPause.TabStop = false;
+            this.PctPause.Click += new System.EventHandler(this.PctPause_Click);
             // 
             // PctStop
             // 
@@ -2761,6 +2766,7 @@ namespace DML
             this.PctStop.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.PctStop.Cursor = System.Windows.Forms.Cursors.Hand;
             this.PctStop.TabStop = false;
+            this.PctStop.Click += new System.EventHandler(this.PctStop_Click);
             // 
             // TrkPosition
             // 
@@ -2950,6 +2956,7 @@ namespace DML
             // TimerPlayPosition
             // 
             this.TimerPlayPosition.Interval = 1000;
+            this.TimerPlayPosition.Tick += new System.EventHandler(this.TimerPlayPosition_Tick);
             // 
             // TtipAddMovie
             // 
