@@ -218,8 +218,8 @@ namespace DML
             string newLocation = "";
             foreach (Song item in lst)
             {
-                // Re-roots each saved path onto the current music drive by replacing its root, as
-                // long as _mp3Drive. With _mp3Drive "D:\", "E:\Music\a.mp3" becomes
+                // Re-roots each saved path onto the current music drive by replacing as many
+                // leading characters as _mp3Drive has. With _mp3Drive "D:\", "E:\Music\a.mp3" becomes
                 // "D:\Music\a.mp3"; with "/" (Mono) a path stays as it is. A FileLocation shorter
                 // than the root makes Substring throw. The comparison is case-sensitive, so "d:\"
                 // is rewritten too, with the same result.
