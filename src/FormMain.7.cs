@@ -537,11 +537,11 @@ namespace DML
 			_sc = new StringCheck ();
 
 			foreach (string _val in _titlesAndIDs) {
-				// Lines are "title~id"; a line without "~" gives only one part, and an empty id
+				// Lines are "title~id"; a line without an id gives only one part, and an empty id
 				// skips the title.
 				values = _val.Split (StrIn, StringSplitOptions.RemoveEmptyEntries);
 				_title = values [0];
-				_id = values [1];
+				_id = values.Length > 1 ? values [1] : "";
 
 				if (_id.Length > 0) {
 					if (_mainForm._movieTitles != null) {

@@ -1,0 +1,82 @@
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DML.Tests
+{
+    /// <summary>
+    /// The imports run behind the registration check: the tests start the work that the dialog's
+    /// button starts once the check has passed, with a key of their own.
+    /// </summary>
+    public class ImportTests
+    {
+        private static void RunAndWait(ThreadStart work)
+        {
+            var thread = new Thread(work);
+            thread.Start();
+            while (thread.IsAlive)
+                Harness.Pump(100);
+            Harness.Pump(500);
+        }
+
+        private static FormAddMobileMovies OpenImport(FormMain form, string menuItem, string file)
+        {
+            Harness.DialogAnswer = file;
+            Harness.Click(form, menuItem);
+            return Application.OpenForms.OfType<FormAddMobileMovies>().Single();
+        }
+
+        [Fact]
+        public void MobileListAddsTheMoviesTheLibraryLacksWithTheirArt()
+        {
+            Harness.Clean();
+            Harness.WriteLibrary(Harness.Movie("Cold Ledger"));
+            Harness.UseTmdbStandIn();
+            new TMDB().SetAPIKey(Harness.TestApiKey);
+            string list = Path.Combine(Harness.AppDir, "mobile-list.txt");
+            File.WriteAllLines(list, new[] { "Cold Ledger~900106", "Nine Lanterns for Orla~900105", "No Id Given~", "Velvet Orbit Junction~900103" });
+            Harness.Run(form =>
+            {
+                var dialog = OpenImport(form, "MenuUseMobFile", list);
+                Assert.Equal(new[] { "Nine Lanterns for Orla", "No Id Given", "Velvet Orbit Junction" },
+                    ((ListBox)Harness.Field(dialog, "_listToAdd")).Items.Cast<string>());
+                RunAndWait(form.DownloadThread);
+                Assert.Equal("1 of 3", Harness.Text(form, "LabelMovieNumOfNum"));
+            });
+            var library = Harness.ReadLibrary();
+            Assert.Equal(new[] { "Cold Ledger", "Nine Lanterns for Orla", "Velvet Orbit Junction" }, library.Select(m => m.Title).OrderBy(t => t));
+            Assert.Equal("G", library.Single(m => m.Title == "Nine Lanterns for Orla").Certification);
+            Assert.Equal("900103", library.Single(m => m.Title == "Velvet Orbit Junction").TMDB_ID);
+            Assert.True(File.Exists(Path.Combine(Harness.CoversDir, "Velvet Orbit Junction_cover.jpg")));
+        }
+
+        private static string ShelvesRow(string title, string date, string format)
+        {
+            var fields = Enumerable.Range(0, 18).Select(i => "f" + i).ToArray();
+            fields[4] = title;
+            fields[11] = date;
+            fields[17] = format;
+            return string.Join("\t", fields);
+        }
+
+        [Fact]
+        public void ShelvesExportAddsEachRowFoundByTitleAndYear()
+        {
+            Harness.Clean();
+            Harness.UseTmdbStandIn();
+            string export = Path.Combine(Harness.AppDir, "shelves.txt");
+            File.WriteAllLines(export, new[] { "header", ShelvesRow("Brightwater Harbor (Blu-ray)", "04/08/2011", "BR"), ShelvesRow("Cold Ledger [DVD]", "03/12/2021", "DVD") });
+            Harness.Run(form =>
+            {
+                var dialog = OpenImport(form, "MenuShelvesOutput", export);
+                RunAndWait(() => dialog.AddShelvesMovies(Harness.TestApiKey));
+            });
+            var library = Harness.ReadLibrary();
+            Assert.Equal(new[] { "Brightwater Harbor", "Cold Ledger" }, library.Select(m => m.Title).OrderBy(t => t));
+            Assert.Equal("BR", library.Single(m => m.Title == "Brightwater Harbor").DiskType);
+            Assert.Equal("900106", library.Single(m => m.Title == "Cold Ledger").TMDB_ID);
+        }
+    }
+}
