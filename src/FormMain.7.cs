@@ -579,15 +579,14 @@ namespace DML
 			}
 
 			SetThreadUpdateText ("Finished adding " + _titlesAndIDs.Length.ToString () + " Movie Titles");
-			FinishReloading (false);
 			if (InvokeRequired) {
 				BeginInvoke ((MethodInvoker)delegate () {
 					Timer1.Interval = 3000;
-					SetMovieFilePaths ();
+					FinishReloading (false);
 				});
 			} else {
 				Timer1.Interval = 3000;
-				SetMovieFilePaths ();
+				FinishReloading (false);
 			}
 
 			SetThreadUpdateText ("Finished checking file paths." + _movieFilePaths.Count.ToString () + " movies are available to play");
