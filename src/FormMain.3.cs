@@ -147,23 +147,23 @@ namespace DML
                 {
                     File.Delete(_thumbDir + movieTitle + "_thumb.jpg");
                 }
-                _thumbImage.Save(_thumbDir + movieTitle + "_thumb.jpg", ImageFormat.Jpeg);
+                using (FileStream fs = File.Create(_thumbDir + movieTitle + "_thumb.jpg")) { _thumbImage.Save(fs, ImageFormat.Jpeg); }
                 _thumbImage.Dispose();
 
                 if (File.Exists(_covDir + movieTitle + "_cover.jpg"))
                 {
                     File.Delete(_covDir + movieTitle + "_cover.jpg");
                 }
-                // With no format argument, the cover is written in the image's own raw format,
-                // whatever the file extension says.
-                _coverImage.Save(_covDir + movieTitle + "_cover.jpg");
+                // The cover is written in the image's own raw format, whatever the file extension
+                // says.
+                using (FileStream fs = File.Create(_covDir + movieTitle + "_cover.jpg")) { _coverImage.Save(fs, _coverImage.RawFormat); }
                 _coverImage.Dispose();
 
                 if (File.Exists(_backDir + movieTitle + "_backdrop.jpg"))
                 {
                     File.Delete(_backDir + movieTitle + "_backdrop.jpg");
                 }
-                _backdropImage.Save(_backDir + movieTitle + "_backdrop.jpg", ImageFormat.Jpeg);
+                using (FileStream fs = File.Create(_backDir + movieTitle + "_backdrop.jpg")) { _backdropImage.Save(fs, ImageFormat.Jpeg); }
                 _backdropImage.Dispose();
             }
             catch (IOException io_ex)
@@ -253,7 +253,7 @@ namespace DML
                 #region Thumb
                 if (_ImgThumb != null && _ImgThumb.Count > 0)
                 {
-                    _thumbImage = Image.FromStream(new System.Net.WebClient().OpenRead(_ImgThumb[0].ToString()));
+                    _thumbImage = Image.FromStream(new MemoryStream(new System.Net.WebClient().DownloadData(_ImgThumb[0].ToString())));
                 }
                 else
                 {
@@ -265,7 +265,7 @@ namespace DML
                 if (_ImgCover != null && _ImgCover.Count > 0)
                 {
                     Bitmap localImage = new Bitmap(_cvHeight, _cvWidth, PixelFormat.Format24bppRgb);
-                    localImage = (Bitmap)Image.FromStream(new System.Net.WebClient().OpenRead(_ImgCover[0].ToString()));
+                    localImage = (Bitmap)Image.FromStream(new MemoryStream(new System.Net.WebClient().DownloadData(_ImgCover[0].ToString())));
 
                     _coverImage = localImage;
                 }
@@ -280,7 +280,7 @@ namespace DML
                 if (_ImgBackdrop != null && _ImgBackdrop.Count > 0)
                 {
                     Bitmap localImage = new Bitmap(_bdWidth, _bdHeight, PixelFormat.Format24bppRgb);
-                    localImage = (Bitmap)Image.FromStream(new System.Net.WebClient().OpenRead(_ImgBackdrop[0].ToString()));
+                    localImage = (Bitmap)Image.FromStream(new MemoryStream(new System.Net.WebClient().DownloadData(_ImgBackdrop[0].ToString())));
 
                     _backdropImage = localImage;
                     // Only a downloaded backdrop updates _colorAverageDepth. With the grey

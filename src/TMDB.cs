@@ -152,7 +152,6 @@ namespace DML
                 {
                     _leaveTread = true;
                     tmdbThread = new Thread(TMDBDownloadThread);
-                    tmdbThread.Start();
                 }
                 else
                 {
@@ -163,6 +162,7 @@ namespace DML
                 // stored, and may be null.
                 _frmMulti.LoadMultiData(newMovieRes, this,_formM, _ismovie, _leaveTread,_title);
                 _frmMulti.Show();
+                if (_leaveTread) tmdbThread.Start();
             }
             else if (_count == 1)
             {

@@ -2,18 +2,174 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 
 namespace DML
 {
+    /// <summary>
+    /// Adds one movie to the library, found on TMDB by its title (a pick list comes up when several
+    /// match) or typed in by hand. Save fetches its art, makes its folder in the movie folders that
+    /// are set to get one, and saves it through FormMain with the disc type the form was given.
+    /// </summary>
     public class FormAddEditMovie : Form
     {
-        public void SetFormMain(string message, string title, bool moviesSelected, int currentMovieNum, string searchText, bool createDVDSub, bool createVideoSub, string[] folders, string discTypeText, bool isSearch)
+        private FormMain _formMain;
+        private TMDB _tmdb = new TMDB();
+        private StringCheck _sc = new StringCheck();
+        private bool _createDVDSub;
+        private bool _createVideoSub;
+        private string[] _folders;
+        private string _discType;
+        private int _currentMovieNum;
+        private int _top = 40;
+        private Label LabelMessage = new Label();
+        private TextBox TextTitle, TextReleaseDate, TextRuntime, TextCertification, TextGenres, TextStudio, TextTagline, TextOverview, TextCast, TextCrew;
+        private Button ButtonSearch = new Button();
+        private Button ButtonSave = new Button();
+
+        public FormAddEditMovie()
         {
+            Text = "Add Movie Title";
+            ClientSize = new Size(600, 600);
+            LabelMessage.SetBounds(10, 5, 580, 30);
+            TextTitle = AddField("Title", 20);
+            TextReleaseDate = AddField("Release Date", 20);
+            TextRuntime = AddField("Runtime", 20);
+            TextCertification = AddField("Certification", 20);
+            TextGenres = AddField("Genres", 20);
+            TextStudio = AddField("Studio", 20);
+            TextTagline = AddField("Tagline", 20);
+            TextOverview = AddField("Overview", 80);
+            TextCast = AddField("Cast", 100);
+            TextCrew = AddField("Crew", 100);
+            ButtonSearch.SetBounds(400, _top, 90, 28);
+            ButtonSave.SetBounds(500, _top, 90, 28);
+            ButtonSearch.Text = "Search TMDB";
+            ButtonSave.Text = "Save";
+            ButtonSearch.Click += ButtonSearch_Click;
+            ButtonSave.Click += ButtonSave_Click;
+            Controls.AddRange(new Control[] { LabelMessage, ButtonSearch, ButtonSave });
         }
 
+        private TextBox AddField(string name, int height)
+        {
+            TextBox box = new TextBox { Multiline = height > 20, ScrollBars = ScrollBars.Vertical };
+            box.SetBounds(110, _top, 480, height);
+            Controls.Add(new Label { Text = name, Left = 10, Top = _top + 3, Width = 95 });
+            Controls.Add(box);
+            _top += height + 6;
+            return box;
+        }
+
+        public void SetFormMain(string message, string title, bool moviesSelected, int currentMovieNum, string searchText, bool createDVDSub, bool createVideoSub, string[] folders, string discTypeText, bool isSearch)
+        {
+            _formMain = FormMain._mainForm;
+            LabelMessage.Text = message;
+            TextTitle.Text = searchText;
+            _createDVDSub = createDVDSub;
+            _createVideoSub = createVideoSub;
+            _folders = folders;
+            _discType = discTypeText;
+            _currentMovieNum = currentMovieNum;
+            ButtonSearch.Visible = isSearch;
+        }
+
+        private void ButtonSearch_Click(object sender, EventArgs e)
+        {
+            string key = _formMain.GetApiString();
+            if (key != "Connection Issue")
+            {
+                SearchTMDB(key);
+            }
+        }
+
+        private void SearchTMDB(string apiKey)
+        {
+            _tmdb = new TMDB();
+            _tmdb.SetThisForm(this, _formMain);
+            try
+            {
+                _tmdb.SearchMovieFromTMDb(TextTitle.Text.Trim(), apiKey, _formMain, true);
+            }
+            catch (WebException e)
+            {
+                MessageBox.Show("An error occurred trying to connect to TheMovieDatabase website\r\nSee the error message below\r\n\r\n" + e.Message, "Check your internet connection");
+                return;
+            }
+            if (_tmdb.SearchOK())
+            {
+                Get_MultiID_Data(null);
+            }
+        }
+
+        /// <summary>
+        /// Shows the movie TMDB holds now, after a search with one match or a pick from the list.
+        /// </summary>
         public void Get_MultiID_Data(FormMultiTitles frmMulti)
         {
+            TextTitle.Text = _tmdb.GetTitle();
+            TextReleaseDate.Text = _tmdb.GetReleaseDate();
+            TextRuntime.Text = _tmdb.GetRuntime();
+            TextCertification.Text = _tmdb.GetCertification();
+            TextGenres.Text = string.Join(", ", _tmdb.GetGenre().ToArray());
+            TextStudio.Text = _sc.CheckForAfflictions(_tmdb.GetMovieStudio());
+            TextTagline.Text = _sc.CheckForAfflictions(_tmdb.GetTagline());
+            TextOverview.Text = _sc.CheckForAfflictions(_tmdb.GetOverview());
+            TextCast.Text = string.Join("\r\n", _tmdb.GetCast().ToArray());
+            TextCrew.Text = string.Join("\r\n", _tmdb.GetCrew().ToArray());
+        }
+
+        private void ButtonSave_Click(object sender, EventArgs e)
+        {
+            string title = TextTitle.Text.Trim();
+            if (title == "")
+            {
+                MessageBox.Show("The movie must have a title", "Movie Title Missing", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            try
+            {
+                SaveArt(_tmdb.GetImageThumb(), _formMain.GetThumbDirectory() + FormMain.GetLegalMovieTitle(title) + "_thumb.jpg");
+                SaveArt(_tmdb.GetImageCovers(), _formMain.GetCoverDirectory() + FormMain.GetLegalMovieTitle(title) + "_cover.jpg");
+                SaveArt(_tmdb.GetImageBackdrop(), _formMain.GetBackdropDirectory() + FormMain.GetLegalMovieTitle(title) + "_backdrop.jpg");
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show("There was a problem connecting to the server.\r\rSee the error below\r\n\r\n" + ex.Message, "Internet Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            CreateMovieFolder(_createVideoSub, _folders[0], title);
+            CreateMovieFolder(_createDVDSub, _folders[1], title);
+            DML_Movie mov = new DML_Movie(title, 0, 1, _tmdb.GetID(), _tmdb.GetIMDB_ID(), _tmdb.GettmdbURLForMovie(),
+                TextCertification.Text, TextReleaseDate.Text, TextRuntime.Text, TextOverview.Text, TextTagline.Text, _tmdb.GetBudget(), _tmdb.GetRevenue(),
+                _tmdb.GetMovieUrl(), TextStudio.Text, _formMain.RemoveLeadingTHE(title), _discType, "", ToList(TextGenres.Text, ','),
+                ToList(TextCrew.Text, '\r', '\n'), ToList(TextCast.Text, '\r', '\n'), _tmdb.GetImageThumb(), _tmdb.GetImageCovers(), _tmdb.GetImageBackdrop());
+            _formMain.AddNewMovieToListAndSaveToFile(mov, true);
+            _formMain.ReloadMovieDataAfterNewSearch(_currentMovieNum);
+            Close();
+        }
+
+        private static void SaveArt(ArrayList urls, string path)
+        {
+            if (urls.Count > 0)
+            {
+                File.WriteAllBytes(path, new WebClient().DownloadData(urls[0].ToString()));
+            }
+        }
+
+        private static void CreateMovieFolder(bool create, string folder, string title)
+        {
+            if (create && Directory.Exists(folder))
+            {
+                Directory.CreateDirectory(folder + @"\" + FormMain.GetLegalMovieTitle(title));
+            }
+        }
+
+        private static ArrayList ToList(string text, params char[] separators)
+        {
+            return new ArrayList(text.Split(separators).Select(s => s.Trim()).Where(s => s != "").ToArray());
         }
     }
 }
