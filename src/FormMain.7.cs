@@ -554,8 +554,9 @@ namespace DML
 							GetTMDBData (_title.Trim (), 0);
 							if (InvokeRequired) {
 								// Saving runs on the UI thread because it changes the movie list
-								// and controls; BeginInvoke returns before it runs.
-								BeginInvoke ((MethodInvoker)delegate () {
+								// and controls; Invoke waits for it, so the next title's fields
+								// do not replace these before they are saved.
+								Invoke ((MethodInvoker)delegate () {
 									SaveMovieData (false);
 								});
 							} else {
@@ -568,7 +569,7 @@ namespace DML
 						_tmdb.GetAllMovieData (_id, true);
 						GetTMDBData (_title.Trim (), 0);
 						if (InvokeRequired) {
-							BeginInvoke ((MethodInvoker)delegate () {
+							Invoke ((MethodInvoker)delegate () {
 								SaveThisMovieData (false);
 							});
 						} else {
@@ -580,7 +581,7 @@ namespace DML
 
 			SetThreadUpdateText ("Finished adding " + _titlesAndIDs.Length.ToString () + " Movie Titles");
 			if (InvokeRequired) {
-				BeginInvoke ((MethodInvoker)delegate () {
+				Invoke ((MethodInvoker)delegate () {
 					Timer1.Interval = 3000;
 					FinishReloading (false);
 				});
