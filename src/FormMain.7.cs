@@ -537,11 +537,11 @@ namespace DML
 			_sc = new StringCheck ();
 
 			foreach (string _val in _titlesAndIDs) {
-				// Lines are "title~id"; a line without "~" gives only one part, and an empty id
+				// Lines are "title~id"; a line without an id gives only one part, and an empty id
 				// skips the title.
 				values = _val.Split (StrIn, StringSplitOptions.RemoveEmptyEntries);
 				_title = values [0];
-				_id = values [1];
+				_id = values.Length > 1 ? values [1] : "";
 
 				if (_id.Length > 0) {
 					if (_mainForm._movieTitles != null) {
@@ -554,8 +554,9 @@ namespace DML
 							GetTMDBData (_title.Trim (), 0);
 							if (InvokeRequired) {
 								// Saving runs on the UI thread because it changes the movie list
-								// and controls; BeginInvoke returns before it runs.
-								BeginInvoke ((MethodInvoker)delegate () {
+								// and controls; Invoke waits for it, so the next title's fields
+								// do not replace these before they are saved.
+								Invoke ((MethodInvoker)delegate () {
 									SaveMovieData (false);
 								});
 							} else {
@@ -568,7 +569,7 @@ namespace DML
 						_tmdb.GetAllMovieData (_id, true);
 						GetTMDBData (_title.Trim (), 0);
 						if (InvokeRequired) {
-							BeginInvoke ((MethodInvoker)delegate () {
+							Invoke ((MethodInvoker)delegate () {
 								SaveThisMovieData (false);
 							});
 						} else {
@@ -579,15 +580,14 @@ namespace DML
 			}
 
 			SetThreadUpdateText ("Finished adding " + _titlesAndIDs.Length.ToString () + " Movie Titles");
-			FinishReloading (false);
 			if (InvokeRequired) {
-				BeginInvoke ((MethodInvoker)delegate () {
+				Invoke ((MethodInvoker)delegate () {
 					Timer1.Interval = 3000;
-					SetMovieFilePaths ();
+					FinishReloading (false);
 				});
 			} else {
 				Timer1.Interval = 3000;
-				SetMovieFilePaths ();
+				FinishReloading (false);
 			}
 
 			SetThreadUpdateText ("Finished checking file paths." + _movieFilePaths.Count.ToString () + " movies are available to play");
