@@ -23,12 +23,9 @@ namespace DML.Tests
 
         private static void EditParameters(FormMain form, Action<List<TextBox>, List<CheckBox>> edit)
         {
-            // The save starts a file check, so the one of the start must be over. Under Mono a
-            // worker's end reaches only the test process's first window (the static control of
-            // WindowsFormsSynchronizationContext), so a later window is told here.
-            BackgroundWorker check = (BackgroundWorker)Harness.Field(form, "_backgroundWorker1");
-            Harness.Pump(500);
-            typeof(BackgroundWorker).GetField("_isRunning", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(check, false);
+            // The save starts a file check, so the one of the start must be over.
+            while (((BackgroundWorker)Harness.Field(form, "_backgroundWorker1")).IsBusy)
+                Harness.Pump(100);
             Harness.Click(form, "mnuDriveLocations");
             FormEditParameters f = Open<FormEditParameters>();
             edit(f.Controls.OfType<TextBox>().ToList(), f.Controls.OfType<CheckBox>().ToList());
