@@ -891,8 +891,9 @@ namespace DML
 
         public void DeleteMovieImages(string _title)
         {
-            // Image files are named title + fixed suffix in each image folder. For "Alien" the
-            // cover is _dvdCovers + "Alien_cover.jpg".
+            // Image files are named by the legal title + fixed suffix in each image folder. For
+            // "Alien" the cover is _dvdCovers + "Alien_cover.jpg".
+            _title = GetLegalMovieTitle(_title);
             string cover = _dvdCovers + _title + "_cover.jpg";
             string backdrop = _dvdBackdrops + _title + "_backdrop.jpg";
             string thumb = _dvdThumbnails + _title + "_thumb.jpg";
@@ -1024,7 +1025,10 @@ namespace DML
             // The list is reloaded only when its count differs from the first load, so same-count
             // edits are not picked up.
             if (_movieList.Count != _totMoviesOnFirstLoad)
+            {
                 GetMoviesFromJsonDatabaseFile(); //Ensure current movie list is lates saved version
+                _isFiltered = false;
+            }
         }
 
         private void MenuSortAllReload_Click(object sender, EventArgs e)

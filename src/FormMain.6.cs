@@ -279,7 +279,7 @@ namespace DML
 		
 		private void MenuCheckThisImageDepth_Click(object sender, System.EventArgs e)
 		{
-			string checkThisBitmap = _movieTitles[_currentSelectedMovieNum] + "_backdrop.jpg";
+			string checkThisBitmap = GetLegalMovieTitle(_movieTitles[_currentSelectedMovieNum]) + "_backdrop.jpg";
 			
 			// The stream is disposed right after the Bitmap is built, which leaves the image file
 			// unlocked.
@@ -300,8 +300,8 @@ namespace DML
 		
 		/// <summary>
 		/// Measures every backdrop from the given index to the end of the list, then writes the
-		/// whole list to the JSON file once. Each backdrop is named "&lt;title&gt;_backdrop.jpg",
-		/// and a missing one throws and stops the loop before anything is saved.
+		/// whole list to the JSON file once. Each backdrop is named "&lt;legal title&gt;_backdrop.jpg",
+		/// as it is saved, and a movie without one is skipped.
 		/// </summary>
 		public void GetColorDepthFromAllBitmaps(int _startFrom)
 		{
@@ -332,7 +332,9 @@ namespace DML
 				// shows dialogs from here.
 				for (int i = _startFrom; i < _movieList.Count; i++)
 				{
-					string checkThisBitmap = _movieTitles[i] + "_backdrop.jpg";
+					string checkThisBitmap = GetLegalMovieTitle(_movieTitles[i]) + "_backdrop.jpg";
+					if (!File.Exists(_dvdBackdrops + checkThisBitmap))
+						continue;
 			
 					imgBackdrop = new FileStream(_dvdBackdrops + checkThisBitmap, FileMode.Open, FileAccess.Read);
 		           	Bitmap bmpThisBitmap = new Bitmap(imgBackdrop);
@@ -351,6 +353,7 @@ namespace DML
 				
 				JsonReadWrite _jrw = new JsonReadWrite();
 				_jrw.WriteMovieObjectsToJSON(_movieList);
+				f.Close();
 			}
 		}
 		
@@ -427,16 +430,15 @@ namespace DML
 		
 		
 		/// <summary>
-		/// Strips a leading "THE" in any case and trims the rest, so "The Matrix" becomes "Matrix".
-		/// This also matches words such as "Theory", so "Theory X" becomes "ory X". A value of
-		/// three characters or fewer is only trimmed.
+		/// Strips a leading "THE " in any case and trims the rest, so "The Matrix" becomes "Matrix"
+		/// and "Theory X" stays. A value of three characters or fewer is only trimmed.
 		/// </summary>
 		public string RemoveLeadingTHE(string val)
 		{
 			string retVal = "";
 			
 			// remove the 'THE" string from the title that was used for alphabetical sorting purposes
-			if (val.Length > 3 && val.Substring(0, 3).ToUpper() == "THE")
+			if (val.Length > 3 && val.Substring(0, 4).ToUpper() == "THE ")
 			{
 				retVal = val.Substring(3).Trim();
 			}
@@ -502,7 +504,7 @@ namespace DML
 
             for (int i = 0; i < _movieList.Count; i++)
 				{
-            		if (_movieFilePaths.ContainsKey(_movieList[i].Title))
+            		if (_movieFilePaths.ContainsKey(GetLegalMovieTitle(_movieList[i].Title)))
             		{
 						_filterMovieList.Add(_movieList[i]);
 
@@ -532,6 +534,8 @@ namespace DML
 		private void MenuShowAllMovies_Click(object sender, System.EventArgs e)
 		{
 			GetMoviesFromJsonDatabaseFile();
+			_isFiltered = false;
+			SortTitleAscending();
 			
 			SetSortedText("Sorted By Title - Ascending");
 			
