@@ -1142,8 +1142,8 @@ namespace DML
 		}
 		
 		/// <summary>
-		/// For each title, records the creation date of its DVD file as "yyyy-M-d" in DiskType,
-		/// then saves the list and reloads it.
+		/// For each title, records the creation date of its DVD file as "yyyy-MM-dd" in
+		/// DateAddedToLibrary, then saves the list and reloads it.
 		/// </summary>
 		public void GetDateAdded()
 		{
@@ -1164,7 +1164,7 @@ namespace DML
 					{
 						for (int i = 0; i < _movieTitles.Count; i++)
 						{
-							thisFile = d.Name + "DVDs\\" + _movieTitles[i] + _dvdFileName;
+							thisFile = d.Name + _thisDVDFolder + _movieTitles[i] + _dvdFileName;
 					
 							if (File.Exists(thisFile) == true)
 							{
@@ -1174,10 +1174,7 @@ namespace DML
 								}
 								else
 								{
-									// SetByIndex takes the position in the sorted list, which
-									// differs from the title index i whenever titles are not
-									// already in sorted order.
-									sList.SetByIndex(i, thisFile);
+									sList[_movieTitles[i]] = thisFile;
 								}
 							}
 							else
@@ -1193,21 +1190,17 @@ namespace DML
 				}
 			}
 
-			// The results are matched by position, so sorted entry j and _movieList[j] agree only
-			// if the titles are in sorted key order. A title with no file still has "N/A" as its
-			// path here.
+			// A title with no file still has "N/A" as its path here and keeps its date.
 			for (int j = 0; j < _movieTitles.Count; j++)
 			{
-				string sFile = (string)sList.GetByIndex(j);
+				string sFile = (string)sList[_movieTitles[j]];
 				dInfo = new DirectoryInfo(sFile);
 
-				string sDate = dInfo.CreationTime.Year.ToString() + "-" + dInfo.CreationTime.Month.ToString() + "-" + dInfo.CreationTime.Day.ToString();
+				string sDate = dInfo.CreationTime.ToString("yyyy-MM-dd");
 
-				// The shortest real date, for example "2001-1-1", has eight characters, so this
-				// only rejects an impossibly short string.
-				if (sDate.Length > 6)
+				if (File.Exists(sFile))
 				{
-					_movieList[j].DiskType = sDate;
+					_movieList[j].DateAddedToLibrary = sDate;
 				}
 			}
 

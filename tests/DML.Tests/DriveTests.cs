@@ -1,0 +1,217 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DML;
+using Xunit;
+
+namespace DML.Tests
+{
+    /// <summary>
+    /// The movie files on the drive "/": A has a video file in /MyMovies, B a DVD copy in
+    /// /MyHDMovies, C no file. Each test makes its own titles and removes them.
+    /// </summary>
+    public class DriveTests : IDisposable
+    {
+        private static readonly string Id = Guid.NewGuid().ToString("N").Substring(0, 6);
+        private readonly string a = "Aaa Drive " + Id, b = "Bbb Drive " + Id, c = "Ccc Drive " + Id, d = "Ddd Drive " + Id;
+        private readonly string tmp = Path.Combine(Path.GetTempPath(), "drive-tests-" + Id);
+
+        public DriveTests()
+        {
+            Harness.Clean();
+            Library(a, b, c);
+            Video(a);
+            Directory.CreateDirectory($"/MyHDMovies/{b}/VIDEO_TS");
+            File.WriteAllText($"/MyHDMovies/{b}/VIDEO_TS/VTS_01_0.IFO", "");
+            Directory.CreateDirectory(tmp);
+        }
+
+        public void Dispose()
+        {
+            foreach (string path in new[] { tmp }.Concat(new[] { a, b, c, d }.SelectMany(t => new[] { "/MyMovies/" + t, "/MyHDMovies/" + t })))
+                if (Directory.Exists(path))
+                    Directory.Delete(path, true);
+        }
+
+        [Fact]
+        public void FileCheckAtStartAndFromTheMenuCountsThePlayableMovies()
+        {
+            Harness.Run(form =>
+            {
+                Wait(form);
+                Assert.Equal(2, ((SortedList)Harness.Field(form, "_movieFilePaths")).Count);
+                Video(c);
+                Harness.Click(form, "MenuStartFileCheck");
+                Wait(form);
+                Assert.Contains(" 3 movies are available to play", Harness.Text(form, "LabelSorted"));
+            });
+        }
+
+        [Fact]
+        public void PlayingTheHighlightedMovieHandsItsFileToProcessStart()
+        {
+            Library(a);
+            Harness.Run(form =>
+            {
+                Wait(form);
+                Harness.Click(form, "MenuPlayMovie");
+                Assert.Equal($"/MyMovies/{a}/{a}.mkv", ((SortedList)Harness.Field(form, "_movieFilePaths"))[a]);
+                Assert.Contains(Harness.Messages, m => m.StartsWith("Error Playing File: Cannot Play " + a));
+            });
+        }
+
+        [Fact]
+        public void ReportsListTheMissingTheDoubledAndTheFoundMovies()
+        {
+            Library(a, a, b, c);
+            Harness.Run(form =>
+            {
+                Wait(form);
+                Harness.Click(form, "MenuMovieNotAvailable");
+                Assert.Contains(Harness.Messages, m => m.StartsWith("Missing movie files") && m.Contains(c) && !m.Contains(b));
+                Assert.Equal($"Total multiple movie count = 1\r\n\r\n{a} (2001)\r\n", Report(form, "MenuMultipleMovies"));
+                Assert.Contains(b, Report(form, "MenuListAvailable"));
+                Assert.Contains(a, Report(form, "MenuListAvailableOther"));
+            });
+        }
+
+        [Fact]
+        public void FolderJobsMakeTheFoldersTheyName()
+        {
+            Directory.CreateDirectory(Path.Combine(tmp, "src", c));
+            Directory.CreateDirectory(Path.Combine(tmp, "dest"));
+            Directory.CreateDirectory(Path.Combine(tmp, "loose"));
+            File.WriteAllText(Path.Combine(tmp, "loose", d + ".mkv"), "");
+            Harness.Run(form =>
+            {
+                Wait(form);
+                var answer = AnswerByDescription(Path.Combine(tmp, "src"), Path.Combine(tmp, "dest"));
+                Harness.Click(form, "mnuCreateVideoFolders");
+                answer.Stop();
+                Harness.DialogAnswer = tmp;
+                Harness.Click(form, "MenuCreateFolder");
+                form.SetParameterCreateFolderNames(new Parameters("Create_Folder_Name", new[] { tmp + "/m", tmp + "/hd" }));
+                Directory.CreateDirectory(tmp + "/m");
+                Directory.CreateDirectory(tmp + "/hd");
+                Harness.Click(form, "MenuCreateMFolder");
+                Harness.Click(form, "MenuCreateFolders");
+                var create = Application.OpenForms.OfType<FormCreateNewFolders>().Single();
+                ((TextBox)Harness.Field(create, "TxtFolder")).Text = Path.Combine(tmp, "loose");
+                ((Button)Harness.Field(create, "BtnCreate")).PerformClick();
+            });
+            Assert.True(Directory.Exists(Path.Combine(tmp, "dest", c)));
+            Assert.True(Directory.Exists(Path.Combine(tmp, a)));
+            Assert.True(Directory.Exists(Path.Combine(tmp, "m", a)) && Directory.Exists(Path.Combine(tmp, "hd", a)));
+            Assert.True(File.Exists(Path.Combine(tmp, "loose", d, d + ".mkv")));
+        }
+
+        [Fact]
+        public void CoversLandAsFolderJpgInTheMovieFolders()
+        {
+            Directory.CreateDirectory(Harness.CoversDir);
+            string cover = Path.Combine(Harness.CoversDir, a + "_cover.jpg");
+            using (var image = new System.Drawing.Bitmap(4, 6))
+                image.Save(cover, System.Drawing.Imaging.ImageFormat.Jpeg);
+            File.Copy(cover, Path.Combine(Harness.CoversDir, b + "_cover.jpg"));
+            Harness.Run(form =>
+            {
+                Wait(form);
+                Harness.Click(form, "MenuCopyToHDMovieFolders");
+                Harness.Click(form, "MenucopyToMovieFolders");
+            });
+            Assert.Equal(File.ReadAllBytes(cover), File.ReadAllBytes($"/MyMovies/{a}/Folder.jpg"));
+            Assert.Equal(File.ReadAllBytes(cover), File.ReadAllBytes($"/MyHDMovies/{b}/Folder.jpg"));
+        }
+
+        [Fact]
+        public void DatesAddedComeFromTheDvdFolders()
+        {
+            Harness.Run(form =>
+            {
+                Wait(form);
+                Harness.Click(form, "mnuReconnectNetworkDrives");
+            });
+            var library = Harness.ReadLibrary();
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), library.Single(m => m.Title == b).DateAddedToLibrary);
+            Assert.Equal("2010-03-21", library.Single(m => m.Title == a).DateAddedToLibrary);
+            Assert.Equal("DVD", library.Single(m => m.Title == b).DiskType);
+        }
+
+        [Fact]
+        public void BatchAddFromADriveQueuesTheTitlesTheLibraryLacksAndStopsAtTheRegistrationCheck()
+        {
+            Directory.CreateDirectory("/MyMovies/" + d);
+            Harness.Run(form =>
+            {
+                Wait(form);
+                Harness.Click(form, "mnuSetupMovieDownloads");
+                var setup = Application.OpenForms.OfType<FormSetupDownloads>().Single();
+                Harness.DialogAnswer = "/MyMovies";
+                ((Button)Harness.Field(setup, "BtnAddNew")).PerformClick();
+                var queued = (ArrayList)Harness.Field(form, "_moviesToAdd");
+                Assert.Contains(d, queued.Cast<string>());
+                Assert.DoesNotContain(a, queued.Cast<string>());
+                Assert.Contains(Harness.Messages, m => m.StartsWith("Internet Connection Issue"));
+            });
+        }
+
+        private void Library(params string[] titles)
+        {
+            var movies = titles.Select(t => Harness.Movie(t)).ToArray();
+            foreach (var m in movies)
+                m.DateAddedToLibrary = "2010-03-21";
+            Harness.WriteLibrary(movies);
+        }
+
+        private static void Video(string title)
+        {
+            Directory.CreateDirectory($"/MyMovies/{title}");
+            File.WriteAllText($"/MyMovies/{title}/{title}.mkv", "");
+        }
+
+        private string Report(FormMain form, string menuItem)
+        {
+            Harness.DialogAnswer = Path.Combine(tmp, menuItem + ".txt");
+            Harness.Click(form, menuItem);
+            return File.ReadAllText(Harness.DialogAnswer);
+        }
+
+        private static void Wait(FormMain form)
+        {
+            var worker = (BackgroundWorker)Harness.Field(form, "_backgroundWorker1");
+            for (int i = 0; i < 200 && worker.IsBusy; i++)
+                Harness.Pump(50);
+            Harness.Pump(200);
+            // The pointer rests where Xvfb put it; the user moves it onto the first poster.
+            var posters = (PictureBox[])Harness.Field(form, "_imagePictureDisplay");
+            Harness.Call(form, "GlobalMouseLeaveEvent", posters[1], EventArgs.Empty);
+            Harness.Call(form, "GlobalMouseEnterEvent", posters[0], EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Answers folder dialogs ahead of the harness (which gives all one answer): the one
+        /// to create folders in gets the second path, any other the first.
+        /// </summary>
+        private static Timer AnswerByDescription(string first, string second)
+        {
+            Harness.DialogAnswer = first;
+            var timer = new Timer { Interval = 10 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
+                {
+                    var dialog = (FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                    dialog.SelectedPath = dialog.Description.Contains("Create") ? second : first;
+                    Harness.DialogAnswer = second;
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+    }
+}
