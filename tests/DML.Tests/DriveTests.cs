@@ -186,10 +186,6 @@ namespace DML.Tests
             for (int i = 0; i < 200 && worker.IsBusy; i++)
                 Harness.Pump(50);
             Harness.Pump(200);
-            // The pointer rests where Xvfb put it; the user moves it onto the first poster.
-            var posters = (PictureBox[])Harness.Field(form, "_imagePictureDisplay");
-            Harness.Call(form, "GlobalMouseLeaveEvent", posters[1], EventArgs.Empty);
-            Harness.Call(form, "GlobalMouseEnterEvent", posters[0], EventArgs.Empty);
         }
 
         /// <summary>
