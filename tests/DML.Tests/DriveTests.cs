@@ -43,7 +43,7 @@ namespace DML.Tests
             Harness.Run(form =>
             {
                 Wait(form);
-                Assert.Equal(2, ((SortedList)Harness.Field(form, "_movieFilePaths")).Count);
+                Assert.Contains(" 2 movies are available to play", Harness.Text(form, "LabelSorted"));
                 Video(c);
                 Harness.Click(form, "MenuStartFileCheck");
                 Wait(form);
