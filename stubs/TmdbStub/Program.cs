@@ -387,6 +387,7 @@ namespace TmdbStub
                 + "Content-Type: " + reply.ContentType + "\r\n"
                 + "Content-Length: " + reply.Body.Length + "\r\n"
                 + "Connection: close\r\n"
+                + "Proxy-Connection: close\r\n"
                 + "\r\n";
             byte[] headBytes = Encoding.ASCII.GetBytes(head);
             stream.Write(headBytes, 0, headBytes.Length);
