@@ -145,8 +145,8 @@ namespace DML.Tests
 
                 Harness.Click(form, "MenuSetupHTML");
                 var setup = Application.OpenForms.OfType<FormSetUpHTMLOutput>().Last();
-                setup.TxtColumns.Text = "4";
-                setup.BtnSave.PerformClick();
+                setup.TxtValue.Text = "4";
+                setup.BtnOk.PerformClick();
                 File.Delete(page);
                 ClickOpens(form, "MenuCreateViewHTML");
                 Assert.Equal(new[] { 4, 1 }, Columns(File.ReadAllText(page)));
@@ -163,8 +163,8 @@ namespace DML.Tests
             {
                 Harness.Click(form, "MenuSetupHTML");
                 var setup = Application.OpenForms.OfType<FormSetUpHTMLOutput>().Last();
-                setup.TxtColumns.Text = "four";
-                setup.BtnSave.PerformClick();
+                setup.TxtValue.Text = "four";
+                setup.BtnOk.PerformClick();
                 string page = Path.Combine(Harness.AppDir, "page.html");
                 File.Delete(page);
                 Harness.DialogAnswer = page;

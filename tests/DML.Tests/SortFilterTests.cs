@@ -128,8 +128,8 @@ namespace DML.Tests
                 Harness.Click(form, "mnuFilterMyRating_3");
                 ShowsJust(form, "The Matrix", "Alien: Resurrection");
                 var actor = OpenDialog<FormFilterByActor>(form, "byActorToolStripMenuItem");
-                actor.TxtActor.Text = "sarandon";
-                actor.BtnFilter.PerformClick();
+                actor.TxtValue.Text = "sarandon";
+                actor.BtnOk.PerformClick();
                 ShowsJust(form, "Thelma & Louise");
             });
         }
@@ -161,12 +161,12 @@ namespace DML.Tests
             Harness.Run(form =>
             {
                 var search = OpenDialog<FormSearchTitle>(form, "MenuSearchMovie");
-                search.TxtTitle.Text = "louise";
-                search.BtnFind.PerformClick();
+                search.TxtValue.Text = "louise";
+                search.BtnOk.PerformClick();
                 Harness.Pump(300);
                 Assert.Equal("Thelma & Louise", Harness.Text(form, "LabelTitle"));
                 Harness.Call(form, "FormMain_KeyUp", form, new KeyEventArgs(Keys.Alt | Keys.S));
-                Application.OpenForms.OfType<FormSearchTitle>().Single().BtnFind.PerformClick();
+                Application.OpenForms.OfType<FormSearchTitle>().Single().BtnOk.PerformClick();
                 Harness.Pump(300);
                 Assert.Empty(Harness.Messages);
             });
