@@ -70,5 +70,20 @@ namespace DML.Tests
                 Assert.StartsWith("D Title", Harness.Text(form, "LabelTitle"));
             });
         }
+
+        [Fact]
+        public void WindowModesAndF11ChangeTheFrame()
+        {
+            Harness.Clean();
+            Harness.Run(form =>
+            {
+                Harness.Click(form, "ctxtmenuItemMinimize");
+                Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
+                Harness.Call(form, "FormMain_KeyDown", form, new KeyEventArgs(Keys.F11));
+                Assert.True(((ToolStripMenuItem)Harness.Field(form, "ctxtmenuItemFull")).Checked);
+                Harness.Call(form, "FormMain_KeyDown", form, new KeyEventArgs(Keys.F11));
+                Assert.NotEqual(FormBorderStyle.None, form.FormBorderStyle);
+            });
+        }
     }
 }
