@@ -222,16 +222,8 @@ namespace DML
 
         private void PctPause_Click(object sender, EventArgs e)
         {
-            if (!_isPaused && !_isStopped)
-            {
-                mpegplayer.Pause();
-                _isPaused = true;
-            }
-            else if (_isPaused)
-            {
-                mpegplayer.Resume();
-                _isPaused = false;
-            }
+            // The button pauses and resumes as the Space key does in the now-playing list.
+            ListNowPlaying_KeyUp(sender, new KeyEventArgs(Keys.Space));
         }
 
         private void PctStop_Click(object sender, EventArgs e)
