@@ -64,9 +64,9 @@ namespace DML.Tests
         private static void SavePlaylistOne(FormMain form, string name)
         {
             Harness.Click(form, "MenuSavePL_1");
-            Form dialog = Application.OpenForms.OfType<FormPlaylistName>().Single();
-            dialog.Controls.OfType<TextBox>().Single().Text = name;
-            dialog.Controls.OfType<Button>().Single().PerformClick();
+            FormPlaylistName dialog = Application.OpenForms.OfType<FormPlaylistName>().Single();
+            dialog.TxtValue.Text = name;
+            dialog.BtnOk.PerformClick();
         }
 
         [Fact]
