@@ -167,7 +167,10 @@ namespace DML
             }
         }
 
-        private static ArrayList ToList(string text, params char[] separators)
+        /// <summary>
+        /// The trimmed, non-empty parts of a text box's text, as the movie's lists keep them.
+        /// </summary>
+        internal static ArrayList ToList(string text, params char[] separators)
         {
             return new ArrayList(text.Split(separators).Select(s => s.Trim()).Where(s => s != "").ToArray());
         }

@@ -71,20 +71,15 @@ namespace DML
             }
         }
 
-        private static ArrayList GetList(string[] items)
-        {
-            return new ArrayList(items.Select(x => x.Trim()).Where(x => x != "").ToArray());
-        }
-
         private void BtnSave_Click(object sender, EventArgs e)
         {
             string oldTitle = _movie.Title;
             _movie.Title = TxtTitle.Text.Trim();
             _movie.Tagline = TxtTagline.Text;
             _movie.Overview = TxtOverview.Text;
-            _movie.Genre = GetList(TxtGenre.Text.Split(','));
-            _movie.Cast = GetList(TxtCast.Lines);
-            _movie.Crew = GetList(TxtCrew.Lines);
+            _movie.Genre = FormAddEditMovie.ToList(TxtGenre.Text, ',');
+            _movie.Cast = FormAddEditMovie.ToList(TxtCast.Text, '\r', '\n');
+            _movie.Crew = FormAddEditMovie.ToList(TxtCrew.Text, '\r', '\n');
 
             if (_movie.Title != oldTitle)
             {
