@@ -123,6 +123,7 @@ namespace DML
         public void PlaySong(bool playNow)
         {
             _nowPlaying = _listSelectedSong;
+            _changedPlayerIndex = _currentPlayerIndex;
             mpegplayer.Play(_songToPlay[1], Handle);
             SetVolumeLevels();
             _isStopped = false;

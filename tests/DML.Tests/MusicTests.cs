@@ -193,6 +193,26 @@ namespace DML.Tests
         }
 
         [Fact]
+        public void RemovingALaterSongKeepsThePlayingRowAndStopsAfterIt()
+        {
+            string album = Path.Combine(ArtistDir, "Album");
+            File.Copy(Path.Combine(album, "01 First.mp3"), Path.Combine(album, "03 Third.mp3"));
+            File.Copy(Path.Combine(album, "01 First.mp3"), Path.Combine(album, "04 Fourth.mp3"));
+            Harness.Run(form =>
+            {
+                OpenMusic(form);
+                QueueAndPlayFirst(form);
+                Queue(form).Items[2].Selected = true;
+                Harness.Call(form, "ListNowPlaying_MouseDoubleClick", form, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Queue(form).Items[3].Selected = true;
+                Harness.Click(form, "MenuRemThisSong");
+                Assert.Equal(2, Queue(form).SelectedItems[0].Index);
+                Harness.Pump(3000);
+                Assert.True((bool)Harness.Field(form, "_isStopped"));
+            });
+        }
+
+        [Fact]
         public void RemovedSongCanBeQueuedAgain()
         {
             Harness.Run(form =>
