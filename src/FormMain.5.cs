@@ -743,14 +743,13 @@ namespace DML
                         {
                             _movie = _movieList[i];
                             // The backdrop check takes priority, so a movie with both conditions
-                            // is listed once as Backdrop 1920. Both image arrays need at least one
-                            // element.
-                            if (_movie.ImgBackdrop[0].ToString().Contains("w1920"))
+                            // is listed once as Backdrop 1920. A movie added by hand has no images.
+                            if (_movie.ImgBackdrop.Count > 0 && _movie.ImgBackdrop[0].ToString().Contains("w1920"))
                             {
                                 _text += $"{_movie.Title}\tBackdrop 1920\r\n";
                                 _numErrors += 1;
                             }//if (_movie.ImgBackdrop
-                            else if (_movie.ImgThumb[0].ToString().Contains("http://cf1.imgobject"))
+                            else if (_movie.ImgThumb.Count > 0 && _movie.ImgThumb[0].ToString().Contains("http://cf1.imgobject"))
                             {
                                 _text += $"{_movie.Title}\tOld Thumbnail\r\n";
                                 _numErrors += 1;

@@ -112,7 +112,8 @@ namespace DML.Tests
         public void OldImagesListNamesTheMoviesWithOldImageAddresses()
         {
             var movies = Library();
-            foreach (var m in movies)
+            // Gamma, the last, is as a movie added by hand saves it: with no images.
+            foreach (var m in movies.Take(4))
             {
                 m.ImgThumb = new ArrayList { "https://image.tmdb.org/t/p/w185/t.jpg" };
                 m.ImgBackdrop = new ArrayList { "https://image.tmdb.org/t/p/w1280/b.jpg" };
