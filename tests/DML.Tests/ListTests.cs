@@ -204,9 +204,7 @@ namespace DML.Tests
             {
                 Harness.Click(form, "MenuDMLMobile");
                 var dialog = Application.OpenForms.OfType<FormDMLMobileFiles>().Last();
-                dialog.RadSince.Checked = true;
-                dialog.DateSince.Value = new DateTime(2015, 1, 1);
-                dialog.BtnWrite.PerformClick();
+                dialog.BtnLast30.PerformClick();
             });
             var written = JsonConvert.DeserializeObject<List<DML_MobileMovie>>(
                 File.ReadAllText(Path.Combine(Harness.DataDir, "DML_Mobile", "DMLMobileMovies_Update1To4.txt")));
