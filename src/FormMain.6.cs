@@ -24,6 +24,7 @@ namespace DML
 		{
 			string fileToCheck = "";
 			string dirToCheck = "";
+			_title = GetLegalMovieTitle(_title);
 
 			DriveInfo[] allDrives = DriveInfo.GetDrives();
 
@@ -153,7 +154,7 @@ namespace DML
 						// movie in the list.
 						if (ThisMovieIsAvailable(m.Title) == false)
 						{
-							newMovies.Add(m.Title);
+							newMovies.Add(GetLegalMovieTitle(m.Title));
 						}
 					}
 
@@ -1147,7 +1148,7 @@ namespace DML
 		
 		/// <summary>
 		/// For each title, records the creation date of its DVD file as "yyyy-MM-dd" in
-		/// DateAddedToLibrary, then saves the list and reloads it.
+		/// DateAddedToLibrary, then saves the list and reloads it, unless a filter is on.
 		/// </summary>
 		public void GetDateAdded()
 		{
@@ -1168,7 +1169,7 @@ namespace DML
 					{
 						for (int i = 0; i < _movieTitles.Count; i++)
 						{
-							thisFile = d.Name + _thisDVDFolder + _movieTitles[i] + _dvdFileName;
+							thisFile = d.Name + _thisDVDFolder + GetLegalMovieTitle(_movieTitles[i]) + _dvdFileName;
 					
 							if (File.Exists(thisFile) == true)
 							{
@@ -1208,10 +1209,7 @@ namespace DML
 				}
 			}
 
-			JsonReadWrite _jrw = new JsonReadWrite();
-			_jrw.WriteMovieObjectsToJSON(_movieList);
-
-			LoadMovieListAfterAdding(true);
+			SaveMovieListToFile(true);
 		}
 		#endregion // Utilities Menu Functions
 		

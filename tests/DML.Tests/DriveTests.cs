@@ -18,6 +18,7 @@ namespace DML.Tests
     {
         private static readonly string Id = Guid.NewGuid().ToString("N").Substring(0, 6);
         private readonly string a = "Aaa Drive " + Id, b = "Bbb Drive " + Id, c = "Ccc Drive " + Id, d = "Ddd Drive " + Id;
+        private readonly string z = "Zzz: Drive " + Id, zFolder = "Zzz_ Drive " + Id;
         private readonly string tmp = Path.Combine(Path.GetTempPath(), "drive-tests-" + Id);
 
         public DriveTests()
@@ -25,14 +26,13 @@ namespace DML.Tests
             Harness.Clean();
             Library(a, b, c);
             Video(a);
-            Directory.CreateDirectory($"/MyHDMovies/{b}/VIDEO_TS");
-            File.WriteAllText($"/MyHDMovies/{b}/VIDEO_TS/VTS_01_0.IFO", "");
+            Dvd(b);
             Directory.CreateDirectory(tmp);
         }
 
         public void Dispose()
         {
-            foreach (string path in new[] { tmp }.Concat(new[] { a, b, c, d }.SelectMany(t => new[] { "/MyMovies/" + t, "/MyHDMovies/" + t })))
+            foreach (string path in new[] { tmp }.Concat(new[] { a, b, c, d, zFolder }.SelectMany(t => new[] { "/MyMovies/" + t, "/MyHDMovies/" + t })))
                 if (Directory.Exists(path))
                     Directory.Delete(path, true);
         }
@@ -128,14 +128,21 @@ namespace DML.Tests
         }
 
         [Fact]
-        public void DatesAddedComeFromTheDvdFolders()
+        public void DatesAddedComeFromTheDvdFoldersAndAFilterKeepsTheLibrary()
         {
+            Library(a, b, c, z);
+            Dvd(zFolder);
             Harness.Run(form =>
             {
                 Wait(form);
+                Harness.Click(form, "mnuAvailableMovies");
+                Harness.Click(form, "mnuReconnectNetworkDrives");
+                Assert.Equal(4, Harness.ReadLibrary().Count);
+                Harness.Click(form, "mnuShowAllMovies");
                 Harness.Click(form, "mnuReconnectNetworkDrives");
             });
             var library = Harness.ReadLibrary();
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), library.Single(m => m.Title == z).DateAddedToLibrary);
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), library.Single(m => m.Title == b).DateAddedToLibrary);
             Assert.Equal("2010-03-21", library.Single(m => m.Title == a).DateAddedToLibrary);
             Assert.Equal("DVD", library.Single(m => m.Title == b).DiskType);
@@ -165,6 +172,12 @@ namespace DML.Tests
             foreach (var m in movies)
                 m.DateAddedToLibrary = "2010-03-21";
             Harness.WriteLibrary(movies);
+        }
+
+        private static void Dvd(string folder)
+        {
+            Directory.CreateDirectory($"/MyHDMovies/{folder}/VIDEO_TS");
+            File.WriteAllText($"/MyHDMovies/{folder}/VIDEO_TS/VTS_01_0.IFO", "");
         }
 
         private static void Video(string title)
