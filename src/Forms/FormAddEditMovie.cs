@@ -19,9 +19,9 @@ namespace DML
         private FormMain _formMain;
         private TMDB _tmdb = new TMDB();
         private StringCheck _sc = new StringCheck();
-        private bool _createDVDSub;
-        private bool _createVideoSub;
-        private string[] _folders;
+        private bool _createDVDSub => CheckBoxMyHDMovies.Checked;
+        private bool _createVideoSub => CheckBoxMyMovies.Checked;
+        private string[] _folders => new[] { TextBoxMyMovies.Text, TextBoxMyHDMovies.Text };
         private string _discType;
         private int _currentMovieNum;
         private int _top = 40;
@@ -29,11 +29,14 @@ namespace DML
         private TextBox TextTitle, TextReleaseDate, TextRuntime, TextCertification, TextGenres, TextStudio, TextTagline, TextOverview, TextCast, TextCrew;
         private Button ButtonSearch = new Button();
         private Button ButtonSave = new Button();
+        private CheckBox CheckBoxMyMovies = new CheckBox { Text = "Make its folder in MyMovies:" };
+        private CheckBox CheckBoxMyHDMovies = new CheckBox { Text = "Make its folder in MyHDMovies:" };
+        private TextBox TextBoxMyMovies = new TextBox(), TextBoxMyHDMovies = new TextBox();
 
         public FormAddEditMovie()
         {
             Text = "Add Movie Title";
-            ClientSize = new Size(600, 600);
+            ClientSize = new Size(900, 600);
             LabelMessage.SetBounds(10, 5, 580, 30);
             TextTitle = AddField("Title", 20);
             TextReleaseDate = AddField("Release Date", 20);
@@ -52,6 +55,12 @@ namespace DML
             ButtonSearch.Click += ButtonSearch_Click;
             ButtonSave.Click += ButtonSave_Click;
             Controls.AddRange(new Control[] { LabelMessage, ButtonSearch, ButtonSave });
+            CheckBoxMyMovies.SetBounds(610, 40, 280, 20);
+            TextBoxMyMovies.SetBounds(610, 62, 280, 20);
+            CheckBoxMyHDMovies.SetBounds(610, 92, 280, 20);
+            TextBoxMyHDMovies.SetBounds(610, 114, 280, 20);
+            Controls.AddRange(new Control[] { CheckBoxMyMovies, TextBoxMyMovies, CheckBoxMyHDMovies, TextBoxMyHDMovies });
+            FormClosed += FormAddEditMovie_FormClosed;
         }
 
         private TextBox AddField(string name, int height)
@@ -69,12 +78,23 @@ namespace DML
             _formMain = FormMain._mainForm;
             LabelMessage.Text = message;
             TextTitle.Text = searchText;
-            _createDVDSub = createDVDSub;
-            _createVideoSub = createVideoSub;
-            _folders = folders;
+            CheckBoxMyHDMovies.Checked = createDVDSub;
+            CheckBoxMyMovies.Checked = createVideoSub;
+            TextBoxMyMovies.Text = folders[0];
+            TextBoxMyHDMovies.Text = folders[1];
             _discType = discTypeText;
             _currentMovieNum = currentMovieNum;
             ButtonSearch.Visible = isSearch;
+        }
+
+        /// <summary>
+        /// Keeps the movie folder settings the window shows for MenuCreateMFolder and the next add.
+        /// </summary>
+        private void FormAddEditMovie_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            _formMain.SetAndSaveAllParameters(true, new Parameters(FormMain._PARAMETER_CREATE_FOLDERS, _folders));
+            _formMain.SetAndSaveAllParameters(true, new Parameters { Key = FormMain._PARAMETER_CREATE_MOVIE_FOLDER, IsChecked = _createVideoSub });
+            _formMain.SetAndSaveAllParameters(true, new Parameters { Key = FormMain._PARAMETER_CREATE_DVD_FOLDER, IsChecked = _createDVDSub });
         }
 
         private void ButtonSearch_Click(object sender, EventArgs e)

@@ -94,7 +94,11 @@ namespace DML.Tests
                 answer.Stop();
                 Harness.DialogAnswer = tmp;
                 Harness.Click(form, "MenuCreateFolder");
-                form.SetParameterCreateFolderNames(new Parameters("Create_Folder_Name", new[] { tmp + "/m", tmp + "/hd" }));
+                Harness.Click(form, "MenuAddMovieManually");
+                var add = Application.OpenForms.OfType<FormAddEditMovie>().Single();
+                ((TextBox)Harness.Field(add, "TextBoxMyMovies")).Text = tmp + "/m";
+                ((TextBox)Harness.Field(add, "TextBoxMyHDMovies")).Text = tmp + "/hd";
+                add.Close();
                 Directory.CreateDirectory(tmp + "/m");
                 Directory.CreateDirectory(tmp + "/hd");
                 Harness.Click(form, "MenuCreateMFolder");
