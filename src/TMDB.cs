@@ -327,8 +327,8 @@ namespace DML
             
         }
         /// <summary>
-        /// Used for batch lookups. It returns true when a movie was found, or when the user cancels
-        /// after a miss, so a true result alone does not tell the two apart.
+        /// Used for batch lookups. It returns true only when the user cancels after a miss, which
+        /// ends the batch; SearchOK tells whether a movie was found.
         /// </summary>
         public bool SearchMultipleMovieFromTMDb(string title, string apiKey, FormMain frm, bool _ismovie, int _index, bool userChoice)
         {
@@ -397,7 +397,7 @@ namespace DML
                 FormMain._moviesNotFound.Add(_title);
                 _searchResultOK = false;
             }
-            return _searchResultOK;
+            return false;
         }
         /// <summary>
         /// Refreshes only the three image URL lists for the given id; the other fields are left

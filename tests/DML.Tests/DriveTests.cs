@@ -142,21 +142,21 @@ namespace DML.Tests
         }
 
         [Fact]
-        public void BatchAddFromADriveQueuesTheTitlesTheLibraryLacksAndStopsAtTheRegistrationCheck()
+        public void BatchAddFromADriveAddsEachTitleTheLibraryLacks()
         {
-            Directory.CreateDirectory("/MyMovies/" + d);
+            foreach (string title in new[] { a, "Cold Ledger", "Velvet Orbit Junction" })
+                Directory.CreateDirectory(Path.Combine(tmp, title));
             Harness.Run(form =>
             {
                 Wait(form);
+                Harness.BehindRegistrationCheck();
                 Harness.Click(form, "mnuSetupMovieDownloads");
                 var setup = Application.OpenForms.OfType<FormSetupDownloads>().Single();
-                Harness.DialogAnswer = "/MyMovies";
+                Harness.DialogAnswer = tmp;
                 ((Button)Harness.Field(setup, "BtnAddNew")).PerformClick();
-                var queued = (ArrayList)Harness.Field(form, "_moviesToAdd");
-                Assert.Contains(d, queued.Cast<string>());
-                Assert.DoesNotContain(a, queued.Cast<string>());
-                Assert.Contains(Harness.Messages, m => m.StartsWith("Internet Connection Issue"));
+                Assert.DoesNotContain(a, ((ArrayList)Harness.Field(form, "_moviesToAdd")).Cast<string>());
             });
+            Assert.Equal(new[] { a, b, c, "Cold Ledger", "Velvet Orbit Junction" }.OrderBy(t => t), Harness.ReadLibrary().Select(m => m.Title).OrderBy(t => t));
         }
 
         private void Library(params string[] titles)

@@ -9,7 +9,8 @@ namespace DML.Tests
 {
     /// <summary>
     /// Adding movies from TMDB (the stand-in). The registration check stays in force, so the TMDB
-    /// jobs start behind it: the test calls the code past GetApiString with the test key.
+    /// jobs start behind it: the test calls the code past GetApiString with the test key, or, where
+    /// the check sits inside the job's own loop, the window is put behind it.
     /// </summary>
     public class TmdbAddTests
     {
@@ -46,28 +47,18 @@ namespace DML.Tests
         }
 
         [Fact]
-        public void ABatchOfThreeTitlesAddsEachAndAsksOnlyWhereThereAreSeveral()
+        public void ABatchSavesEachTitleFoundAsksOnlyWhereThereAreSeveralAndEndsWhenANotFoundIsCancelled()
         {
             Harness.Clean();
             Harness.UseTmdbStandIn();
             Harness.Run(form =>
             {
-                ArrayList titles = new ArrayList { "Cold Ledger", "Nine Lanterns for Orla", "harbor" };
-                form.SetMoviesToAddArray(titles);
-                // The batch's own set-up, with no title left to search; the searches follow here
-                // as GetMovieData makes them once GetApiString has given the key.
-                form.AddMultipleMovies(titles, titles.Count, null, false);
-                for (int i = 0; i < titles.Count; i++)
-                {
-                    TMDB tmdb = (TMDB)Harness.Field(form, "_tmdb");
-                    tmdb.SearchMultipleMovieFromTMDb((string)titles[i], Harness.TestApiKey, form, true, i, true);
-                    if (!(bool)Harness.Field(form, "_breakMultiMovie") && tmdb.SearchOK())
-                    {
-                        Harness.Call(form, "GetTMDBData", titles[i], i);
-                        form.SaveMultipleData();
-                    }
-                    Assert.Equal(i == 2 ? 1 : 0, Application.OpenForms.OfType<FormMultiTitles>().Count());
-                }
+                Harness.BehindRegistrationCheck();
+                Harness.Click(form, "MenuAddMultiple");
+                FormAddMultiTitles many = Application.OpenForms.OfType<FormAddMultiTitles>().Single();
+                Box(many, "TextTitles").Text = "Cold Ledger\r\nharbor\r\nNine Lanterns for Orla\r\nZebra Moonlight Express\r\nVelvet Orbit Junction";
+                Press(many, "ButtonAdd");
+                Assert.Equal(new[] { "Cold Ledger" }, Harness.ReadLibrary().Select(m => m.Title));
                 FormMultiTitles pick = Application.OpenForms.OfType<FormMultiTitles>().Single();
                 ((ListBox)Harness.Field(pick, "ListTitles")).SelectedIndex = 0;
                 Press(pick, "ButtonSelect");
@@ -75,7 +66,8 @@ namespace DML.Tests
             });
             Assert.Equal(new[] { "Brightwater Harbor", "Cold Ledger", "Nine Lanterns for Orla" },
                 Harness.ReadLibrary().Select(m => m.Title).OrderBy(t => t));
-            AssertArt("Brightwater Harbor");
+            Assert.Contains(Harness.Messages, m => m.Contains("'Zebra Moonlight Express' has not been found"));
+            AssertArt("Cold Ledger");
         }
 
         [Fact]
