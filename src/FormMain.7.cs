@@ -519,7 +519,7 @@ namespace DML
 		}
 
 		//for FromAddMobileMovies.cs - ListAllMoviesWithIDs
-		public void DownloadThread ()
+		public void DownloadThread (string apiKey)
 		{
 			string _title = "";
 			string _id = "";
@@ -530,9 +530,7 @@ namespace DML
 			//get tmdb api code
 			_tmdb = new TMDB ();
 
-			if (GetApiString () != "Connection Issue") {
-				_tmdb.SetAPIKey (GetApiString ());
-			}
+			_tmdb.SetAPIKey (apiKey);
 
 			_sc = new StringCheck ();
 
@@ -551,6 +549,8 @@ namespace DML
 							SetThreadUpdateText ("Loading " + _title.Trim ());
 							_tmdb.SetTMDB_ID (_id);
 							_tmdb.GetAllMovieData (_id, true);
+							if (!_tmdb.SearchOK ())
+								continue;
 							GetTMDBData (_title.Trim (), 0);
 							if (InvokeRequired) {
 								// Saving runs on the UI thread because it changes the movie list
@@ -567,6 +567,8 @@ namespace DML
 						SetThreadUpdateText ("Loading " + _title.Trim ());
 						_tmdb.SetTMDB_ID (_id);
 						_tmdb.GetAllMovieData (_id, true);
+						if (!_tmdb.SearchOK ())
+							continue;
 						GetTMDBData (_title.Trim (), 0);
 						if (InvokeRequired) {
 							Invoke ((MethodInvoker)delegate () {

@@ -424,8 +424,13 @@ namespace DML
             // The genres list is replaced rather than cleared, so a list handed out earlier by
             // GetGenre keeps the old genres.
             _genres = new ArrayList();
-            _searchResultOK = true;
             string values = GetTMDBMovie(_TMDB_id);
+            // An id TMDB does not know gives no details: the search is not OK and nothing is read.
+            _searchResultOK = values != "";
+            if (!_searchResultOK)
+            {
+                return;
+            }
             TMDBMovieAllData valTest = JsonConvert.DeserializeObject<TMDBMovieAllData>(values);
             _movst = new List<TMDBMovieStudio>();
             // Each studio entry is turned back into JSON and parsed again; an entry that fails is

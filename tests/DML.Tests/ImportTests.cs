@@ -29,20 +29,19 @@ namespace DML.Tests
         }
 
         [Fact]
-        public void MobileListAddsTheMoviesTheLibraryLacksWithTheirArt()
+        public void MobileListAddsTheMoviesTheLibraryLacksWithTheirArtAndSkipsAnIdTmdbDoesNotKnow()
         {
             Harness.Clean();
             Harness.WriteLibrary(Harness.Movie("Cold Ledger"));
             Harness.UseTmdbStandIn();
-            new TMDB().SetAPIKey(Harness.TestApiKey);
             string list = Path.Combine(Harness.AppDir, "mobile-list.txt");
-            File.WriteAllLines(list, new[] { "Cold Ledger~900106", "Nine Lanterns for Orla~900105", "No Id Given~", "Velvet Orbit Junction~900103" });
+            File.WriteAllLines(list, new[] { "Cold Ledger~900106", "Nine Lanterns for Orla~900105", "No Id Given~", "Ghost Title~999999", "Velvet Orbit Junction~900103" });
             Harness.Run(form =>
             {
                 var dialog = OpenImport(form, "MenuUseMobFile", list);
-                Assert.Equal(new[] { "Nine Lanterns for Orla", "No Id Given", "Velvet Orbit Junction" },
+                Assert.Equal(new[] { "Nine Lanterns for Orla", "No Id Given", "Ghost Title", "Velvet Orbit Junction" },
                     ((ListBox)Harness.Field(dialog, "_listToAdd")).Items.Cast<string>());
-                RunAndWait(form.DownloadThread);
+                RunAndWait(() => form.DownloadThread(Harness.TestApiKey));
                 Assert.Equal("1 of 3", Harness.Text(form, "LabelMovieNumOfNum"));
             });
             var library = Harness.ReadLibrary();
