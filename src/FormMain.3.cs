@@ -121,6 +121,24 @@ namespace DML
         }
 
         /// <summary>
+        /// For the add/edit form: downloads and saves one title's art as a batch does, and gives
+        /// the colour depth of its backdrop.
+        /// </summary>
+        public int SaveImagesForTitle(string title, ArrayList thumbs, ArrayList covers, ArrayList backdrops)
+        {
+            _msTitle = title;
+            _thumbDir = GetThumbDirectory();
+            _covDir = GetCoverDirectory();
+            _backDir = GetBackdropDirectory();
+            _ImgThumb = thumbs;
+            _ImgCover = covers;
+            _ImgBackdrop = backdrops;
+            SetAllImages();
+            SaveCurrentImages();
+            return _colorAverageDepth;
+        }
+
+        /// <summary>
         /// Every match of illegalInFileName becomes an underscore, so two titles that differ only
         /// in matched characters share the same image files. This needs _mainForm to be set.
         /// </summary>

@@ -130,33 +130,16 @@ namespace DML
                 MessageBox.Show("The movie must have a title", "Movie Title Missing", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            try
-            {
-                SaveArt(_tmdb.GetImageThumb(), _formMain.GetThumbDirectory() + FormMain.GetLegalMovieTitle(title) + "_thumb.jpg");
-                SaveArt(_tmdb.GetImageCovers(), _formMain.GetCoverDirectory() + FormMain.GetLegalMovieTitle(title) + "_cover.jpg");
-                SaveArt(_tmdb.GetImageBackdrop(), _formMain.GetBackdropDirectory() + FormMain.GetLegalMovieTitle(title) + "_backdrop.jpg");
-            }
-            catch (WebException ex)
-            {
-                MessageBox.Show("There was a problem connecting to the server.\r\rSee the error below\r\n\r\n" + ex.Message, "Internet Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            int depth = _formMain.SaveImagesForTitle(title, _tmdb.GetImageThumb(), _tmdb.GetImageCovers(), _tmdb.GetImageBackdrop());
             CreateMovieFolder(_createVideoSub, _folders[0], title);
             CreateMovieFolder(_createDVDSub, _folders[1], title);
-            DML_Movie mov = new DML_Movie(title, 0, 1, _tmdb.GetID(), _tmdb.GetIMDB_ID(), _tmdb.GettmdbURLForMovie(),
+            DML_Movie mov = new DML_Movie(title, depth, 1, _tmdb.GetID(), _tmdb.GetIMDB_ID(), _tmdb.GettmdbURLForMovie(),
                 TextCertification.Text, TextReleaseDate.Text, TextRuntime.Text, TextOverview.Text, TextTagline.Text, _tmdb.GetBudget(), _tmdb.GetRevenue(),
                 _tmdb.GetMovieUrl(), TextStudio.Text, _formMain.RemoveLeadingTHE(title), _discType, "", ToList(TextGenres.Text, ','),
                 ToList(TextCrew.Text, '\r', '\n'), ToList(TextCast.Text, '\r', '\n'), _tmdb.GetImageThumb(), _tmdb.GetImageCovers(), _tmdb.GetImageBackdrop());
             _formMain.AddNewMovieToListAndSaveToFile(mov, true);
             _formMain.ReloadMovieDataAfterNewSearch(_currentMovieNum);
             Close();
-        }
-
-        private static void SaveArt(ArrayList urls, string path)
-        {
-            if (urls.Count > 0)
-            {
-                File.WriteAllBytes(path, new WebClient().DownloadData(urls[0].ToString()));
-            }
         }
 
         private static void CreateMovieFolder(bool create, string folder, string title)

@@ -43,6 +43,7 @@ namespace DML.Tests
             Assert.Contains("Sunniva Hale  ...  Director", movie.Crew.Cast<string>());
             Assert.Equal("G", movie.Certification);
             Assert.Equal("Northpass Media", movie.StudioName);
+            Assert.NotEqual(0, movie.AvgColorDepth);
             AssertArt("Nine Lanterns for Orla");
         }
 
