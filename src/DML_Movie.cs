@@ -181,7 +181,7 @@ namespace DML
             long value;
             if (!long.TryParse(amount, out value) || value <= 0)
             {
-                return "";
+                return amount ?? "";
             }
             return value.ToString("$#,0", CultureInfo.InvariantCulture);
         }

@@ -35,6 +35,8 @@ namespace DML.Tests
                 Press(pick, "ButtonSelect");
                 Press(add, "ButtonSave");
                 AssertGridShows(form, "1 of 1", "Nine Lanterns for Orla");
+                Harness.Click(form, "MenuViewAllDetails");
+                Assert.Contains("12,000,000", Harness.Text(form, "LabelBudgetText"));
             });
             DML_Movie movie = Harness.ReadLibrary().Single();
             Assert.Equal("Nine Lanterns for Orla", movie.Title);
