@@ -2745,6 +2745,7 @@ namespace DML
             this.PctPlay.Name = "PctPlay";
             this.PctPlay.Size = new System.Drawing.Size(40, 40);
             this.PctPlay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.PctPlay.Image = global::DML.Properties.Resources.Blackground_Grey;
             this.PctPlay.Cursor = System.Windows.Forms.Cursors.Hand;
             this.PctPlay.TabStop = false;
             this.PctPlay.Click += new System.EventHandler(this.PctPlay_Click);
@@ -2755,6 +2756,7 @@ namespace DML
             this.PctPause.Name = "PctPause";
             this.PctPause.Size = new System.Drawing.Size(40, 40);
             this.PctPause.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.PctPause.Image = global::DML.Properties.Resources.Blackground_Grey;
             this.PctPause.Cursor = System.Windows.Forms.Cursors.Hand;
             this.PctPause.TabStop = false;
             this.PctPause.Click += new System.EventHandler(this.PctPause_Click);
@@ -2765,6 +2767,7 @@ namespace DML
             this.PctStop.Name = "PctStop";
             this.PctStop.Size = new System.Drawing.Size(40, 40);
             this.PctStop.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.PctStop.Image = global::DML.Properties.Resources.Blackground_Grey;
             this.PctStop.Cursor = System.Windows.Forms.Cursors.Hand;
             this.PctStop.TabStop = false;
             this.PctStop.Click += new System.EventHandler(this.PctStop_Click);
