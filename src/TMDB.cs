@@ -327,8 +327,8 @@ namespace DML
             
         }
         /// <summary>
-        /// Used for batch lookups. It returns true when a movie was found, or when the user cancels
-        /// after a miss, so a true result alone does not tell the two apart.
+        /// Used for batch lookups. It returns true only when the user cancels after a miss, which
+        /// ends the batch; SearchOK tells whether a movie was found.
         /// </summary>
         public bool SearchMultipleMovieFromTMDb(string title, string apiKey, FormMain frm, bool _ismovie, int _index, bool userChoice)
         {
@@ -397,7 +397,7 @@ namespace DML
                 FormMain._moviesNotFound.Add(_title);
                 _searchResultOK = false;
             }
-            return _searchResultOK;
+            return false;
         }
         /// <summary>
         /// Refreshes only the three image URL lists for the given id; the other fields are left
@@ -424,8 +424,13 @@ namespace DML
             // The genres list is replaced rather than cleared, so a list handed out earlier by
             // GetGenre keeps the old genres.
             _genres = new ArrayList();
-            _searchResultOK = true;
             string values = GetTMDBMovie(_TMDB_id);
+            // An id TMDB does not know gives no details: the search is not OK and nothing is read.
+            _searchResultOK = values != "";
+            if (!_searchResultOK)
+            {
+                return;
+            }
             TMDBMovieAllData valTest = JsonConvert.DeserializeObject<TMDBMovieAllData>(values);
             _movst = new List<TMDBMovieStudio>();
             // Each studio entry is turned back into JSON and parsed again; an entry that fails is
