@@ -519,7 +519,7 @@ namespace DML
 		}
 
 		//for FromAddMobileMovies.cs - ListAllMoviesWithIDs
-		public void DownloadThread (string apiKey)
+		public void DownloadThread ()
 		{
 			string _title = "";
 			string _id = "";
@@ -530,7 +530,9 @@ namespace DML
 			//get tmdb api code
 			_tmdb = new TMDB ();
 
-			_tmdb.SetAPIKey (apiKey);
+			if (GetApiString () != "Connection Issue") {
+				_tmdb.SetAPIKey (GetApiString ());
+			}
 
 			_sc = new StringCheck ();
 

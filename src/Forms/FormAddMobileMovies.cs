@@ -59,7 +59,7 @@ namespace DML
             }
             else
             {
-                new Thread(() => _formMain.DownloadThread(key)).Start();
+                new Thread(_formMain.DownloadThread).Start();
             }
         }
 

@@ -41,7 +41,8 @@ namespace DML.Tests
                 var dialog = OpenImport(form, "MenuUseMobFile", list);
                 Assert.Equal(new[] { "Nine Lanterns for Orla", "No Id Given", "Ghost Title", "Velvet Orbit Junction" },
                     ((ListBox)Harness.Field(dialog, "_listToAdd")).Items.Cast<string>());
-                RunAndWait(() => form.DownloadThread(Harness.TestApiKey));
+                Harness.BehindRegistrationCheck();
+                RunAndWait(form.DownloadThread);
                 Assert.Equal("1 of 3", Harness.Text(form, "LabelMovieNumOfNum"));
             });
             var library = Harness.ReadLibrary();
