@@ -506,6 +506,9 @@ namespace DML
             
             // Show new additional new movie, after reloading
               LoadMovieListAfterAdding(true);
+            // The reload selects a movie of the first page: the saved movie is made the current one
+            // again, at its place in the reloaded list, for the callers to show it.
+            _currentSelectedMovieNum = _movieTitles.IndexOf(_mov.Title);
         
         }
 

@@ -535,6 +535,9 @@ namespace DML
                 if (!_isSearch && !_isScroll)
                 {
                     _currentSelectedMovieNum = Convert.ToInt32(_imagePictureDisplay[0].Tag);
+                    // The frame and the movie the menus act on follow the movie just chosen, so
+                    // SetHighlighter (in SetLabelText) does not take back the last one pointed at.
+                    FindIndexOfCurrentSelectedPanel(_currentSelectedMovieNum);
                     SetLabelText(false, true);
                 }
                 else
@@ -545,6 +548,7 @@ namespace DML
                         // _currentDisplayCol is used as a cell index into the first row, so it
                         // must be below the column count.
                         _currentSelectedMovieNum = Convert.ToInt32(_imagePictureDisplay[_currentDisplayCol].Tag);
+                        FindIndexOfCurrentSelectedPanel(_currentSelectedMovieNum);
                         SetLabelText(false, true);
                     }
                 }

@@ -58,6 +58,20 @@ namespace DML.Tests
         }
 
         [Fact]
+        public void HomeThenARatingRatesTheFirstMovie()
+        {
+            StartOn(Enumerable.Range(1, 20).Select(i => "Title " + i.ToString("00")).ToArray());
+            Harness.Run(form =>
+            {
+                Harness.Call(form, "FormMain_KeyUp", form, new KeyEventArgs(Keys.End));
+                Harness.Call(form, "FormMain_KeyUp", form, new KeyEventArgs(Keys.Home));
+                Harness.Click(form, "MenuRate3");
+            });
+            Assert.Equal(4, Saved("Title 01").MRow);
+            Assert.Equal(1, Saved("Title 20").MRow);
+        }
+
+        [Fact]
         public void RateAllMovies()
         {
             StartOn("Alpha", "Beta");
