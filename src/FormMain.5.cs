@@ -441,21 +441,21 @@ namespace DML
             {
                 LoadGridWithMovies(_loadNumRows - 1, false, false);
                 _currentDisplayRow = _loadNumRows - 1;
-                // This start index is past the last row, so it is clamped to the final title just
-                // below.
-                _selectedMovieNum = (_loadNumRows * _loadNumColumnsForWidth) + 1;
-                if (_selectedMovieNum >= _movieTitles.Count)
-                {
-                    _selectedMovieNum = _movieTitles.Count - 1;
-                }//if (_selectedMovieNum >
-                i = Array.IndexOf(_arrayTags, _selectedMovieNum);
-                // IndexOf returns -1 when the chosen movie is not among the loaded tags, so this
-                // index requires that the reload above showed it.
-                _currentSelectedMovieNum = (int)_imagePictureDisplay[i].Tag;
-                SetLastMouseEntryPoint(i, _currentSelectedMovieNum);
-                GetLastMouseEntryPoint(false);
-                SetLabelText(false, false);
             }//if (j + (_loadNumColumnsForWidth
+            // This start index is past the last row, so it is clamped to the final title just
+            // below.
+            _selectedMovieNum = (_loadNumRows * _loadNumColumnsForWidth) + 1;
+            if (_selectedMovieNum >= _movieTitles.Count)
+            {
+                _selectedMovieNum = _movieTitles.Count - 1;
+            }//if (_selectedMovieNum >
+            i = Array.IndexOf(_arrayTags, _selectedMovieNum);
+            // IndexOf returns -1 when the chosen movie is not among the loaded tags, so this
+            // index requires that the last title is on the page, loaded above or already there.
+            _currentSelectedMovieNum = (int)_imagePictureDisplay[i].Tag;
+            SetLastMouseEntryPoint(i, _currentSelectedMovieNum);
+            GetLastMouseEntryPoint(false);
+            SetLabelText(false, false);
         }//go to end
 
         public void SelectMovieAfterSaveAndReload(int _row, int _selectedMovieNum)
@@ -484,13 +484,13 @@ namespace DML
 
             if (_left)
             {
-                // On the first slot, moving left shifts the whole grid by one position instead of
-                // moving the highlighter.
-                if (_mouseEventPictureIndex == 0)
+                // On the first slot of a later page, moving left loads the grid one row back and
+                // selects the end of its top row, the movie before.
+                if (_mouseEventPictureIndex == 0 && _mouseEventMovieIndex > 0)
                 {
                     //we have to move one picture position left and load the grid
                     FindIndexOfCurrentSelectedPanel(_currentSelectedMovieNum);
-                    LoadGridWithMovies(false, _lastIndex, 1);
+                    LoadGridWithMovies(false, _loadNumColumnsForWidth - 1, 1);
                 }//if (_mouseEventPictureIndex == 0
                 else
                 {
@@ -506,7 +506,7 @@ namespace DML
             }//if (_left
             else
             {
-                if (_mouseEventMovieIndex < (_movieTitles.Count))
+                if (_mouseEventMovieIndex < (_movieTitles.Count - 1))
                 {
                     // On the last slot, moving right shifts the grid by one and loads from slot 0.
                     if (_mouseEventPictureIndex == _lastIndex)

@@ -751,12 +751,13 @@ namespace DML
 
             int _sizeOfDatagridArray = _loadNumColumnsForWidth * _numRowsToDisplay;
             int _currentImageIndexLocation = (int)_imagePictureDisplay[0].Tag;
-            int _nextMovieToDisplayPosition = _sizeOfDatagridArray + (int)_imagePictureDisplay[0].Tag;
-            int _adjustCol = 0;
+            // The first movie of the row after the selected one: the next page in the bottom row
+            // (or a one-row grid), the bottom row of this page in the top row.
+            int _nextMovieToDisplayPosition = (_mouseEventPictureIndex / _loadNumColumnsForWidth + 1) * _loadNumColumnsForWidth + (int)_imagePictureDisplay[0].Tag;
 
             if (_increment == true)
             {
-                // Stops when the page after this one would start past the end of the list.
+                // Stops when no row follows the selected one.
                 if (_nextMovieToDisplayPosition >= _movieList.Count)
                 {
                     return;
@@ -768,11 +769,14 @@ namespace DML
                 if (_mouseEventPictureIndex >= _loadNumColumnsForWidth && _numRowsToDisplay == 2)
                 {
                     _movieIndex = ((_currentImageIndexLocation + (_sizeOfDatagridArray / (_arrowUsed))) - 1);
+                    // The poster below is in the same column of the new page's top row.
+                    _mouseEventPictureIndex -= _loadNumColumnsForWidth;
                 }
                 else if (_mouseEventPictureIndex <= _loadNumColumnsForWidth && _numRowsToDisplay == 2)
                 {
+                    // A slot past the end holds the last movie, whose own poster then takes the frame.
                     _currentSelectedMovieNum = (int)_imagePictureDisplay[_mouseEventPictureIndex + _loadNumColumnsForWidth].Tag;
-                    SetLastMouseEntryPoint((_mouseEventPictureIndex + _loadNumColumnsForWidth), _currentSelectedMovieNum);
+                    FindIndexOfCurrentSelectedPanel(_currentSelectedMovieNum);
                     GetLastMouseEntryPoint(false);
                     SetLabelText(false, false);
                     return;
@@ -783,7 +787,7 @@ namespace DML
                 // Backing up by one row. Example: first Tag 24 with 12 slots of 6 columns:
                 // _movieIndex becomes 24 - (6 + 1) = 17, so slots show movies 18 to 29. Near the
                 // top, -1 makes the page start at movie 0.
-                if (_currentImageIndexLocation - _sizeOfDatagridArray > 0)
+                if (_currentImageIndexLocation - _sizeOfDatagridArray >= 0)
                 {
                     _movieIndex = (_currentImageIndexLocation - ((_sizeOfDatagridArray / _numRowsToDisplay) + 1));
                 }
@@ -845,17 +849,9 @@ namespace DML
                 else
                 {
                     // Slots past the end of the list repeat the last movie's index as Tag and show
-                    // the placeholder thumbnail. The highlighter column is taken from _movieIndex
-                    // % 6.
+                    // the placeholder thumbnail.
                     if (_movieIndex >= _movieTitles.Count)
                     {
-                        _adjustCol = Convert.ToInt32(_movieIndex % 6);
-                        if (_adjustCol > 0)
-                        {
-                            _adjustCol = _adjustCol - 1;
-                            SetLastMouseEntryPoint(_adjustCol, _currentSelectedMovieNum);
-                            SetHighlighter(_adjustCol);
-                        }
                         _movieIndex = _movieTitles.Count - 1;
                         _imagePictureDisplay[i].Tag = _movieIndex;
                         _arrayTags[i] = _movieIndex;
@@ -870,8 +866,9 @@ namespace DML
 
             if (_startIndexAt == 999)
             {
+                // A slot past the end gives the last movie, framed on its own poster.
                 _currentSelectedMovieNum = (int)_imagePictureDisplay[_mouseEventPictureIndex].Tag;
-                SetLastMouseEntryPoint(_mouseEventPictureIndex, _currentSelectedMovieNum);
+                FindIndexOfCurrentSelectedPanel(_currentSelectedMovieNum);
             }
             else
             {

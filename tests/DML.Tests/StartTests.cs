@@ -72,6 +72,39 @@ namespace DML.Tests
         }
 
         [Fact]
+        public void KeysAcrossAPageBoundaryMoveToTheNeighbouringPoster()
+        {
+            Harness.Clean();
+            Harness.WriteLibrary(Enumerable.Range(1, 40).Select(i => Harness.Movie("Title " + i.ToString("00"))).ToArray());
+            Harness.Run(form =>
+            {
+                int columns = (int)Harness.Field(form, "_loadNumColumnsForWidth");
+                void Key(string handler, Keys key, int shown)
+                {
+                    Harness.Call(form, handler, form, new KeyEventArgs(key));
+                    Harness.Pump(100);
+                    Assert.Equal(shown + " of 40", Harness.Text(form, "LabelMovieNumOfNum"));
+                }
+
+                Key("FormMain_KeyDown", Keys.Right, 2);
+                Key("FormMain_KeyDown", Keys.Down, columns + 2);
+                Key("FormMain_KeyDown", Keys.Down, 2 * columns + 2);
+                Key("FormMain_KeyDown", Keys.Up, columns + 2);
+                Key("FormMain_KeyDown", Keys.Left, columns + 1);
+                Key("FormMain_KeyDown", Keys.Left, columns);
+                Key("FormMain_KeyUp", Keys.Home, 1);
+                Key("FormMain_KeyDown", Keys.Left, 1);
+                Key("FormMain_KeyUp", Keys.End, 40);
+                Key("FormMain_KeyDown", Keys.Left, 39);
+                Key("FormMain_KeyUp", Keys.End, 40);
+                Key("FormMain_KeyDown", Keys.Right, 40);
+                Harness.Click(form, "MenuRate3"); // acts on the movie framed: none past the end
+                Key("FormMain_KeyDown", Keys.Up, 40 - columns);
+                Key("FormMain_KeyDown", Keys.Down, 40);
+            });
+        }
+
+        [Fact]
         public void WindowModesAndF11ChangeTheFrame()
         {
             Harness.Clean();
