@@ -320,18 +320,11 @@ namespace DML
                         SetHighlighter(_fmIndex);
                         _currentSelectedMovieNum = count;
 
-                        // The grid is reloaded only when the match is not the first title and the
-                        // highlighted picture index changed. This comparison depends on
-                        // _old_mouseEventPictureIndex, which GetSearchIndex just set.
-                        if (count > 0)
-                        {
-                            if (_old_mouseEventPictureIndex != _mouseEventPictureIndex)
-                            {
-                                LoadGridWithMovies(_currentDisplayRow, true, false);
-                                //now set the title
-                                SetLabelText(false, true);
-                            }//if (_old_mouseEventPictureIndex != _mouseEventPictureIndex)
-                        }//if (count > 0)
+                        // The grid is reloaded at the found title's row, as the prefix match below
+                        // does.
+                        LoadGridWithMovies(_currentDisplayRow, true, false);
+                        //now set the title
+                        SetLabelText(false, true);
                         _ItemFoundInArray = true;
                         _searchKeys = "";
                         // This sets _enterKey so the KeyUp for Return after a search does not also

@@ -165,6 +165,11 @@ namespace DML.Tests
                 search.BtnOk.PerformClick();
                 Harness.Pump(300);
                 Assert.Equal("Thelma & Louise", Harness.Text(form, "LabelTitle"));
+                search = OpenDialog<FormSearchTitle>(form, "MenuSearchMovie");
+                search.TxtValue.Text = "alien";
+                search.BtnOk.PerformClick();
+                Harness.Pump(300);
+                Assert.Equal("Alien: Resurrection", Harness.Text(form, "LabelTitle"));
                 Harness.Call(form, "FormMain_KeyUp", form, new KeyEventArgs(Keys.Alt | Keys.S));
                 Application.OpenForms.OfType<FormSearchTitle>().Single().BtnOk.PerformClick();
                 Harness.Pump(300);
