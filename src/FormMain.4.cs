@@ -442,8 +442,8 @@ namespace DML
             if ( _thisMovieNum < 0)
                 _thisMovieNum =0;
 
-            _currentSelectedMovieNum = _thisMovieNum;
-            SetLabelText(false, false);
+            // The grid is reloaded at the movie's row, so frame and header show it.
+            SelectMovieAfterSaveAndReload(_thisMovieNum / _loadNumColumnsForWidth, _thisMovieNum);
             
         }
 

@@ -21,7 +21,6 @@ namespace DML
         private Button BtnSave = new Button();
         private TextBox _lastText;
         private FormMain _form;
-        private int _movieIndex;
         private DML_Movie _movie;
 
         public FormEditMovieDetails()
@@ -52,7 +51,6 @@ namespace DML
         public void SetupForEdit(FormMain form, int movieIndex, DML_Movie movie)
         {
             _form = form;
-            _movieIndex = movieIndex;
             _movie = movie;
             TxtTitle.Text = movie.Title;
             TxtTagline.Text = movie.Tagline;
@@ -96,7 +94,8 @@ namespace DML
             }
 
             _form.SaveThisMovieDetails(_movie, oldTitle);
-            _form.ReloadMovieDataAfterNewSearch(_movieIndex);
+            // A new title can move the movie in the sorted list: it is shown at its new place.
+            _form.ReloadMovieDataAfterNewSearch(_form._movieTitles.IndexOf(_movie.Title));
             Close();
         }
     }

@@ -140,18 +140,18 @@ namespace DML.Tests
                 Highlight(form, 1);
                 Harness.Click(form, "MenuEdit");
                 Form edit = Application.OpenForms.OfType<FormEditMovieDetails>().Single();
-                Controls(edit).OfType<TextBox>().First().Text = "Bravo";
+                Controls(edit).OfType<TextBox>().First().Text = "Zulu";
                 Controls(edit).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
                 Harness.Pump(200);
-                Assert.Equal("Bravo", Harness.Text(form, "LabelTitle"));
+                Assert.Equal("Zulu", Harness.Text(form, "LabelTitle"));
             });
-            Assert.Equal(new[] { "Alpha", "Bravo", "Gamma" }, Harness.ReadLibrary().Select(m => m.Title).OrderBy(t => t));
+            Assert.Equal(new[] { "Alpha", "Gamma", "Zulu" }, Harness.ReadLibrary().Select(m => m.Title).OrderBy(t => t));
             Assert.False(File.Exists(cover));
-            Assert.True(File.Exists(Path.Combine(Harness.CoversDir, "Bravo_cover.jpg")));
+            Assert.True(File.Exists(Path.Combine(Harness.CoversDir, "Zulu_cover.jpg")));
             Harness.Run(form =>
             {
-                Highlight(form, 1);
-                Assert.Equal("Bravo", Harness.Text(form, "LabelTitle"));
+                Highlight(form, 2);
+                Assert.Equal("Zulu", Harness.Text(form, "LabelTitle"));
             });
         }
 
