@@ -524,6 +524,7 @@ namespace DML
             // 
             this.MenucleanUpBackupFiles.Name = "MenucleanUpBackupFiles";
             this.MenucleanUpBackupFiles.Text = "Clean up the backup files";
+            this.MenucleanUpBackupFiles.Visible = false;
             // 
             // MenuHTML
             // 
@@ -627,11 +628,13 @@ namespace DML
             // 
             this.MenuAscendingFromJSON.Name = "MenuAscendingFromJSON";
             this.MenuAscendingFromJSON.Text = "In the order of the library file";
+            this.MenuAscendingFromJSON.Visible = false;
             // 
             // MenuByReleaseDateDescending
             // 
             this.MenuByReleaseDateDescending.Name = "MenuByReleaseDateDescending";
             this.MenuByReleaseDateDescending.Text = "By release date, descending";
+            this.MenuByReleaseDateDescending.Click += new System.EventHandler(this.MenuSortDateCreated_Click);
             // 
             // filterToolStripMenuItem
             // 
@@ -973,6 +976,7 @@ namespace DML
             // 
             this.mnuEditMovieDetails.Name = "mnuEditMovieDetails";
             this.mnuEditMovieDetails.Text = "Edit movie details";
+            this.mnuEditMovieDetails.Click += new System.EventHandler(this.MenuEdit_Click);
             // 
             // mnuDriveLocations
             // 
