@@ -442,8 +442,8 @@ namespace DML
             if ( _thisMovieNum < 0)
                 _thisMovieNum =0;
 
-            _currentSelectedMovieNum = _thisMovieNum;
-            SetLabelText(false, false);
+            // The grid is reloaded at the movie's row, so frame and header show it.
+            SelectMovieAfterSaveAndReload(_thisMovieNum / _loadNumColumnsForWidth, _thisMovieNum);
             
         }
 
@@ -506,6 +506,9 @@ namespace DML
             
             // Show new additional new movie, after reloading
               LoadMovieListAfterAdding(true);
+            // The reload selects a movie of the first page: the saved movie is made the current one
+            // again, at its place in the reloaded list, for the callers to show it.
+            _currentSelectedMovieNum = _movieTitles.IndexOf(_mov.Title);
         
         }
 
