@@ -8,7 +8,9 @@
 //   page, so that a test can make several pages out of few movies.
 // The program reaches it as its HTTP proxy (http_proxy=http://127.0.0.1:PORT): the request line then
 // carries the whole address, e.g. "GET http://api.themoviedb.org/3/search/movie?... HTTP/1.1", so the
-// program's addresses stay as they are. It answers no other host.
+// program's addresses stay as they are. It answers what the program asks: a title search (with a
+// page), a movie with its images, credits and releases, and w185, w500 and w1280 images. It refuses
+// a request with no api_key or one not of TMDB's form, and every other host.
 
 using System;
 using System.Collections.Generic;
@@ -30,7 +32,6 @@ namespace TmdbStub
     {
         private const string ApiHost = "api.themoviedb.org";
         private const string ImageHost = "image.tmdb.org";
-        private static readonly string[] AppendParts = { "images", "credits", "releases" };
 
         private static JArray _movies;
         private static int _pageSize = 20;
@@ -91,7 +92,7 @@ namespace TmdbStub
                         reply = Text(500, "TmdbStub failed on this request: " + e.Message);
                     }
                     Console.WriteLine(Regex.Replace(requestLine, "(api_key=)[^& ]*", "$1***") + " -> " + reply.Status);
-                    Write(stream, reply, requestLine.StartsWith("HEAD ", StringComparison.Ordinal));
+                    Write(stream, reply);
                     client.Client.Shutdown(SocketShutdown.Send);
                 }
                 catch (IOException)
@@ -127,55 +128,12 @@ namespace TmdbStub
 
         private static Reply Answer(string head)
         {
-            string[] lines = head.Replace("\r", "").Split('\n');
-            string[] parts = lines[0].Split(' ');
-            if (parts.Length != 3 || !parts[2].StartsWith("HTTP/", StringComparison.Ordinal))
+            Uri target;
+            if (!Uri.TryCreate(head.Split(' ')[1], UriKind.Absolute, out target) || (target.Host != ApiHost && target.Host != ImageHost))
             {
-                return Text(400, "Bad request line.");
+                return Text(502, "TmdbStub answers only " + ApiHost + " and " + ImageHost + "; it refuses this request.");
             }
-            string method = parts[0];
-            string target = parts[1];
-            if (method == "CONNECT")
-            {
-                return Text(502, "TmdbStub opens no tunnels; it answers only http://" + ApiHost + " and http://" + ImageHost + ".");
-            }
-
-            // Absolute form (as sent to a proxy) or origin form with a Host header.
-            string authority;
-            string pathAndQuery;
-            int schemeEnd = target.IndexOf("://", StringComparison.Ordinal);
-            if (schemeEnd > 0)
-            {
-                string rest = target.Substring(schemeEnd + 3);
-                int pathStart = rest.IndexOfAny(new[] { '/', '?' });
-                authority = pathStart < 0 ? rest : rest.Substring(0, pathStart);
-                pathAndQuery = pathStart < 0 ? "/" : rest.Substring(pathStart);
-            }
-            else
-            {
-                authority = lines.Skip(1).Where(l => l.StartsWith("host:", StringComparison.OrdinalIgnoreCase))
-                                 .Select(l => l.Substring(5).Trim()).FirstOrDefault() ?? "";
-                pathAndQuery = target;
-            }
-            string host = authority.Substring(authority.LastIndexOf('@') + 1);
-            if (host.IndexOf(':') >= 0)
-            {
-                host = host.Substring(0, host.IndexOf(':'));
-            }
-            host = host.ToLowerInvariant();
-
-            if (host != ApiHost && host != ImageHost)
-            {
-                return Text(502, "TmdbStub answers only " + ApiHost + " and " + ImageHost + "; it refuses " + (host == "" ? "this request" : host) + ".");
-            }
-            if (method != "GET" && method != "HEAD")
-            {
-                return Text(405, "Only GET and HEAD are answered.");
-            }
-            int queryStart = pathAndQuery.IndexOf('?');
-            string path = queryStart < 0 ? pathAndQuery : pathAndQuery.Substring(0, queryStart);
-            string query = queryStart < 0 ? "" : pathAndQuery.Substring(queryStart + 1);
-            return host == ApiHost ? Api(path, ParseQuery(query)) : Image(path);
+            return target.Host == ApiHost ? Api(target.AbsolutePath, ParseQuery(target.Query.TrimStart('?'))) : Image(target.AbsolutePath);
         }
 
         private static Dictionary<string, string> ParseQuery(string query)
@@ -220,114 +178,73 @@ namespace TmdbStub
             Match movie = Regex.Match(path, "^/3/movie/([0-9]+)$");
             if (movie.Success)
             {
-                return Movie(movie.Groups[1].Value, query);
+                return Movie(movie.Groups[1].Value);
             }
             return Error(404, 34, "The resource you requested could not be found.");
         }
 
         /// <summary>
-        /// A title matches when every word of the query is found in its title or original title,
-        /// ignoring case; an empty query finds nothing.
+        /// A title matches when every word of the query is found in it, ignoring case; an empty
+        /// query finds nothing.
         /// </summary>
         private static Reply Search(Dictionary<string, string> query)
         {
-            string text;
-            query.TryGetValue("query", out text);
-            string[] words = Regex.Split((text ?? "").ToLowerInvariant(), @"[^\p{L}\p{N}]+").Where(w => w != "").ToArray();
+            string[] words = Regex.Split(query["query"].ToLowerInvariant(), @"[^\p{L}\p{N}]+").Where(w => w != "").ToArray();
 
-            int page = 1;
             string pageText;
-            if (query.TryGetValue("page", out pageText) && (!int.TryParse(pageText, out page) || page < 1 || page > 500))
-            {
-                return Error(400, 22, "Invalid page: Pages start at 1 and max at 500. They are expected to be an integer.");
-            }
+            int page = query.TryGetValue("page", out pageText) ? int.Parse(pageText) : 1;
 
             List<JObject> found = _movies.OfType<JObject>()
-                .Where(m => words.Length > 0 && words.All(w =>
-                    ((string)m["title"] ?? "").ToLowerInvariant().Contains(w) ||
-                    ((string)m["original_title"] ?? "").ToLowerInvariant().Contains(w)))
+                .Where(m => words.Length > 0 && words.All(w => ((string)m["title"]).ToLowerInvariant().Contains(w)))
                 .ToList();
 
             JArray results = new JArray();
             foreach (JObject m in found.Skip((page - 1) * _pageSize).Take(_pageSize))
             {
-                JToken poster = m.SelectToken("images.posters[0].file_path");
                 results.Add(new JObject(
                     new JProperty("id", m["id"]),
                     new JProperty("title", m["title"]),
-                    new JProperty("original_title", m["original_title"]),
-                    new JProperty("release_date", m["release_date"]),
-                    new JProperty("poster_path", poster ?? JValue.CreateNull()),
-                    new JProperty("overview", m["overview"])));
+                    new JProperty("release_date", m["release_date"])));
             }
             JObject reply = new JObject(
-                new JProperty("page", page),
                 new JProperty("results", results),
                 new JProperty("total_pages", Math.Max(1, (found.Count + _pageSize - 1) / _pageSize)),
                 new JProperty("total_results", found.Count));
             return Json(200, reply);
         }
 
-        /// <summary>The movie's record; images, credits and releases only when append_to_response names them.</summary>
-        private static Reply Movie(string id, Dictionary<string, string> query)
+        /// <summary>The movie's record with its images, credits and releases, as the program asks for them.</summary>
+        private static Reply Movie(string id)
         {
             JObject movie = _movies.OfType<JObject>().FirstOrDefault(m => (string)m["id"] == id);
             if (movie == null)
             {
                 return Error(404, 34, "The resource you requested could not be found.");
             }
-            string appendText;
-            query.TryGetValue("append_to_response", out appendText);
-            string[] append = (appendText ?? "").Split(',').Select(s => s.Trim()).ToArray();
-            JObject reply = (JObject)movie.DeepClone();
-            foreach (string part in AppendParts.Where(p => !append.Contains(p)))
-            {
-                reply.Remove(part);
-            }
-            return Json(200, reply);
+            return Json(200, movie);
         }
 
         // ---- image.tmdb.org ----
 
         /// <summary>
-        /// /t/p/{size}{file_path}: a blank JPEG, 2:3 for a poster of the data and 16:9 for a backdrop,
-        /// its width (wN) or height (hN) taken from the size name.
+        /// /t/p/w{width}{file_path}: a blank JPEG, 2:3 for a poster of the data and 16:9 for a backdrop.
         /// </summary>
         private static Reply Image(string path)
         {
-            Match m = Regex.Match(path, "^/t/p/(original|w([0-9]{1,4})|h([0-9]{1,4}))(/[^/]+)$");
+            Match m = Regex.Match(path, "^/t/p/w([0-9]+)(/[^/]+)$");
             if (!m.Success)
             {
                 return Text(404, "Not found.");
             }
-            string filePath = m.Groups[4].Value;
+            string filePath = m.Groups[2].Value;
             bool poster = _movies.SelectTokens("[*].images.posters[*].file_path").Any(t => (string)t == filePath);
             bool backdrop = _movies.SelectTokens("[*].images.backdrops[*].file_path").Any(t => (string)t == filePath);
             if (!poster && !backdrop)
             {
                 return Text(404, "Not found.");
             }
-            double aspect = poster ? 2.0 / 3.0 : 16.0 / 9.0;      // width / height
-            int width, height;
-            if (m.Groups[2].Success)
-            {
-                width = int.Parse(m.Groups[2].Value);
-                height = (int)Math.Round(width / aspect);
-            }
-            else if (m.Groups[3].Success)
-            {
-                height = int.Parse(m.Groups[3].Value);
-                width = (int)Math.Round(height * aspect);
-            }
-            else
-            {
-                width = poster ? 2000 : 3840;
-                height = poster ? 3000 : 2160;
-            }
-            if (width < 1 || height < 1 || width > 4000 || height > 4000)
-            {
-                return Text(404, "Not found.");
-            }
+            int width = int.Parse(m.Groups[1].Value);
+            int height = (int)Math.Round(poster ? width * 3.0 / 2.0 : width * 9.0 / 16.0);
 
             string cacheKey = width + "x" + height;
             byte[] jpeg;
@@ -370,16 +287,14 @@ namespace TmdbStub
             return new Reply { Status = status, ContentType = "text/plain;charset=utf-8", Body = Encoding.UTF8.GetBytes(text + "\n") };
         }
 
-        private static void Write(NetworkStream stream, Reply reply, bool headOnly)
+        private static void Write(NetworkStream stream, Reply reply)
         {
             string reason;
             switch (reply.Status)
             {
                 case 200: reason = "OK"; break;
-                case 400: reason = "Bad Request"; break;
                 case 401: reason = "Unauthorized"; break;
                 case 404: reason = "Not Found"; break;
-                case 405: reason = "Method Not Allowed"; break;
                 case 502: reason = "Bad Gateway"; break;
                 default: reason = "Internal Server Error"; break;
             }
@@ -391,10 +306,7 @@ namespace TmdbStub
                 + "\r\n";
             byte[] headBytes = Encoding.ASCII.GetBytes(head);
             stream.Write(headBytes, 0, headBytes.Length);
-            if (!headOnly)
-            {
-                stream.Write(reply.Body, 0, reply.Body.Length);
-            }
+            stream.Write(reply.Body, 0, reply.Body.Length);
             stream.Flush();
         }
     }
