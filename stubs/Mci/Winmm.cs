@@ -1,9 +1,10 @@
 // MCI STAND-IN: PLAYS NO SOUND.
 // Built in place of src/Players/Winmm.cs where there is no winmm (Mono on Linux, see DML.csproj).
-// It answers the MCI command strings MyMP3Player sends: it "plays" an opened file by the clock for
-// the length TagLib reads from the file, answers status queries, honours pause, resume, seek, stop
-// and the volumes, and posts MM_MCINOTIFY (953) to the window that asked for "notify" when play
-// ends, is superseded or is aborted, as MCI does.
+// It answers the MCI command strings MyMP3Player sends (open, close, set, play [from], pause, resume,
+// setaudio, status mode, position and length): it "plays" an opened file by the clock for the length
+// TagLib reads from the file, takes set and setaudio (the volumes) without effect, and posts
+// MM_MCINOTIFY (953) to the window that asked for "notify" when play ends, is superseded or is
+// aborted, as MCI does.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -27,7 +28,6 @@ namespace DML.Players
         {
             public long Length, Position;
             public string Mode = "stopped";
-            public int Volume = 1000, Left = 1000, Right = 1000;
             private IntPtr _notify;
             private readonly Stopwatch _clock = new Stopwatch();
             private System.Threading.Timer _end;
@@ -117,6 +117,7 @@ namespace DML.Players
                         _devices.Remove(words[1]);
                         break;
                     case "set":
+                    case "setaudio":
                         break;
                     case "play":
                         int from = Array.IndexOf(words, "from");
@@ -134,29 +135,11 @@ namespace DML.Players
                             device.Start();
                         }
                         break;
-                    case "stop":
-                    case "seek":
-                        device.Halt("stopped");
-                        device.Tell(MCI_NOTIFY_ABORTED);
-                        if (words[0] == "seek")
-                        {
-                            device.Position = Math.Min(device.Length, long.Parse(last));
-                        }
-                        break;
                     case "status":
                         string item = string.Join(" ", words, 2, words.Length - 2);
                         returnString.Append(item == "mode" ? device.Mode
                             : item == "position" ? device.Now().ToString()
-                            : item == "length" ? device.Length.ToString()
-                            : item == "left volume" ? device.Left.ToString()
-                            : item == "right volume" ? device.Right.ToString()
-                            : device.Volume.ToString());
-                        break;
-                    case "setaudio":
-                        int volume = int.Parse(last);
-                        if (words[2] == "left") device.Left = volume;
-                        else if (words[2] == "right") device.Right = volume;
-                        else device.Volume = device.Left = device.Right = volume;
+                            : device.Length.ToString());
                         break;
                     default:
                         return MCIERR_UNRECOGNIZED_COMMAND;
