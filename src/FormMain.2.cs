@@ -159,7 +159,7 @@ namespace DML
 
         MyMP3Player mpegplayer = new MyMP3Player();
 
-        bool _isPaused = false;
+        internal bool _isPaused = false;
         bool _songFinished = true;
         bool _isStopped = true;
         bool _isDraggingCover = false;

@@ -12,7 +12,6 @@ namespace DML.Players
     {
         private const string _alias = "DMLSong";
         private IntPtr _window;
-        private bool _isPaused;
 
         private string Send(string command)
         {
@@ -28,31 +27,28 @@ namespace DML.Players
             Send("open \"" + fileLocation + "\" type mpegvideo alias " + _alias);
             Send("set " + _alias + " time format milliseconds");
             Send("play " + _alias + " notify");
-            _isPaused = false;
         }
 
         public void Stop()
         {
             Send("close " + _alias);
-            _isPaused = false;
         }
 
         public void Pause()
         {
             Send("pause " + _alias);
-            _isPaused = true;
         }
 
         public void Resume()
         {
             Send("resume " + _alias);
-            _isPaused = false;
         }
 
         public void Seek(int milliseconds)
         {
             Send("play " + _alias + " from " + milliseconds + " notify");
-            if (_isPaused)
+            // MCI plays on from there, so a seek while the window is paused pauses again.
+            if (FormMain._mainForm._isPaused)
             {
                 Send("pause " + _alias);
             }

@@ -109,6 +109,11 @@ namespace DML.Tests
                 long paused = Position(form);
                 Harness.Pump(600);
                 Assert.Equal(paused, Position(form));
+                // A seek while paused moves the song and leaves it paused.
+                ((TrackBar)Harness.Field(form, "TrkPosition")).Value = 1;
+                Harness.Call(form, "TrkPosition_Scroll", form, EventArgs.Empty);
+                Harness.Pump(300);
+                Assert.Equal(paused = 1000, Position(form));
                 Harness.Call(form, "PctPlay_Click", form, EventArgs.Empty);
                 Harness.Pump(400);
                 Assert.True(Position(form) > paused + 200);
