@@ -6,7 +6,6 @@ namespace DML
     /// </summary>
     public class SearchResults
     {
-        public int page { get; set; }
         public int total_pages { get; set; }
         public int total_results { get; set; }
         public TMDBMovieGeneralData[] results { get; set; }

@@ -58,10 +58,5 @@ namespace DML
             }
             return string.Join(":", parts);
         }
-
-        public override string ToString()
-        {
-            return Artist + " - " + GetTitleMinusExtension();
-        }
     }
 }
