@@ -34,7 +34,7 @@ namespace DML
             _autoSelectDrives = autoSelectDrives;
             // Copies, because the worker thread reads them while the window may reload its lists.
             _fileExts = new ArrayList(fileExts);
-            _movieTitles = movieTitles == null ? new List<string>() : new List<string>(movieTitles);
+            _movieTitles = new List<string>(movieTitles);
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace DML
         /// </summary>
         public string GetLengthDoubleDigits()
         {
-            string[] parts = (SLength ?? "0:0").Split(':');
+            string[] parts = SLength.Split(':');
             for (int i = 0; i < parts.Length; i++)
             {
                 parts[i] = parts[i].PadLeft(2, '0');

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -58,8 +57,8 @@ namespace DML
             TxtTagline.Text = movie.Tagline;
             TxtOverview.Text = movie.Overview;
             TxtGenre.Text = movie.GetGenreInlineString();
-            TxtCast.Lines = (movie.Cast ?? new ArrayList()).Cast<string>().ToArray();
-            TxtCrew.Lines = (movie.Crew ?? new ArrayList()).Cast<string>().ToArray();
+            TxtCast.Lines = movie.Cast.Cast<string>().ToArray();
+            TxtCrew.Lines = movie.Crew.Cast<string>().ToArray();
 
             // One button a letter puts the accented letters the keyboard may lack into the last text box used.
             string[] latin = form.GetLatinChars();
