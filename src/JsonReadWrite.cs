@@ -20,7 +20,7 @@ namespace DML
 
         public List<DML_Movie> RetrieveJsonMovieFiles(string path)
         {
-            return JsonConvert.DeserializeObject<List<DML_Movie>>(File.ReadAllText(path)) ?? new List<DML_Movie>();
+            return JsonConvert.DeserializeObject<List<DML_Movie>>(File.ReadAllText(path));
         }
 
         public void WriteParameterObjectsToJSON(List<Parameters> parameters, string path)
@@ -29,7 +29,8 @@ namespace DML
         }
 
         /// <summary>
-        /// An empty path gives the default parameters of a first run.
+        /// An empty path gives the default parameters of a first run. The window's start reads the
+        /// file types, so they are there: the video types MenuCreateFolders takes when none are saved.
         /// </summary>
         public List<Parameters> RetrieveJsonParameterFiles(string path)
         {
@@ -37,11 +38,11 @@ namespace DML
             {
                 return new List<Parameters>
                 {
-                    new Parameters(FormMain._PARAMETER_FILE_EXTS, new string[] { "false", "false", ".mkv", ".mp4", ".avi", ".mpg", ".mov", ".flv" }),
+                    new Parameters(FormMain._PARAMETER_FILE_EXTS, new string[] { "false", "false", ".mkv", ".avi", ".mov", ".flv", ".mp4" }),
                     new Parameters(FormMain._PARAMETER_DRIVES, new string[] { "", "", "true" })
                 };
             }
-            return JsonConvert.DeserializeObject<List<Parameters>>(File.ReadAllText(path)) ?? new List<Parameters>();
+            return JsonConvert.DeserializeObject<List<Parameters>>(File.ReadAllText(path));
         }
 
         public void WriteMobileMovieObjectsToJSON(List<DML_MobileMovie> movies, string path)
