@@ -1,5 +1,4 @@
 using System.IO;
-using System.Windows.Forms;
 
 namespace DML
 {
@@ -9,14 +8,11 @@ namespace DML
     public class FileManipulator
     {
         /// <summary>
-        /// The file chosen in a save dialog with this filter; "" when the user cancels.
+        /// The file chosen in the window's save dialog with this filter; "" when the user cancels.
         /// </summary>
         public string GetSaveFileLocation(string filter)
         {
-            using (SaveFileDialog dialog = new SaveFileDialog { Filter = filter })
-            {
-                return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : "";
-            }
+            return FormMain._mainForm.GetSaveFileLocation(filter);
         }
 
         public void CreateTextFile(string path, string text)

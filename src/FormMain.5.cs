@@ -862,7 +862,7 @@ namespace DML
         }//PrintSeparateMoviesToText
 
         //ask the user for a file location to save to
-        private string GetSaveFileLocation(string _filter)
+        internal string GetSaveFileLocation(string _filter)
         {
             // An empty return means the user cancelled; callers test for "" and write nothing.
             SaveFileDialog _saveFileDialog = new SaveFileDialog
