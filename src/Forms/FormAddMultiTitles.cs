@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace DML
@@ -41,7 +40,7 @@ namespace DML
 
         private void ButtonAdd_Click(object sender, EventArgs e)
         {
-            ArrayList titles = new ArrayList(TextTitles.Text.Split('\r', '\n').Select(t => t.Trim()).Where(t => t != "").ToArray());
+            ArrayList titles = FormAddEditMovie.ToList(TextTitles.Text, '\r', '\n');
             _formMain.SetMoviesToAddArray(titles);
             _formMain.AddMultipleMovies(titles, 0, this, true);
         }
