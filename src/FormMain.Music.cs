@@ -207,8 +207,8 @@ namespace DML
         {
             if (_isPaused)
             {
-                mpegplayer.Resume();
-                _isPaused = false;
+                // Resumes as the Space key does in the now-playing list.
+                ListNowPlaying_KeyUp(sender, new KeyEventArgs(Keys.Space));
             }
             else if (_isStopped)
             {
