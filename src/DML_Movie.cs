@@ -108,7 +108,7 @@ namespace DML
 
         public string GetDiscLocation()
         {
-            return string.IsNullOrEmpty(DiscLoc) ? "N/A" : DiscLoc;
+            return DiscLoc;
         }
 
         public string GetDiscOnLoanAsString()
