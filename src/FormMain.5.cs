@@ -967,7 +967,7 @@ namespace DML
                                         // GetThumbnailImage takes width first, so this call makes
                                         // mobile thumbnails 100 wide by 150 tall.
                                         bitmapResized = (Bitmap)bitmap.GetThumbnailImage(thumbPosterHeight, thumbPosterWidth, null, IntPtr.Zero);
-                                        using (FileStream _fsSmall = new FileStream(_mobileFolder + "\\" + _legalTitle + "_thumb.jpg", FileMode.Create)) bitmapResized.Save(_fsSmall, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                        using (FileStream _fsSmall = File.Create(_mobileFolder + "\\" + _legalTitle + "_thumb.jpg")) { bitmapResized.Save(_fsSmall, System.Drawing.Imaging.ImageFormat.Jpeg); }
                                         _fsThumb.Dispose();
                                     }//if (File.Exists(_movie.Title + "_thumb.jpg"))
 
@@ -1004,7 +1004,7 @@ namespace DML
                                         _fsThumb = new FileStream(_dvdThumbnails + _legalTitle + "_thumb.jpg", FileMode.OpenOrCreate);
                                         bitmap = new Bitmap(Image.FromStream(_fsThumb));
                                         bitmapResized = (Bitmap)bitmap.GetThumbnailImage(thumbPosterHeight, thumbPosterWidth, null, IntPtr.Zero);
-                                        using (FileStream _fsSmall = new FileStream(_mobileFolder + "\\" + _legalTitle + "_thumb.jpg", FileMode.Create)) bitmapResized.Save(_fsSmall, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                        using (FileStream _fsSmall = File.Create(_mobileFolder + "\\" + _legalTitle + "_thumb.jpg")) { bitmapResized.Save(_fsSmall, System.Drawing.Imaging.ImageFormat.Jpeg); }
                                         _fsThumb.Dispose();
                                     }//if (File.Exists(_movie.Title + "_thumb.jpg"))
 

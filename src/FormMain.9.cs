@@ -713,7 +713,7 @@ namespace DML
                             // Unlike ScaleImage, this Bitmap constructor stretches the cover to
                             // exactly 270x405 without keeping its aspect ratio.
                             var newImage = new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(_CoverlLocation + _legalTitle + "_cover.jpg"))), 270, 405);
-                            using (FileStream _fs = new FileStream(_ThumbnailLocation + _legalTitle + "_thumb.jpg", FileMode.Create)) newImage.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg);
+                            using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImage.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
                             bThumb = ImageToByteArray(newImage);
                         }
                         catch
@@ -723,7 +723,7 @@ namespace DML
                                 var newImageN = new Bitmap(Image.FromStream(new WebClient().OpenRead((string)_m.ImgThumb[0])));
                                 // The downloaded image is set to 72 dpi before it is saved.
                                 newImageN.SetResolution(72f, 72f);
-                                using (FileStream _fs = new FileStream(_ThumbnailLocation + _legalTitle + "_thumb.jpg", FileMode.Create)) newImageN.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImageN.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
                                 bThumb = ImageToByteArray(newImageN);
                             }
                             catch
