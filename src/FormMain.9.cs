@@ -720,7 +720,7 @@ namespace DML
                         {
                             try
                             {
-                                var newImageN = new Bitmap(Image.FromStream(new WebClient().OpenRead((string)_m.ImgThumb[0])));
+                                var newImageN = new Bitmap(Image.FromStream(new MemoryStream(new WebClient().DownloadData((string)_m.ImgThumb[0]))));
                                 // The downloaded image is set to 72 dpi before it is saved.
                                 newImageN.SetResolution(72f, 72f);
                                 using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImageN.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }

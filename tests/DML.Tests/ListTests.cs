@@ -215,5 +215,27 @@ namespace DML.Tests
                     Assert.True(thumb.GetPixel(50, 50) is Color c && (m.Title == "Gamma" ? c.B > 200 && c.R < 60 : c.R > 200 && c.B < 60), m.Title);
             Assert.True(File.Exists(Path.Combine(Thumbs, "Gamma_thumb.jpg")));
         }
+
+        /// <summary>
+        /// Three movies with no art: each thumb comes from the web, none waiting on the one before.
+        /// </summary>
+        [Fact]
+        public void MobileFileFetchesTheThumbsOfMoviesWithoutArt()
+        {
+            Harness.Clean();
+            string[] posters = { "BrightwaterHarbor", "HarborClockmaker", "VelvetOrbitJunction" };
+            Harness.WriteLibrary(posters.Select(p =>
+            {
+                var m = Harness.Movie(p);
+                m.ImgThumb = new ArrayList { "http://image.tmdb.org/t/p/w185/stubP" + p + ".jpg" };
+                return m;
+            }).ToArray());
+            Harness.Run(form =>
+            {
+                Harness.Click(form, "MenuDMLMobile");
+                Application.OpenForms.OfType<FormDMLMobileFiles>().Last().BtnWrite.PerformClick();
+            });
+            Assert.All(posters, p => Assert.True(File.Exists(Path.Combine(Thumbs, p + "_thumb.jpg")), p));
+        }
     }
 }
