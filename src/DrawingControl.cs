@@ -3,9 +3,8 @@ using System.Windows.Forms;
 namespace DML
 {
     /// <summary>
-    /// Stops a control's layout and painting while many of its children change, then lets it
-    /// lay out and repaint once. The calls nest: a control painted again only when every suspend
-    /// has had its resume.
+    /// Suspends a control's layout while many of its children change. Resuming lays it out once
+    /// every suspend has had its resume (SuspendLayout counts them), and repaints it at each resume.
     /// </summary>
     public static class DrawingControl
     {
