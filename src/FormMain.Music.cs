@@ -8,8 +8,8 @@ namespace DML
     public partial class FormMain : Form
     {
         /// <summary>
-        /// Lists the artists of the music folder, <drive>MyMusic\<artist>\<album>\<song>, on the
-        /// first drive that has one.
+        /// Lists the artists of the music folder, &lt;drive&gt;MyMusic\&lt;artist&gt;\&lt;album&gt;\&lt;song&gt;,
+        /// on the first drive that has one.
         /// </summary>
         public void AddAllSongsFromMusicDirectory()
         {
