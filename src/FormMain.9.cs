@@ -716,17 +716,17 @@ namespace DML
                             // Unlike ScaleImage, this Bitmap constructor stretches the cover to
                             // exactly 270x405 without keeping its aspect ratio.
                             var newImage = new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(_CoverlLocation + _legalTitle + "_cover.jpg"))), 270, 405);
-                            using (FileStream _fs = new FileStream(_ThumbnailLocation + _legalTitle + "_thumb.jpg", FileMode.Create)) newImage.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg);
+                            using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImage.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
                             bThumb = ImageToByteArray(newImage);
                         }
                         catch
                         {
                             try
                             {
-                                var newImageN = new Bitmap(Image.FromStream(new WebClient().OpenRead((string)_m.ImgThumb[0])));
+                                var newImageN = new Bitmap(Image.FromStream(new MemoryStream(new WebClient().DownloadData((string)_m.ImgThumb[0]))));
                                 // The downloaded image is set to 72 dpi before it is saved.
                                 newImageN.SetResolution(72f, 72f);
-                                using (FileStream _fs = new FileStream(_ThumbnailLocation + _legalTitle + "_thumb.jpg", FileMode.Create)) newImageN.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImageN.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
                                 bThumb = ImageToByteArray(newImageN);
                             }
                             catch

@@ -8,8 +8,8 @@ namespace DML
     public partial class FormMain : Form
     {
         /// <summary>
-        /// Lists the artists of the music folder, <drive>MyMusic\<artist>\<album>\<song>, on the
-        /// first drive that has one.
+        /// Lists the artists of the music folder, &lt;drive&gt;MyMusic\&lt;artist&gt;\&lt;album&gt;\&lt;song&gt;,
+        /// on the first drive that has one.
         /// </summary>
         public void AddAllSongsFromMusicDirectory()
         {
@@ -208,8 +208,8 @@ namespace DML
         {
             if (_isPaused)
             {
-                mpegplayer.Resume();
-                _isPaused = false;
+                // Resumes as the Space key does in the now-playing list.
+                ListNowPlaying_KeyUp(sender, new KeyEventArgs(Keys.Space));
             }
             else if (_isStopped)
             {
