@@ -232,7 +232,7 @@ namespace DML.Tests
             Harness.Run(form =>
             {
                 Harness.Click(form, "MenuDMLMobile");
-                Application.OpenForms.OfType<FormDMLMobileFiles>().Last().BtnWrite.PerformClick();
+                Application.OpenForms.OfType<FormDMLMobileFiles>().Last().BtnAll.PerformClick();
             });
             Assert.All(posters, p => Assert.True(File.Exists(Path.Combine(Thumbs, p + "_thumb.jpg")), p));
         }
