@@ -614,9 +614,9 @@ namespace DML
             
             FormDMLMobileFiles _dmlMobileFiles = new FormDMLMobileFiles();
             _dmlMobileFiles.SetMovieList(_movieList);
-            _dmlMobileFiles.BtnAll.Click += MenuDMLMobileAll_Click;
-            _dmlMobileFiles.BtnLast30.Click += MenuDMLMobileLast30_Click;
-            _dmlMobileFiles.BtnSpecDate.Click += MenuDMLMobileSpecDate_Click;
+            _dmlMobileFiles.ButtonAll.Click += MenuDMLMobileAll_Click;
+            _dmlMobileFiles.ButtonLast30.Click += MenuDMLMobileLast30_Click;
+            _dmlMobileFiles.ButtonSpecDate.Click += MenuDMLMobileSpecDate_Click;
             _dmlMobileFiles.Show();
 
         }

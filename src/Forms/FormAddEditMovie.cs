@@ -26,7 +26,7 @@ namespace DML
         private int _currentMovieNum;
         private int _top = 40;
         private Label LabelMessage = new Label();
-        private TextBox TextTitle, TextReleaseDate, TextRuntime, TextCertification, TextGenres, TextStudio, TextTagline, TextOverview, TextCast, TextCrew;
+        private TextBox TextBoxTitle, TextBoxReleaseDate, TextBoxRuntime, TextBoxCertification, TextBoxGenres, TextBoxStudio, TextBoxTagline, TextBoxOverview, TextBoxCast, TextBoxCrew;
         private Button ButtonSearch = new Button();
         private Button ButtonSave = new Button();
         private CheckBox CheckBoxMyMovies = new CheckBox { Text = "Make its folder in MyMovies:" };
@@ -38,16 +38,16 @@ namespace DML
             Text = "Add Movie Title";
             ClientSize = new Size(900, 600);
             LabelMessage.SetBounds(10, 5, 580, 30);
-            TextTitle = AddField("Title", 20);
-            TextReleaseDate = AddField("Release Date", 20);
-            TextRuntime = AddField("Runtime", 20);
-            TextCertification = AddField("Certification", 20);
-            TextGenres = AddField("Genres", 20);
-            TextStudio = AddField("Studio", 20);
-            TextTagline = AddField("Tagline", 20);
-            TextOverview = AddField("Overview", 80);
-            TextCast = AddField("Cast", 100);
-            TextCrew = AddField("Crew", 100);
+            TextBoxTitle = AddField("Title", 20);
+            TextBoxReleaseDate = AddField("Release Date", 20);
+            TextBoxRuntime = AddField("Runtime", 20);
+            TextBoxCertification = AddField("Certification", 20);
+            TextBoxGenres = AddField("Genres", 20);
+            TextBoxStudio = AddField("Studio", 20);
+            TextBoxTagline = AddField("Tagline", 20);
+            TextBoxOverview = AddField("Overview", 80);
+            TextBoxCast = AddField("Cast", 100);
+            TextBoxCrew = AddField("Crew", 100);
             ButtonSearch.SetBounds(400, _top, 90, 28);
             ButtonSave.SetBounds(500, _top, 90, 28);
             ButtonSearch.Text = "Search TMDB";
@@ -77,7 +77,7 @@ namespace DML
         {
             _formMain = FormMain._mainForm;
             LabelMessage.Text = message;
-            TextTitle.Text = searchText;
+            TextBoxTitle.Text = searchText;
             CheckBoxMyHDMovies.Checked = createDVDSub;
             CheckBoxMyMovies.Checked = createVideoSub;
             TextBoxMyMovies.Text = folders[0];
@@ -112,7 +112,7 @@ namespace DML
             _tmdb.SetThisForm(this, _formMain);
             try
             {
-                _tmdb.SearchMovieFromTMDb(TextTitle.Text.Trim(), apiKey, _formMain, true);
+                _tmdb.SearchMovieFromTMDb(TextBoxTitle.Text.Trim(), apiKey, _formMain, true);
             }
             catch (WebException e)
             {
@@ -130,21 +130,21 @@ namespace DML
         /// </summary>
         public void Get_MultiID_Data(FormMultiTitles frmMulti)
         {
-            TextTitle.Text = _tmdb.GetTitle();
-            TextReleaseDate.Text = _tmdb.GetReleaseDate();
-            TextRuntime.Text = _tmdb.GetRuntime();
-            TextCertification.Text = _tmdb.GetCertification();
-            TextGenres.Text = string.Join(", ", _tmdb.GetGenre().ToArray());
-            TextStudio.Text = _sc.CheckForAfflictions(_tmdb.GetMovieStudio());
-            TextTagline.Text = _sc.CheckForAfflictions(_tmdb.GetTagline());
-            TextOverview.Text = _sc.CheckForAfflictions(_tmdb.GetOverview());
-            TextCast.Text = string.Join("\r\n", _tmdb.GetCast().ToArray());
-            TextCrew.Text = string.Join("\r\n", _tmdb.GetCrew().ToArray());
+            TextBoxTitle.Text = _tmdb.GetTitle();
+            TextBoxReleaseDate.Text = _tmdb.GetReleaseDate();
+            TextBoxRuntime.Text = _tmdb.GetRuntime();
+            TextBoxCertification.Text = _tmdb.GetCertification();
+            TextBoxGenres.Text = string.Join(", ", _tmdb.GetGenre().ToArray());
+            TextBoxStudio.Text = _sc.CheckForAfflictions(_tmdb.GetMovieStudio());
+            TextBoxTagline.Text = _sc.CheckForAfflictions(_tmdb.GetTagline());
+            TextBoxOverview.Text = _sc.CheckForAfflictions(_tmdb.GetOverview());
+            TextBoxCast.Text = string.Join("\r\n", _tmdb.GetCast().ToArray());
+            TextBoxCrew.Text = string.Join("\r\n", _tmdb.GetCrew().ToArray());
         }
 
         private void ButtonSave_Click(object sender, EventArgs e)
         {
-            string title = TextTitle.Text.Trim();
+            string title = TextBoxTitle.Text.Trim();
             if (title == "")
             {
                 MessageBox.Show("The movie must have a title", "Movie Title Missing", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -154,9 +154,9 @@ namespace DML
             CreateMovieFolder(_createVideoSub, _folders[0], title);
             CreateMovieFolder(_createDVDSub, _folders[1], title);
             DML_Movie mov = new DML_Movie(title, depth, 1, _tmdb.GetID(), _tmdb.GetIMDB_ID(), _tmdb.GettmdbURLForMovie(),
-                TextCertification.Text, TextReleaseDate.Text, TextRuntime.Text, TextOverview.Text, TextTagline.Text, _tmdb.GetBudget(), _tmdb.GetRevenue(),
-                _tmdb.GetMovieUrl(), TextStudio.Text, _formMain.RemoveLeadingTHE(title), _discType, "", ToList(TextGenres.Text, ','),
-                ToList(TextCrew.Text, '\r', '\n'), ToList(TextCast.Text, '\r', '\n'), _tmdb.GetImageThumb(), _tmdb.GetImageCovers(), _tmdb.GetImageBackdrop());
+                TextBoxCertification.Text, TextBoxReleaseDate.Text, TextBoxRuntime.Text, TextBoxOverview.Text, TextBoxTagline.Text, _tmdb.GetBudget(), _tmdb.GetRevenue(),
+                _tmdb.GetMovieUrl(), TextBoxStudio.Text, _formMain.RemoveLeadingTHE(title), _discType, "", ToList(TextBoxGenres.Text, ','),
+                ToList(TextBoxCrew.Text, '\r', '\n'), ToList(TextBoxCast.Text, '\r', '\n'), _tmdb.GetImageThumb(), _tmdb.GetImageCovers(), _tmdb.GetImageBackdrop());
             _formMain.AddNewMovieToListAndSaveToFile(mov, true);
             _formMain.ReloadMovieDataAfterNewSearch(_currentMovieNum);
             Close();

@@ -16,17 +16,17 @@ namespace DML
         private TMDB _tmdb;
         private string[] _lines;
         private bool _isShelves;
-        private readonly ListBox _listToAdd = new ListBox { Dock = DockStyle.Fill };
-        private readonly Button _btnAdd = new Button { Text = "Add Movies", Dock = DockStyle.Bottom };
+        private readonly ListBox ListToAdd = new ListBox { Dock = DockStyle.Fill };
+        private readonly Button ButtonAdd = new Button { Text = "Add Movies", Dock = DockStyle.Bottom };
 
         public FormAddMobileMovies()
         {
             Text = "Add Movies From A File";
             Width = 500;
             Height = 450;
-            Controls.Add(_listToAdd);
-            Controls.Add(_btnAdd);
-            _btnAdd.Click += BtnAdd_Click;
+            Controls.Add(ListToAdd);
+            Controls.Add(ButtonAdd);
+            ButtonAdd.Click += BtnAdd_Click;
         }
 
         public void SetFormVariables(FormMain form, List<string> libraryTitles, string[] lines, TMDB tmdb, bool isShelves)
@@ -40,7 +40,7 @@ namespace DML
                 string title = line.Split('~')[0].Trim();
                 if (!libraryTitles.Contains(title))
                 {
-                    _listToAdd.Items.Add(title);
+                    ListToAdd.Items.Add(title);
                 }
             }
         }
@@ -52,7 +52,7 @@ namespace DML
             {
                 return;
             }
-            _btnAdd.Enabled = false;
+            ButtonAdd.Enabled = false;
             if (_isShelves)
             {
                 new Thread(() => AddShelvesMovies(key)).Start();

@@ -13,7 +13,7 @@ namespace DML
     public class FormAddMultiTitles : Form
     {
         private FormMain _formMain;
-        private TextBox TextTitles = new TextBox();
+        private TextBox TextBoxTitles = new TextBox();
         private Button ButtonAdd = new Button();
         private Button ButtonCancel = new Button();
 
@@ -21,16 +21,16 @@ namespace DML
         {
             Text = "Add Movie Titles - One Title A Line";
             ClientSize = new Size(420, 330);
-            TextTitles.Multiline = true;
-            TextTitles.ScrollBars = ScrollBars.Vertical;
-            TextTitles.SetBounds(10, 10, 400, 270);
+            TextBoxTitles.Multiline = true;
+            TextBoxTitles.ScrollBars = ScrollBars.Vertical;
+            TextBoxTitles.SetBounds(10, 10, 400, 270);
             ButtonAdd.SetBounds(230, 292, 85, 28);
             ButtonCancel.SetBounds(325, 292, 85, 28);
             ButtonAdd.Text = "Add Titles";
             ButtonCancel.Text = "Cancel";
             ButtonAdd.Click += ButtonAdd_Click;
             ButtonCancel.Click += ButtonCancel_Click;
-            Controls.AddRange(new Control[] { TextTitles, ButtonAdd, ButtonCancel });
+            Controls.AddRange(new Control[] { TextBoxTitles, ButtonAdd, ButtonCancel });
         }
 
         public void SetFormVariables(FormMain form, List<string> movieTitles)
@@ -40,7 +40,7 @@ namespace DML
 
         private void ButtonAdd_Click(object sender, EventArgs e)
         {
-            ArrayList titles = FormAddEditMovie.ToList(TextTitles.Text, '\r', '\n');
+            ArrayList titles = FormAddEditMovie.ToList(TextBoxTitles.Text, '\r', '\n');
             _formMain.SetMoviesToAddArray(titles);
             _formMain.AddMultipleMovies(titles, 0, this, true);
         }

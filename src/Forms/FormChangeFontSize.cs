@@ -14,8 +14,8 @@ namespace DML
     {
         private FormMain _form;
         private bool _isMovie;
-        private Label _lblSize;
-        private CheckBox _chkBold;
+        private Label LabelSize;
+        private CheckBox CheckBoxBold;
 
         public FormChangeFontSize()
         {
@@ -24,27 +24,27 @@ namespace DML
             StartPosition = FormStartPosition.Manual;
             ClientSize = new Size(230, 76);
 
-            _lblSize = new Label { Bounds = new Rectangle(10, 10, 210, 20) };
+            LabelSize = new Label { Bounds = new Rectangle(10, 10, 210, 20) };
             Button btnLarger = new Button { Text = "Larger", Bounds = new Rectangle(10, 40, 64, 26) };
             btnLarger.Click += new EventHandler(BtnLarger_Click);
             Button btnSmaller = new Button { Text = "Smaller", Bounds = new Rectangle(80, 40, 64, 26) };
             btnSmaller.Click += new EventHandler(BtnSmaller_Click);
-            _chkBold = new CheckBox { Text = "Bold", Bounds = new Rectangle(154, 42, 70, 24) };
-            Controls.AddRange(new Control[] { _lblSize, btnLarger, btnSmaller, _chkBold });
+            CheckBoxBold = new CheckBox { Text = "Bold", Bounds = new Rectangle(154, 42, 70, 24) };
+            Controls.AddRange(new Control[] { LabelSize, btnLarger, btnSmaller, CheckBoxBold });
         }
 
         public void SetFormVariables(bool isSmall, bool isMedium, bool isLarge, FormMain form, bool isMovie, bool isMusic, bool movieBold, bool musicBold)
         {
             _form = form;
             _isMovie = isMovie;
-            _chkBold.Checked = isMovie ? movieBold : musicBold;
-            _chkBold.CheckedChanged += new EventHandler(ChkBold_CheckedChanged);
+            CheckBoxBold.Checked = isMovie ? movieBold : musicBold;
+            CheckBoxBold.CheckedChanged += new EventHandler(ChkBold_CheckedChanged);
             ShowSize(isMovie ? form.GetChangedFontSize(0).ToString() : form.GetParameterLabelFont().Params[5]);
         }
 
         private void ShowSize(string size)
         {
-            _lblSize.Text = (_isMovie ? "Movie Text Size: " : "Music List Size: ") + size;
+            LabelSize.Text = (_isMovie ? "Movie Text Size: " : "Music List Size: ") + size;
             // The movie text is drawn over the backdrop, so it is drawn again at the new size.
             if (_isMovie)
                 _form.SetLabelText(false, false);
@@ -52,13 +52,13 @@ namespace DML
 
         private void BtnLarger_Click(object sender, EventArgs e)
         {
-            string bold = _chkBold.Checked.ToString();
+            string bold = CheckBoxBold.Checked.ToString();
             ShowSize(_isMovie ? _form.IncreaseMovieLabelFont(bold) : _form.IncreaseMusicFont(bold));
         }
 
         private void BtnSmaller_Click(object sender, EventArgs e)
         {
-            string bold = _chkBold.Checked.ToString();
+            string bold = CheckBoxBold.Checked.ToString();
             ShowSize(_isMovie ? _form.DecreaseMovieLabelFont(bold) : _form.DecreaseMusicFont(bold));
         }
 
@@ -66,11 +66,11 @@ namespace DML
         {
             if (_isMovie)
             {
-                _form.SetMovieFontBold(_chkBold.Checked);
+                _form.SetMovieFontBold(CheckBoxBold.Checked);
                 ShowSize(_form.GetChangedFontSize(0).ToString());
             }
             else
-                _form.SetMusicFontBold(_chkBold.Checked);
+                _form.SetMusicFontBold(CheckBoxBold.Checked);
         }
     }
 }

@@ -15,8 +15,8 @@ namespace DML
     public class FormCreateNewFolders : Form
     {
         private string[] _extensions;
-        private TextBox TxtFolder = new TextBox { Location = new Point(12, 32), Width = 380 };
-        private Button BtnCreate = new Button { Text = "Create Folders", Location = new Point(12, 64), Width = 180 };
+        private TextBox TextBoxFolder = new TextBox { Location = new Point(12, 32), Width = 380 };
+        private Button ButtonCreate = new Button { Text = "Create Folders", Location = new Point(12, 64), Width = 180 };
         private ListBox ListCreated = new ListBox { Location = new Point(12, 96), Size = new Size(380, 120) };
 
         public FormCreateNewFolders()
@@ -24,8 +24,8 @@ namespace DML
             Text = "Create Movie Folders";
             ClientSize = new Size(404, 228);
             Controls.Add(new Label { Text = "Folder that holds the loose movie files", Location = new Point(12, 10), Width = 380 });
-            Controls.AddRange(new Control[] { TxtFolder, BtnCreate, ListCreated });
-            BtnCreate.Click += BtnCreate_Click;
+            Controls.AddRange(new Control[] { TextBoxFolder, ButtonCreate, ListCreated });
+            ButtonCreate.Click += BtnCreate_Click;
         }
 
         public void SetFormVariables(FormMain form, string[] extensions)
@@ -34,19 +34,19 @@ namespace DML
             Parameters _folders = form.GetParameterCreateFolders();
 
             if (_folders != null && _folders.Params != null && _folders.Params[0] != "Not Set")
-                TxtFolder.Text = _folders.Params[0];
+                TextBoxFolder.Text = _folders.Params[0];
         }
 
         private void BtnCreate_Click(object sender, EventArgs e)
         {
             try
             {
-                foreach (string _file in Directory.GetFiles(TxtFolder.Text))
+                foreach (string _file in Directory.GetFiles(TextBoxFolder.Text))
                 {
                     if (Array.IndexOf(_extensions, Path.GetExtension(_file).ToLower()) < 0)
                         continue;
 
-                    string _folder = Path.Combine(TxtFolder.Text, Path.GetFileNameWithoutExtension(_file));
+                    string _folder = Path.Combine(TextBoxFolder.Text, Path.GetFileNameWithoutExtension(_file));
                     Directory.CreateDirectory(_folder);
                     File.Move(_file, Path.Combine(_folder, Path.GetFileName(_file)));
                     ListCreated.Items.Add(_folder);

@@ -9,20 +9,20 @@ namespace DML
     /// </summary>
     public class FormDMLMobileFiles : Form
     {
-        public Label LblCount = new Label { Left = 10, Top = 10, Width = 260 };
-        public Button BtnAll = new Button { Text = "All movies", Left = 10, Top = 35, Width = 260 };
-        public Button BtnLast30 = new Button { Text = "Changed in the last 30 days", Left = 10, Top = 65, Width = 260 };
-        public Button BtnSpecDate = new Button { Text = "Changed since 9 March 2018", Left = 10, Top = 95, Width = 260 };
-        public Button BtnCancel = new Button { Text = "Cancel", Left = 195, Top = 130, DialogResult = DialogResult.Cancel };
+        public Label LabelCount = new Label { Left = 10, Top = 10, Width = 260 };
+        public Button ButtonAll = new Button { Text = "All movies", Left = 10, Top = 35, Width = 260 };
+        public Button ButtonLast30 = new Button { Text = "Changed in the last 30 days", Left = 10, Top = 65, Width = 260 };
+        public Button ButtonSpecDate = new Button { Text = "Changed since 9 March 2018", Left = 10, Top = 95, Width = 260 };
+        public Button ButtonCancel = new Button { Text = "Cancel", Left = 195, Top = 130, DialogResult = DialogResult.Cancel };
 
         public FormDMLMobileFiles()
         {
             Text = "DML-Mobile Files";
             ClientSize = new System.Drawing.Size(280, 165);
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            Controls.AddRange(new Control[] { LblCount, BtnAll, BtnLast30, BtnSpecDate, BtnCancel });
-            CancelButton = BtnCancel;
-            foreach (Button button in new[] { BtnAll, BtnLast30, BtnSpecDate, BtnCancel })
+            Controls.AddRange(new Control[] { LabelCount, ButtonAll, ButtonLast30, ButtonSpecDate, ButtonCancel });
+            CancelButton = ButtonCancel;
+            foreach (Button button in new[] { ButtonAll, ButtonLast30, ButtonSpecDate, ButtonCancel })
             {
                 button.Click += (s, e) => Close();
             }
@@ -30,7 +30,7 @@ namespace DML
 
         public void SetMovieList(List<DML_Movie> movies)
         {
-            LblCount.Text = $"{movies.Count} movies in the library";
+            LabelCount.Text = $"{movies.Count} movies in the library";
         }
     }
 }

@@ -9,11 +9,11 @@ namespace DML
     /// </summary>
     public class FormDiscLocation : Form
     {
-        private TextBox TxtLocation = new TextBox();
-        private CheckBox ChkOnLoan = new CheckBox();
-        private TextBox TxtLoanedTo = new TextBox();
-        private DateTimePicker DtpLoanDate = new DateTimePicker();
-        private Button BtnSave = new Button();
+        private TextBox TextBoxLocation = new TextBox();
+        private CheckBox CheckBoxOnLoan = new CheckBox();
+        private TextBox TextBoxLoanedTo = new TextBox();
+        private DateTimePicker DateTimePickerLoanDate = new DateTimePicker();
+        private Button ButtonSave = new Button();
         private FormMain _form;
         private int _movieIndex;
 
@@ -29,34 +29,34 @@ namespace DML
             {
                 Controls.Add(new Label { Text = labels[i], Left = 10, Top = 13 + i * 30, Width = 80 });
             }
-            TxtLocation.SetBounds(95, 10, 210, 23);
-            TxtLoanedTo.SetBounds(95, 40, 210, 23);
-            DtpLoanDate.SetBounds(95, 70, 210, 23);
-            ChkOnLoan.Text = "On loan";
-            ChkOnLoan.SetBounds(95, 100, 100, 23);
-            BtnSave.Text = "Save";
-            BtnSave.SetBounds(230, 125, 75, 25);
-            BtnSave.Click += BtnSave_Click;
-            Controls.AddRange(new Control[] { TxtLocation, TxtLoanedTo, DtpLoanDate, ChkOnLoan, BtnSave });
-            AcceptButton = BtnSave;
+            TextBoxLocation.SetBounds(95, 10, 210, 23);
+            TextBoxLoanedTo.SetBounds(95, 40, 210, 23);
+            DateTimePickerLoanDate.SetBounds(95, 70, 210, 23);
+            CheckBoxOnLoan.Text = "On loan";
+            CheckBoxOnLoan.SetBounds(95, 100, 100, 23);
+            ButtonSave.Text = "Save";
+            ButtonSave.SetBounds(230, 125, 75, 25);
+            ButtonSave.Click += BtnSave_Click;
+            Controls.AddRange(new Control[] { TextBoxLocation, TextBoxLoanedTo, DateTimePickerLoanDate, CheckBoxOnLoan, ButtonSave });
+            AcceptButton = ButtonSave;
             FormClosing += FormDiscLocation_FormClosing;
         }
 
         public void SetFields(string location, string title, bool onLoan, string loanedTo, DateTime loanDate, int movieIndex, FormMain form)
         {
             Text = title;
-            TxtLocation.Text = location;
-            ChkOnLoan.Checked = onLoan;
-            TxtLoanedTo.Text = loanedTo;
-            DtpLoanDate.Value = loanDate < DateTimePicker.MinimumDateTime ? DateTime.Today : loanDate;
+            TextBoxLocation.Text = location;
+            CheckBoxOnLoan.Checked = onLoan;
+            TextBoxLoanedTo.Text = loanedTo;
+            DateTimePickerLoanDate.Value = loanDate < DateTimePicker.MinimumDateTime ? DateTime.Today : loanDate;
             _movieIndex = movieIndex;
             _form = form;
         }
 
         private void BtnSave_Click(object sender, EventArgs e)
         {
-            string location = TxtLocation.Text.Trim() == "" ? "N/A" : TxtLocation.Text.Trim();
-            _form.SetDiscLocationValues(location, ChkOnLoan.Checked, DtpLoanDate.Value.Date, TxtLoanedTo.Text.Trim(), _movieIndex);
+            string location = TextBoxLocation.Text.Trim() == "" ? "N/A" : TextBoxLocation.Text.Trim();
+            _form.SetDiscLocationValues(location, CheckBoxOnLoan.Checked, DateTimePickerLoanDate.Value.Date, TextBoxLoanedTo.Text.Trim(), _movieIndex);
             Hide();
         }
 

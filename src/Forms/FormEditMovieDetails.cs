@@ -11,13 +11,13 @@ namespace DML
     /// </summary>
     public class FormEditMovieDetails : Form
     {
-        private TextBox TxtTitle = new TextBox();
-        private TextBox TxtTagline = new TextBox();
-        private TextBox TxtOverview = new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical };
-        private TextBox TxtGenre = new TextBox();
-        private TextBox TxtCast = new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical };
-        private TextBox TxtCrew = new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical };
-        private Button BtnSave = new Button();
+        private TextBox TextBoxTitle = new TextBox();
+        private TextBox TextBoxTagline = new TextBox();
+        private TextBox TextBoxOverview = new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical };
+        private TextBox TextBoxGenre = new TextBox();
+        private TextBox TextBoxCast = new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical };
+        private TextBox TextBoxCrew = new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical };
+        private Button ButtonSave = new Button();
         private TextBox _lastText;
         private FormMain _form;
         private DML_Movie _movie;
@@ -29,7 +29,7 @@ namespace DML
             Height = 600;
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             string[] labels = { "Title", "Tagline", "Overview", "Genres", "Cast", "Crew" };
-            TextBox[] boxes = { TxtTitle, TxtTagline, TxtOverview, TxtGenre, TxtCast, TxtCrew };
+            TextBox[] boxes = { TextBoxTitle, TextBoxTagline, TextBoxOverview, TextBoxGenre, TextBoxCast, TextBoxCrew };
             int[] heights = { 23, 23, 100, 23, 120, 120 };
             int top = 10;
             for (int i = 0; i < boxes.Length; i++)
@@ -40,29 +40,29 @@ namespace DML
                 Controls.Add(boxes[i]);
                 top += heights[i] + 8;
             }
-            BtnSave.Text = "Save";
-            BtnSave.SetBounds(515, top + 32, 75, 25);
-            BtnSave.Click += BtnSave_Click;
-            Controls.Add(BtnSave);
-            _lastText = TxtTitle;
+            ButtonSave.Text = "Save";
+            ButtonSave.SetBounds(515, top + 32, 75, 25);
+            ButtonSave.Click += BtnSave_Click;
+            Controls.Add(ButtonSave);
+            _lastText = TextBoxTitle;
         }
 
         public void SetupForEdit(FormMain form, int movieIndex, DML_Movie movie)
         {
             _form = form;
             _movie = movie;
-            TxtTitle.Text = movie.Title;
-            TxtTagline.Text = movie.Tagline;
-            TxtOverview.Text = movie.Overview;
-            TxtGenre.Text = movie.GetGenreInlineString();
-            TxtCast.Lines = movie.Cast.Cast<string>().ToArray();
-            TxtCrew.Lines = movie.Crew.Cast<string>().ToArray();
+            TextBoxTitle.Text = movie.Title;
+            TextBoxTagline.Text = movie.Tagline;
+            TextBoxOverview.Text = movie.Overview;
+            TextBoxGenre.Text = movie.GetGenreInlineString();
+            TextBoxCast.Lines = movie.Cast.Cast<string>().ToArray();
+            TextBoxCrew.Lines = movie.Crew.Cast<string>().ToArray();
 
             // One button a letter puts the accented letters the keyboard may lack into the last text box used.
             string[] latin = form.GetLatinChars();
             for (int i = 0; i < latin.Length; i++)
             {
-                Button b = new Button { Text = latin[i], Left = 85 + i * 28, Top = BtnSave.Top - 32, Width = 26, Height = 25 };
+                Button b = new Button { Text = latin[i], Left = 85 + i * 28, Top = ButtonSave.Top - 32, Width = 26, Height = 25 };
                 b.Click += (s, e) => _lastText.SelectedText = ((Button)s).Text;
                 Controls.Add(b);
             }
@@ -71,12 +71,12 @@ namespace DML
         private void BtnSave_Click(object sender, EventArgs e)
         {
             string oldTitle = _movie.Title;
-            _movie.Title = TxtTitle.Text.Trim();
-            _movie.Tagline = TxtTagline.Text;
-            _movie.Overview = TxtOverview.Text;
-            _movie.Genre = FormAddEditMovie.ToList(TxtGenre.Text, ',');
-            _movie.Cast = FormAddEditMovie.ToList(TxtCast.Text, '\r', '\n');
-            _movie.Crew = FormAddEditMovie.ToList(TxtCrew.Text, '\r', '\n');
+            _movie.Title = TextBoxTitle.Text.Trim();
+            _movie.Tagline = TextBoxTagline.Text;
+            _movie.Overview = TextBoxOverview.Text;
+            _movie.Genre = FormAddEditMovie.ToList(TextBoxGenre.Text, ',');
+            _movie.Cast = FormAddEditMovie.ToList(TextBoxCast.Text, '\r', '\n');
+            _movie.Crew = FormAddEditMovie.ToList(TextBoxCrew.Text, '\r', '\n');
 
             if (_movie.Title != oldTitle)
             {

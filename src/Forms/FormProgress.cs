@@ -11,15 +11,15 @@ namespace DML
     /// </summary>
     public class FormProgress : Form
     {
-        private Label _lblProgress;
+        private Label LabelProgress;
 
         public FormProgress()
         {
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             StartPosition = FormStartPosition.Manual;
             ClientSize = new Size(480, 40);
-            _lblProgress = new Label { Bounds = new Rectangle(10, 10, 460, 20) };
-            Controls.Add(_lblProgress);
+            LabelProgress = new Label { Bounds = new Rectangle(10, 10, 460, 20) };
+            Controls.Add(LabelProgress);
         }
 
         public void SetForm(FormMain form)
@@ -29,9 +29,9 @@ namespace DML
 
         public void SetLabelText(string text)
         {
-            _lblProgress.Text = text;
+            LabelProgress.Text = text;
             // The run holds this window's thread, so the text is drawn at once.
-            _lblProgress.Refresh();
+            LabelProgress.Refresh();
         }
     }
 }

@@ -11,8 +11,8 @@ namespace DML
     {
         private FormMain _formMain;
         public TextBox[] TxtGenres = new TextBox[20];
-        public Button BtnSave = new Button { Text = "Save", Left = 200, Top = 290 };
-        public Button BtnCancel = new Button { Text = "Cancel", Left = 285, Top = 290, DialogResult = DialogResult.Cancel };
+        public Button ButtonSave = new Button { Text = "Save", Left = 200, Top = 290 };
+        public Button ButtonCancel = new Button { Text = "Cancel", Left = 285, Top = 290, DialogResult = DialogResult.Cancel };
 
         public FormSetGenreNames()
         {
@@ -24,12 +24,12 @@ namespace DML
                 TxtGenres[i] = new TextBox { Left = 10 + (i / 10) * 180, Top = 10 + (i % 10) * 27, Width = 170 };
                 Controls.Add(TxtGenres[i]);
             }
-            Controls.Add(BtnSave);
-            Controls.Add(BtnCancel);
-            AcceptButton = BtnSave;
-            CancelButton = BtnCancel;
-            BtnSave.Click += BtnSave_Click;
-            BtnCancel.Click += (s, e) => Close();
+            Controls.Add(ButtonSave);
+            Controls.Add(ButtonCancel);
+            AcceptButton = ButtonSave;
+            CancelButton = ButtonCancel;
+            ButtonSave.Click += BtnSave_Click;
+            ButtonCancel.Click += (s, e) => Close();
         }
 
         public void LoadFormParameters(FormMain form, string[] names)

@@ -14,7 +14,7 @@ namespace DML
         {
             SetFormRef(form);
             form.SetHTMLColumns();
-            TxtValue.Text = form._numHTMLColumns.ToString();
+            TextBoxValue.Text = form._numHTMLColumns.ToString();
         }
 
         protected override void Accept(string text)

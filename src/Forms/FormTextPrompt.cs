@@ -8,25 +8,25 @@ namespace DML
     public abstract class FormTextPrompt : Form
     {
         protected FormMain _formMain;
-        public TextBox TxtValue = new TextBox { Left = 10, Top = 30, Width = 260 };
-        public Button BtnOk = new Button { Left = 114, Top = 62 };
-        public Button BtnCancel = new Button { Text = "Cancel", Left = 195, Top = 62, DialogResult = DialogResult.Cancel };
+        public TextBox TextBoxValue = new TextBox { Left = 10, Top = 30, Width = 260 };
+        public Button ButtonOk = new Button { Left = 114, Top = 62 };
+        public Button ButtonCancel = new Button { Text = "Cancel", Left = 195, Top = 62, DialogResult = DialogResult.Cancel };
 
         protected FormTextPrompt(string caption, string label, string okText)
         {
             Text = caption;
-            BtnOk.Text = okText;
+            ButtonOk.Text = okText;
             ClientSize = new System.Drawing.Size(280, 95);
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            Controls.AddRange(new Control[] { new Label { Text = label, Left = 10, Top = 10, Width = 260 }, TxtValue, BtnOk, BtnCancel });
-            AcceptButton = BtnOk;
-            CancelButton = BtnCancel;
-            BtnOk.Click += (s, e) =>
+            Controls.AddRange(new Control[] { new Label { Text = label, Left = 10, Top = 10, Width = 260 }, TextBoxValue, ButtonOk, ButtonCancel });
+            AcceptButton = ButtonOk;
+            CancelButton = ButtonCancel;
+            ButtonOk.Click += (s, e) =>
             {
-                Accept(TxtValue.Text.Trim());
+                Accept(TextBoxValue.Text.Trim());
                 Close();
             };
-            BtnCancel.Click += (s, e) => Close();
+            ButtonCancel.Click += (s, e) => Close();
         }
 
         public void SetFormRef(FormMain form)

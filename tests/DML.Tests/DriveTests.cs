@@ -104,8 +104,8 @@ namespace DML.Tests
                 Harness.Click(form, "MenuCreateMFolder");
                 Harness.Click(form, "MenuCreateFolders");
                 var create = Application.OpenForms.OfType<FormCreateNewFolders>().Single();
-                ((TextBox)Harness.Field(create, "TxtFolder")).Text = Path.Combine(tmp, "loose");
-                ((Button)Harness.Field(create, "BtnCreate")).PerformClick();
+                ((TextBox)Harness.Field(create, "TextBoxFolder")).Text = Path.Combine(tmp, "loose");
+                ((Button)Harness.Field(create, "ButtonCreate")).PerformClick();
             });
             Assert.True(Directory.Exists(Path.Combine(tmp, "dest", c)));
             Assert.True(Directory.Exists(Path.Combine(tmp, a)));
@@ -164,7 +164,7 @@ namespace DML.Tests
                 Harness.Click(form, "mnuSetupMovieDownloads");
                 var setup = Application.OpenForms.OfType<FormSetupDownloads>().Single();
                 Harness.DialogAnswer = tmp;
-                ((Button)Harness.Field(setup, "BtnAddNew")).PerformClick();
+                ((Button)Harness.Field(setup, "ButtonAddNew")).PerformClick();
                 Assert.DoesNotContain(a, ((ArrayList)Harness.Field(form, "_moviesToAdd")).Cast<string>());
             });
             Assert.Equal(new[] { a, b, c, "Cold Ledger", "Velvet Orbit Junction" }.OrderBy(t => t), Harness.ReadLibrary().Select(m => m.Title).OrderBy(t => t));

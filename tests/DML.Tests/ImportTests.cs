@@ -40,7 +40,7 @@ namespace DML.Tests
             {
                 var dialog = OpenImport(form, "MenuUseMobFile", list);
                 Assert.Equal(new[] { "Nine Lanterns for Orla", "No Id Given", "Ghost Title", "Velvet Orbit Junction" },
-                    ((ListBox)Harness.Field(dialog, "_listToAdd")).Items.Cast<string>());
+                    ((ListBox)Harness.Field(dialog, "ListToAdd")).Items.Cast<string>());
                 Harness.BehindRegistrationCheck();
                 RunAndWait(form.DownloadThread);
                 Assert.Equal("1 of 3", Harness.Text(form, "LabelMovieNumOfNum"));

@@ -146,8 +146,8 @@ namespace DML.Tests
 
                 Harness.Click(form, "MenuSetupHTML");
                 var setup = Application.OpenForms.OfType<FormSetUpHTMLOutput>().Last();
-                setup.TxtValue.Text = "4";
-                setup.BtnOk.PerformClick();
+                setup.TextBoxValue.Text = "4";
+                setup.ButtonOk.PerformClick();
                 File.Delete(page);
                 ClickOpens(form, "MenuCreateViewHTML");
                 Assert.Equal(new[] { 4, 1 }, Columns(File.ReadAllText(page)));
@@ -164,8 +164,8 @@ namespace DML.Tests
             {
                 Harness.Click(form, "MenuSetupHTML");
                 var setup = Application.OpenForms.OfType<FormSetUpHTMLOutput>().Last();
-                setup.TxtValue.Text = "four";
-                setup.BtnOk.PerformClick();
+                setup.TextBoxValue.Text = "four";
+                setup.ButtonOk.PerformClick();
                 string page = Path.Combine(Harness.AppDir, "page.html");
                 File.Delete(page);
                 Harness.DialogAnswer = page;
@@ -204,7 +204,7 @@ namespace DML.Tests
             {
                 Harness.Click(form, "MenuDMLMobile");
                 var dialog = Application.OpenForms.OfType<FormDMLMobileFiles>().Last();
-                dialog.BtnLast30.PerformClick();
+                dialog.ButtonLast30.PerformClick();
             });
             var written = JsonConvert.DeserializeObject<List<DML_MobileMovie>>(
                 File.ReadAllText(Path.Combine(Harness.DataDir, "DML_Mobile", "DMLMobileMovies_Update1To4.txt")));
@@ -232,7 +232,7 @@ namespace DML.Tests
             Harness.Run(form =>
             {
                 Harness.Click(form, "MenuDMLMobile");
-                Application.OpenForms.OfType<FormDMLMobileFiles>().Last().BtnAll.PerformClick();
+                Application.OpenForms.OfType<FormDMLMobileFiles>().Last().ButtonAll.PerformClick();
             });
             Assert.All(posters, p => Assert.True(File.Exists(Path.Combine(Thumbs, p + "_thumb.jpg")), p));
         }

@@ -65,8 +65,8 @@ namespace DML.Tests
         {
             Harness.Click(form, "MenuSavePL_1");
             FormPlaylistName dialog = Application.OpenForms.OfType<FormPlaylistName>().Single();
-            dialog.TxtValue.Text = name;
-            dialog.BtnOk.PerformClick();
+            dialog.TextBoxValue.Text = name;
+            dialog.ButtonOk.PerformClick();
         }
 
         [Fact]

@@ -128,8 +128,8 @@ namespace DML.Tests
                 Harness.Click(form, "mnuFilterMyRating_3");
                 ShowsJust(form, "The Matrix", "Alien: Resurrection");
                 var actor = OpenDialog<FormFilterByActor>(form, "byActorToolStripMenuItem");
-                actor.TxtValue.Text = "sarandon";
-                actor.BtnOk.PerformClick();
+                actor.TextBoxValue.Text = "sarandon";
+                actor.ButtonOk.PerformClick();
                 ShowsJust(form, "Thelma & Louise");
             });
         }
@@ -143,7 +143,7 @@ namespace DML.Tests
                 var dialog = OpenDialog<FormSetGenreNames>(form, "mnuEditGenre");
                 Assert.Equal("Action", dialog.TxtGenres[0].Text);
                 dialog.TxtGenres[0].Text = "Cartoon";
-                dialog.BtnSave.PerformClick();
+                dialog.ButtonSave.PerformClick();
                 Assert.Contains(form._genreItems, m => m.Text == "Cartoon");
             });
             Harness.Run(form =>
@@ -161,17 +161,17 @@ namespace DML.Tests
             Harness.Run(form =>
             {
                 var search = OpenDialog<FormSearchTitle>(form, "MenuSearchMovie");
-                search.TxtValue.Text = "louise";
-                search.BtnOk.PerformClick();
+                search.TextBoxValue.Text = "louise";
+                search.ButtonOk.PerformClick();
                 Harness.Pump(300);
                 Assert.Equal("Thelma & Louise", Harness.Text(form, "LabelTitle"));
                 search = OpenDialog<FormSearchTitle>(form, "MenuSearchMovie");
-                search.TxtValue.Text = "alien";
-                search.BtnOk.PerformClick();
+                search.TextBoxValue.Text = "alien";
+                search.ButtonOk.PerformClick();
                 Harness.Pump(300);
                 Assert.Equal("Alien: Resurrection", Harness.Text(form, "LabelTitle"));
                 Harness.Call(form, "FormMain_KeyUp", form, new KeyEventArgs(Keys.Alt | Keys.S));
-                Application.OpenForms.OfType<FormSearchTitle>().Single().BtnOk.PerformClick();
+                Application.OpenForms.OfType<FormSearchTitle>().Single().ButtonOk.PerformClick();
                 Harness.Pump(300);
                 Assert.Empty(Harness.Messages);
             });

@@ -23,7 +23,7 @@ namespace DML.Tests
             {
                 Harness.Click(form, "MenuAddIndividualTitle");
                 FormAddEditMovie add = Application.OpenForms.OfType<FormAddEditMovie>().Single();
-                Box(add, "TextTitle").Text = "or";
+                Box(add, "TextBoxTitle").Text = "or";
                 Harness.Call(add, "SearchTMDB", Harness.TestApiKey);
                 FormMultiTitles pick = Application.OpenForms.OfType<FormMultiTitles>().Single();
                 ListBox list = (ListBox)Harness.Field(pick, "ListTitles");
@@ -59,7 +59,7 @@ namespace DML.Tests
                 Harness.BehindRegistrationCheck();
                 Harness.Click(form, "MenuAddMultiple");
                 FormAddMultiTitles many = Application.OpenForms.OfType<FormAddMultiTitles>().Single();
-                Box(many, "TextTitles").Text = "Cold Ledger\r\nharbor\r\nNine Lanterns for Orla\r\nZebra Moonlight Express\r\nVelvet Orbit Junction";
+                Box(many, "TextBoxTitles").Text = "Cold Ledger\r\nharbor\r\nNine Lanterns for Orla\r\nZebra Moonlight Express\r\nVelvet Orbit Junction";
                 Press(many, "ButtonAdd");
                 Assert.Equal(new[] { "Cold Ledger" }, Harness.ReadLibrary().Select(m => m.Title));
                 FormMultiTitles pick = Application.OpenForms.OfType<FormMultiTitles>().Single();
@@ -82,10 +82,10 @@ namespace DML.Tests
                 Harness.Click(form, "MenuAddMovieManually");
                 FormAddEditMovie add = Application.OpenForms.OfType<FormAddEditMovie>().Single();
                 Press(add, "ButtonSave");
-                Box(add, "TextTitle").Text = "Kitchen Table Opera";
-                Box(add, "TextGenres").Text = "Comedy, Music";
-                Box(add, "TextCast").Text = "Ann Actor ... Nonna\r\nBo Singer ... Luca";
-                Box(add, "TextOverview").Text = "A family sings its arguments.";
+                Box(add, "TextBoxTitle").Text = "Kitchen Table Opera";
+                Box(add, "TextBoxGenres").Text = "Comedy, Music";
+                Box(add, "TextBoxCast").Text = "Ann Actor ... Nonna\r\nBo Singer ... Luca";
+                Box(add, "TextBoxOverview").Text = "A family sings its arguments.";
                 Press(add, "ButtonSave");
             });
             Assert.Contains(Harness.Messages, m => m.Contains("must have a title"));
@@ -105,11 +105,11 @@ namespace DML.Tests
             {
                 Harness.Click(form, "MenuAddIndividualTitle");
                 FormAddEditMovie add = Application.OpenForms.OfType<FormAddEditMovie>().Single();
-                Box(add, "TextTitle").Text = "Cold Ledger";
+                Box(add, "TextBoxTitle").Text = "Cold Ledger";
                 Press(add, "ButtonSearch");
                 Harness.Click(form, "MenuAddMultiple");
                 FormAddMultiTitles many = Application.OpenForms.OfType<FormAddMultiTitles>().Single();
-                Box(many, "TextTitles").Text = "Cold Ledger\r\nNine Lanterns for Orla";
+                Box(many, "TextBoxTitles").Text = "Cold Ledger\r\nNine Lanterns for Orla";
                 Press(many, "ButtonAdd");
                 Assert.Empty(Application.OpenForms.OfType<FormMultiTitles>());
                 Press(many, "ButtonCancel");
