@@ -26,7 +26,7 @@ namespace DML
             Height = 450;
             Controls.Add(ListToAdd);
             Controls.Add(ButtonAdd);
-            ButtonAdd.Click += BtnAdd_Click;
+            ButtonAdd.Click += ButtonAdd_Click;
         }
 
         public void SetFormVariables(FormMain form, List<string> libraryTitles, string[] lines, TMDB tmdb, bool isShelves)
@@ -45,7 +45,7 @@ namespace DML
             }
         }
 
-        private void BtnAdd_Click(object sender, EventArgs e)
+        private void ButtonAdd_Click(object sender, EventArgs e)
         {
             string key = _formMain.GetApiString();
             if (key == "Connection Issue")

@@ -26,9 +26,9 @@ namespace DML
 
             LabelSize = new Label { Bounds = new Rectangle(10, 10, 210, 20) };
             Button btnLarger = new Button { Text = "Larger", Bounds = new Rectangle(10, 40, 64, 26) };
-            btnLarger.Click += new EventHandler(BtnLarger_Click);
+            btnLarger.Click += new EventHandler(ButtonLarger_Click);
             Button btnSmaller = new Button { Text = "Smaller", Bounds = new Rectangle(80, 40, 64, 26) };
-            btnSmaller.Click += new EventHandler(BtnSmaller_Click);
+            btnSmaller.Click += new EventHandler(ButtonSmaller_Click);
             CheckBoxBold = new CheckBox { Text = "Bold", Bounds = new Rectangle(154, 42, 70, 24) };
             Controls.AddRange(new Control[] { LabelSize, btnLarger, btnSmaller, CheckBoxBold });
         }
@@ -38,7 +38,7 @@ namespace DML
             _form = form;
             _isMovie = isMovie;
             CheckBoxBold.Checked = isMovie ? movieBold : musicBold;
-            CheckBoxBold.CheckedChanged += new EventHandler(ChkBold_CheckedChanged);
+            CheckBoxBold.CheckedChanged += new EventHandler(CheckBoxBold_CheckedChanged);
             ShowSize(isMovie ? form.GetChangedFontSize(0).ToString() : form.GetParameterLabelFont().Params[5]);
         }
 
@@ -50,19 +50,19 @@ namespace DML
                 _form.SetLabelText(false, false);
         }
 
-        private void BtnLarger_Click(object sender, EventArgs e)
+        private void ButtonLarger_Click(object sender, EventArgs e)
         {
             string bold = CheckBoxBold.Checked.ToString();
             ShowSize(_isMovie ? _form.IncreaseMovieLabelFont(bold) : _form.IncreaseMusicFont(bold));
         }
 
-        private void BtnSmaller_Click(object sender, EventArgs e)
+        private void ButtonSmaller_Click(object sender, EventArgs e)
         {
             string bold = CheckBoxBold.Checked.ToString();
             ShowSize(_isMovie ? _form.DecreaseMovieLabelFont(bold) : _form.DecreaseMusicFont(bold));
         }
 
-        private void ChkBold_CheckedChanged(object sender, EventArgs e)
+        private void CheckBoxBold_CheckedChanged(object sender, EventArgs e)
         {
             if (_isMovie)
             {

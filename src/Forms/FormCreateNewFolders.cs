@@ -25,7 +25,7 @@ namespace DML
             ClientSize = new Size(404, 228);
             Controls.Add(new Label { Text = "Folder that holds the loose movie files", Location = new Point(12, 10), Width = 380 });
             Controls.AddRange(new Control[] { TextBoxFolder, ButtonCreate, ListCreated });
-            ButtonCreate.Click += BtnCreate_Click;
+            ButtonCreate.Click += ButtonCreate_Click;
         }
 
         public void SetFormVariables(FormMain form, string[] extensions)
@@ -37,7 +37,7 @@ namespace DML
                 TextBoxFolder.Text = _folders.Params[0];
         }
 
-        private void BtnCreate_Click(object sender, EventArgs e)
+        private void ButtonCreate_Click(object sender, EventArgs e)
         {
             try
             {

@@ -36,7 +36,7 @@ namespace DML
             CheckBoxOnLoan.SetBounds(95, 100, 100, 23);
             ButtonSave.Text = "Save";
             ButtonSave.SetBounds(230, 125, 75, 25);
-            ButtonSave.Click += BtnSave_Click;
+            ButtonSave.Click += ButtonSave_Click;
             Controls.AddRange(new Control[] { TextBoxLocation, TextBoxLoanedTo, DateTimePickerLoanDate, CheckBoxOnLoan, ButtonSave });
             AcceptButton = ButtonSave;
             FormClosing += FormDiscLocation_FormClosing;
@@ -53,7 +53,7 @@ namespace DML
             _form = form;
         }
 
-        private void BtnSave_Click(object sender, EventArgs e)
+        private void ButtonSave_Click(object sender, EventArgs e)
         {
             string location = TextBoxLocation.Text.Trim() == "" ? "N/A" : TextBoxLocation.Text.Trim();
             _form.SetDiscLocationValues(location, CheckBoxOnLoan.Checked, DateTimePickerLoanDate.Value.Date, TextBoxLoanedTo.Text.Trim(), _movieIndex);

@@ -42,7 +42,7 @@ namespace DML
             }
             ButtonSave.Text = "Save";
             ButtonSave.SetBounds(515, top + 32, 75, 25);
-            ButtonSave.Click += BtnSave_Click;
+            ButtonSave.Click += ButtonSave_Click;
             Controls.Add(ButtonSave);
             _lastText = TextBoxTitle;
         }
@@ -68,7 +68,7 @@ namespace DML
             }
         }
 
-        private void BtnSave_Click(object sender, EventArgs e)
+        private void ButtonSave_Click(object sender, EventArgs e)
         {
             string oldTitle = _movie.Title;
             _movie.Title = TextBoxTitle.Text.Trim();

@@ -84,7 +84,7 @@ namespace DML
             _top += 34;
 
             ButtonSave = new Button { Text = "Save", Bounds = new Rectangle(450, _top, 80, 26) };
-            ButtonSave.Click += new EventHandler(BtnSave_Click);
+            ButtonSave.Click += new EventHandler(ButtonSave_Click);
             Controls.Add(ButtonSave);
             ClientSize = new Size(540, _top + 36);
         }
@@ -102,7 +102,7 @@ namespace DML
             _form.SetAndSaveAllParameters(true, p);
         }
 
-        private void BtnSave_Click(object sender, EventArgs e)
+        private void ButtonSave_Click(object sender, EventArgs e)
         {
             List<string> drives = new List<string>();
             foreach (TextBox t in TextBoxDrives)

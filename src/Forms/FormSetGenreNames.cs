@@ -10,7 +10,7 @@ namespace DML
     public class FormSetGenreNames : Form
     {
         private FormMain _formMain;
-        public TextBox[] TxtGenres = new TextBox[20];
+        public TextBox[] TextBoxGenres = new TextBox[20];
         public Button ButtonSave = new Button { Text = "Save", Left = 200, Top = 290 };
         public Button ButtonCancel = new Button { Text = "Cancel", Left = 285, Top = 290, DialogResult = DialogResult.Cancel };
 
@@ -21,14 +21,14 @@ namespace DML
             FormBorderStyle = FormBorderStyle.FixedDialog;
             for (int i = 0; i < 20; i++)
             {
-                TxtGenres[i] = new TextBox { Left = 10 + (i / 10) * 180, Top = 10 + (i % 10) * 27, Width = 170 };
-                Controls.Add(TxtGenres[i]);
+                TextBoxGenres[i] = new TextBox { Left = 10 + (i / 10) * 180, Top = 10 + (i % 10) * 27, Width = 170 };
+                Controls.Add(TextBoxGenres[i]);
             }
             Controls.Add(ButtonSave);
             Controls.Add(ButtonCancel);
             AcceptButton = ButtonSave;
             CancelButton = ButtonCancel;
-            ButtonSave.Click += BtnSave_Click;
+            ButtonSave.Click += ButtonSave_Click;
             ButtonCancel.Click += (s, e) => Close();
         }
 
@@ -36,14 +36,14 @@ namespace DML
         {
             _formMain = form;
             for (int i = 0; i < 20 && i < names.Length; i++)
-                TxtGenres[i].Text = names[i];
+                TextBoxGenres[i].Text = names[i];
         }
 
-        private void BtnSave_Click(object sender, EventArgs e)
+        private void ButtonSave_Click(object sender, EventArgs e)
         {
             string[] names = new string[20];
             for (int i = 0; i < 20; i++)
-                names[i] = TxtGenres[i].Text.Trim();
+                names[i] = TextBoxGenres[i].Text.Trim();
             _formMain.SaveGenreParameters(names);
             _formMain.LoadGenreParameters();
             Close();

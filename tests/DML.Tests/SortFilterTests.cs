@@ -141,8 +141,8 @@ namespace DML.Tests
             Harness.Run(form =>
             {
                 var dialog = OpenDialog<FormSetGenreNames>(form, "mnuEditGenre");
-                Assert.Equal("Action", dialog.TxtGenres[0].Text);
-                dialog.TxtGenres[0].Text = "Cartoon";
+                Assert.Equal("Action", dialog.TextBoxGenres[0].Text);
+                dialog.TextBoxGenres[0].Text = "Cartoon";
                 dialog.ButtonSave.PerformClick();
                 Assert.Contains(form._genreItems, m => m.Text == "Cartoon");
             });
