@@ -482,9 +482,9 @@ namespace DML
 
                 if (_title_index != _index && _title_index >= 0)
                 { 
-                    // Both RemoveAt branches are reached only with _title_index >= 0, so the
-                    // recomputed index is never negative.
-                    _title_index = _movieTitles.IndexOf(_oldTitle);
+                    // The removal above shifts the entries after it, so the old title's entry is
+                    // found again in _movieList, where it still is.
+                    _title_index = _movieList.FindIndex(m => m.Title == _oldTitle);
                     _movieList.RemoveAt(_title_index);
                     fjson.WriteMovieObjectsToJSON(_movieList);
                 }

@@ -135,14 +135,18 @@ namespace DML.Tests
             StartOn("Alpha", "Beta", "Gamma");
             string cover = Path.Combine(Harness.CoversDir, "Beta_cover.jpg");
             WriteArt(cover);
-            Harness.Run(form =>
+            void Rename(FormMain form, int movieNum, string title)
             {
-                Highlight(form, 1);
+                Highlight(form, movieNum);
                 Harness.Click(form, "MenuEdit");
                 Form edit = Application.OpenForms.OfType<FormEditMovieDetails>().Single();
-                Controls(edit).OfType<TextBox>().First().Text = "Zulu";
+                Controls(edit).OfType<TextBox>().First().Text = title;
                 Controls(edit).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
                 Harness.Pump(200);
+            }
+            Harness.Run(form =>
+            {
+                Rename(form, 1, "Zulu");
                 Assert.Equal("Zulu", Harness.Text(form, "LabelTitle"));
             });
             Assert.Equal(new[] { "Alpha", "Gamma", "Zulu" }, Harness.ReadLibrary().Select(m => m.Title).OrderBy(t => t));
@@ -152,7 +156,11 @@ namespace DML.Tests
             {
                 Highlight(form, 2);
                 Assert.Equal("Zulu", Harness.Text(form, "LabelTitle"));
+                // Gamma takes the title of Alpha, which comes before it: it replaces Alpha.
+                Rename(form, 1, "Alpha");
             });
+            Assert.Equal(new[] { "Alpha", "Zulu" }, Harness.ReadLibrary().Select(m => m.Title).OrderBy(t => t));
+            Assert.Equal("Gamma overview", Saved("Alpha").Overview);
         }
 
         [Fact]
