@@ -771,13 +771,18 @@ namespace DML
 
         public void SaveMovieListToFile(bool SetTextField)
         {
-            // Saving is skipped while filtered, because writing the subset would overwrite the
-            // full library file.
+            // While filtered, the subset is saved with the titles it hides, and shown again as it
+            // now is.
             if (!_isFiltered)
             {
                 JsonReadWrite f = new JsonReadWrite();
                 f.WriteMovieObjectsToJSON(_movieList);
                 LoadMovieListAfterAdding(SetTextField);
+            }
+            else
+            {
+                SaveMovieListToFileDontReload();
+                GetAllMovies();
             }
 
         }
@@ -787,6 +792,13 @@ namespace DML
             {
                 JsonReadWrite f = new JsonReadWrite();
                 f.WriteMovieObjectsToJSON(_movieList);
+            }
+            else
+            {
+                // While filtered, _movieList holds only the titles shown (_movieTitles): the titles
+                // the filter hides are read back from the library file and saved with them.
+                JsonReadWrite f = new JsonReadWrite();
+                f.WriteMovieObjectsToJSON(f.RetrieveJsonMovieFiles(_jsonDML_MovieFile).Where(m => !_movieTitles.Contains(m.Title)).Concat(_movieList).ToList());
             }
             
         }

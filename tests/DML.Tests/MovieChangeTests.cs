@@ -166,7 +166,8 @@ namespace DML.Tests
         [Fact]
         public void DeleteTheHighlightedMovieAndItsArt()
         {
-            StartOn("Alpha", "Beta: Resurrection");
+            Harness.Clean();
+            Harness.WriteLibrary(Harness.Movie("Alpha"), Harness.Movie("Beta: Resurrection"), Harness.Movie("Gamma", certification: "R"));
             string[] art =
             {
                 Path.Combine(Harness.CoversDir, "Beta_ Resurrection_cover.jpg"),
@@ -177,13 +178,16 @@ namespace DML.Tests
                 WriteArt(file);
             Harness.Run(form =>
             {
+                // The filter hides Gamma, which the delete keeps.
+                Harness.Click(form, "mnuRatePG");
                 Highlight(form, 1);
                 // Posted before the click, this runs in the confirmation's own loop: Yes.
                 form.BeginInvoke((Action)(() =>
                     Application.OpenForms.Cast<Form>().Single(f => f.Text == "Delete This Movie?").DialogResult = DialogResult.Yes));
                 Harness.Click(form, "MenuDeleteMovie");
+                Assert.Equal(new[] { "Alpha" }, form._movieTitles);
             });
-            Assert.Equal(new[] { "Alpha" }, Harness.ReadLibrary().Select(m => m.Title));
+            Assert.Equal(new[] { "Alpha", "Gamma" }, Harness.ReadLibrary().Select(m => m.Title).OrderBy(t => t));
             Assert.DoesNotContain(art, File.Exists);
         }
 
