@@ -591,8 +591,10 @@ namespace DML
         public string RemoveMovieIfItExists(DML_Movie mov)
         {
            int _index = -1;
-            if (_movieTitles != null)
-              _index = _movieTitles.IndexOf(mov.Title);
+            // The title is looked for in _movieList, which the adds read back whole while a
+            // filter leaves _movieTitles with the titles shown.
+            if (_movieList != null)
+              _index = _movieList.FindIndex(m => m.Title == mov.Title);
 
            if ( _index >= 0 )
            {
@@ -602,8 +604,7 @@ namespace DML
                 from p in _movieList
                 where p.Title == mov.Title
                 select p;
-               // This point is reached only when _movieTitles holds the title. If _movieList has
-               // no matching Title, First() throws instead of returning.
+               // This point is reached only when _movieList holds the title, so First() finds it.
                int index = _movieList.IndexOf(delMovie.First());
 
                if (index >= 0)
@@ -684,6 +685,14 @@ namespace DML
         {
             
             string result ="";
+
+            // While filtered, _movieList holds only the titles shown, so the full list is read
+            // back first and the save keeps the titles the filter hides.
+            if (_isFiltered)
+            {
+                GetMoviesFromJsonDatabaseFile();
+                _isFiltered = false;
+            }
 
             foreach (DML_Movie mov in lst)
             {

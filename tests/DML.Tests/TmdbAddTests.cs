@@ -77,8 +77,14 @@ namespace DML.Tests
         public void AMovieAddedByHandIsSavedAsTypedAndAnEmptyTitleIsRefused()
         {
             Harness.Clean();
+            // An older entry of the title, which the R filter hides: the new one takes its place
+            // and its date added.
+            var older = Harness.Movie("Kitchen Table Opera");
+            older.DateAddedToLibrary = "2015-06-07";
+            Harness.WriteLibrary(older, Harness.Movie("Blade", certification: "R"));
             Harness.Run(form =>
             {
+                Harness.Click(form, "mnuRateR");
                 Harness.Click(form, "MenuAddMovieManually");
                 FormAddEditMovie add = Application.OpenForms.OfType<FormAddEditMovie>().Single();
                 Press(add, "ButtonSave");
@@ -89,8 +95,9 @@ namespace DML.Tests
                 Press(add, "ButtonSave");
             });
             Assert.Contains(Harness.Messages, m => m.Contains("must have a title"));
-            DML_Movie movie = Harness.ReadLibrary().Single();
+            DML_Movie movie = Harness.ReadLibrary().Single(m => m.Title != "Blade");
             Assert.Equal("Kitchen Table Opera", movie.Title);
+            Assert.Equal("2015-06-07", movie.DateAddedToLibrary);
             Assert.Equal(new[] { "Comedy", "Music" }, movie.Genre.Cast<string>());
             Assert.Equal(2, movie.Cast.Count);
             Assert.Equal("DVD", movie.DiskType);
