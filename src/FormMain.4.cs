@@ -269,8 +269,10 @@ namespace DML
                 font = FontStyle.Bold;
             else
                 font = FontStyle.Regular;
-            // Unlike the label fonts there is no lower limit here. Size reaching zero makes the
-            // Font constructor throw.
+            // As the label fonts, the lists never shrink below 6 points. Past that the current
+            // size is returned unchanged and nothing is saved.
+            if (ListSongs.Font.Size <= 6)
+                return ListSongs.Font.Size.ToString();
             ListSongs.Font = new Font("Tahoma", ListSongs.Font.Size - 1, font);
             ListAlbums.Font = new Font("Tahoma", ListAlbums.Font.Size - 1, font);
             ListNowPlaying.Font = new Font("Tahoma", ListNowPlaying.Font.Size - 1, font);

@@ -117,6 +117,11 @@ namespace DML.Tests
                 f.Controls.OfType<Button>().Single(b => b.Text == "Larger").PerformClick();
                 Assert.Contains(size.ToString(), f.Controls.OfType<Label>().Single().Text);
                 f.Close();
+                // The music lists get smaller down to a least size.
+                Harness.Click(form, "MenuChangeFont");
+                Button smaller = Open<FormChangeFontSize>().Controls.OfType<Button>().Single(b => b.Text == "Smaller");
+                for (int i = 0; i < 20; i++)
+                    smaller.PerformClick();
             });
             Harness.Run(form => Assert.Equal(size, ((Font)Harness.Field(form, "_lblOViewFontSize")).Size));
         }
