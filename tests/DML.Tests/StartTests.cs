@@ -59,6 +59,8 @@ namespace DML.Tests
                 Assert.Equal("30 of 30", Header());
                 Key("FormMain_KeyDown", Keys.Right);
                 Assert.Equal("30 of 30", Header());
+                Key("FormMain_KeyDown", Keys.Left);
+                Assert.Equal("29 of 30", Header());
                 Key("FormMain_KeyUp", Keys.Home);
                 Assert.Equal("1 of 30", Header());
                 var down = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
