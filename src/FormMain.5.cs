@@ -68,8 +68,9 @@ namespace DML
                         }
                         catch (Exception ex)
                         {
-                            // A write failure is caught and not shown to the user.
+                            // A write failure is caught and shown to the user.
                             string _errMsg = ex.Message;
+                            MessageBox.Show(_errMsg);
                         }
                     }
                 }
@@ -716,6 +717,7 @@ namespace DML
             catch (Exception ex)
             {
                 string _str = $"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}";
+                MessageBox.Show(_str);
             }//catch
         }//PrintMoviesToText
 
@@ -759,6 +761,7 @@ namespace DML
             catch (Exception ex)
             {
                 string _str = $"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}";
+                MessageBox.Show(_str);
             }//catch
         }//PrintMoviesWithOldImages
 
@@ -850,6 +853,7 @@ namespace DML
             catch (Exception ex)
             {
                 string _str = $"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}";
+                MessageBox.Show(_str);
             }//catch
         }//PrintSeparateMoviesToText
 
@@ -1033,6 +1037,7 @@ namespace DML
             catch (Exception ex)
             {
                 string _str = $"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}";
+                MessageBox.Show(_str);
             }//catch
         }//PrintToHTML
 
@@ -1191,6 +1196,7 @@ namespace DML
             catch (Exception ex)
             {
                 string _str = $"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}";
+                MessageBox.Show(_str);
             }//catch
         }//MenuMultipleMovies_Click
 
