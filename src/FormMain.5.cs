@@ -921,10 +921,6 @@ namespace DML
 
                         Bitmap bitmap, bitmapResized;
 
-                        // The file is created before the loop and closed only on success, so an
-                        // exception leaves it open and holding partial content.
-                        FileStream _fs = new FileStream(_fileLocation, FileMode.Create);
-
                         for (int i = 0; i < lst.Count; i++)
                         {
                             _movie = lst[i];
@@ -959,11 +955,13 @@ namespace DML
                                         // Mobile thumbnails are regenerated and overwritten on
                                         // every mobile export.
                                         _fsThumb = new FileStream(_dvdThumbnails + _legalTitle + "_thumb.jpg", FileMode.OpenOrCreate);
-                                        bitmap = new Bitmap(Image.FromStream(_fsThumb));
+                                        using (Image _source = Image.FromStream(_fsThumb)) { bitmap = new Bitmap(_source); }
                                         // GetThumbnailImage takes width first, so this call makes
                                         // mobile thumbnails 100 wide by 150 tall.
                                         bitmapResized = (Bitmap)bitmap.GetThumbnailImage(thumbPosterHeight, thumbPosterWidth, null, IntPtr.Zero);
                                         using (FileStream _fsSmall = File.Create(_mobileFolder + "\\" + _legalTitle + "_thumb.jpg")) { bitmapResized.Save(_fsSmall, System.Drawing.Imaging.ImageFormat.Jpeg); }
+                                        bitmapResized.Dispose();
+                                        bitmap.Dispose();
                                         _fsThumb.Dispose();
                                     }//if (File.Exists(_movie.Title + "_thumb.jpg"))
 
@@ -998,9 +996,11 @@ namespace DML
                                     if (File.Exists(_dvdThumbnails + _legalTitle + "_thumb.jpg"))
                                     {
                                         _fsThumb = new FileStream(_dvdThumbnails + _legalTitle + "_thumb.jpg", FileMode.OpenOrCreate);
-                                        bitmap = new Bitmap(Image.FromStream(_fsThumb));
+                                        using (Image _source = Image.FromStream(_fsThumb)) { bitmap = new Bitmap(_source); }
                                         bitmapResized = (Bitmap)bitmap.GetThumbnailImage(thumbPosterHeight, thumbPosterWidth, null, IntPtr.Zero);
                                         using (FileStream _fsSmall = File.Create(_mobileFolder + "\\" + _legalTitle + "_thumb.jpg")) { bitmapResized.Save(_fsSmall, System.Drawing.Imaging.ImageFormat.Jpeg); }
+                                        bitmapResized.Dispose();
+                                        bitmap.Dispose();
                                         _fsThumb.Dispose();
                                     }//if (File.Exists(_movie.Title + "_thumb.jpg"))
 
@@ -1025,9 +1025,11 @@ namespace DML
                             thumNames[thumNameIdx] = "";
                         }
                         _movieHTML += "</table>\r\n</p>\r\n</body></html>";
-                        // The page is written as ASCII, where each character is one byte, so the
-                        // string length matches the byte count; non-ASCII title characters become
-                        // '?'.
+                        // The file is created once the page is built, so an exception in the loop
+                        // leaves no file open. The page is written as ASCII, where each character
+                        // is one byte, so the string length matches the byte count; non-ASCII
+                        // title characters become '?'.
+                        FileStream _fs = new FileStream(_fileLocation, FileMode.Create);
                         _fs.Write(System.Text.Encoding.ASCII.GetBytes(_movieHTML), 0, _movieHTML.Length);
                         _fs.Close();
                         _fs.Dispose();
