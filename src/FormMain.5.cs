@@ -1048,7 +1048,7 @@ namespace DML
             return $"<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\">\r\n" +
                $"<html>\r\n" +
                $"<body link=\"#0066CC\" vlink=\"#0066CC\" alink=\"#0066CC\">\r\n" +
-               $"  <head><meta http-equiv=\"content-type\" content=width=device-width, initial-scale=1, minimum-scale=1\"text/html; charset=ISO-8859-1\">\r\n" +
+               $"  <head><meta http-equiv=\"content-type\" content=\"text/html; charset=ISO-8859-1\"><meta name=\"viewport\" content=\"width=device-width, initial-scale=1, minimum-scale=1\">\r\n" +
                $"<!--Movie Library, MovieList.html-->\r\n" +
                $"<title>{header}</title>\r\n" +
                $"</head><!--The text on this page is the outputToolStripMenuItem Movie List-->\r\n" +
