@@ -631,7 +631,10 @@ namespace DML
                 for (int x = 0; x < movlst.Count; x++)
                 {
                     DML_Movie mov = movlst[x];
-                    RemoveMovieIfItExists(mov);
+                    // A re-added title keeps its first library date, as in the other add paths.
+                    string result = RemoveMovieIfItExists(mov);
+                    if (result != "")
+                        mov.DateAddedToLibrary = result;
                     
                     _movieList.Add(mov);
                 }
@@ -651,7 +654,9 @@ namespace DML
                     for (int x = 0; x < movlst.Count; x++)
                     {
                         DML_Movie mov = movlst[x];
-                        RemoveMovieIfItExists(mov);
+                        string result = RemoveMovieIfItExists(mov);
+                        if (result != "")
+                            mov.DateAddedToLibrary = result;
                        
                         _movieList.Add(mov);
                     }
