@@ -864,9 +864,7 @@ namespace DML
         }
         public static IEnumerable<Color> Pixels(Bitmap bitmap)
         {
-            // The outer loop stops at Height - 1, so the bottom row of pixels is never read and
-            // never counts toward the average.
-            for (var y = 0; y < bitmap.Height - 1; y++)
+            for (var y = 0; y < bitmap.Height; y++)
             {
                 for (var x = 0; x < bitmap.Width; x++)
                 {
@@ -881,7 +879,7 @@ namespace DML
             decimal average;
             var pixels = Pixels(_bmp);
             // Average reads every pixel through GetPixel, so the cost grows with the full image
-            // area. A zero-width or one-row bitmap yields no pixels, and Average then throws.
+            // area. A zero-width bitmap yields no pixels, and Average then throws.
             average = pixels.Average(Intensity);
 
             // The decimal average is truncated toward zero, not rounded, so 31.875 becomes 31.
