@@ -1253,12 +1253,14 @@ namespace DML
              {
                     p.Visible = false;
                     PanelMovies.Controls.Remove(p); 
+                    p.Dispose();
              }
 
              foreach (PictureBox p in _imageDiskTypeDisplay)
              {
                  p.Visible = false;
                  PanelMovies.Controls.Remove(p);
+                 p.Dispose();
              }
             
             CreateGridArray(_movieList, _numRowsToDisplay);
