@@ -190,8 +190,9 @@ namespace DML
             }
             catch (Exception et)
             {
-                // Failures other than IOException keep their message in _errorMessage and start
-                // Timer1.
+                // Failures other than IOException are shown, keep their message in _errorMessage
+                // and start Timer1.
+                MessageBox.Show("The movie images could not be saved.\r\nSee the error message below\r\n" + et.Message);
                 _errorMessage = et.Message;
                 if (i < 2)
                 {
