@@ -284,6 +284,7 @@ namespace DML
                 if (_ImgCover != null && _ImgCover.Count > 0)
                 {
                     Bitmap localImage = new Bitmap(_cvHeight, _cvWidth, PixelFormat.Format24bppRgb);
+                    localImage.Dispose();
                     localImage = (Bitmap)Image.FromStream(new MemoryStream(new System.Net.WebClient().DownloadData(_ImgCover[0].ToString())));
 
                     _coverImage = localImage;
@@ -299,6 +300,7 @@ namespace DML
                 if (_ImgBackdrop != null && _ImgBackdrop.Count > 0)
                 {
                     Bitmap localImage = new Bitmap(_bdWidth, _bdHeight, PixelFormat.Format24bppRgb);
+                    localImage.Dispose();
                     localImage = (Bitmap)Image.FromStream(new MemoryStream(new System.Net.WebClient().DownloadData(_ImgBackdrop[0].ToString())));
 
                     _backdropImage = localImage;
