@@ -520,6 +520,8 @@ namespace DML
                     else if (_allParamList[i].Key == _newParam.Key && cnt > 0)
                     {
                         _allParamList.RemoveAt(i);
+                        // The entry that moved into this place is checked next.
+                        i = i - 1;
                     }
                 }
                 if (!paramsWereChanged)
