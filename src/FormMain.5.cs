@@ -427,6 +427,9 @@ namespace DML
 
         public void GoToEnd()
         {
+            // An empty library has no grid to go through.
+            if (_movieTitles.Count == 0)
+                return;
             // This first IndexOf result is replaced below before it is used.
             int i = Array.IndexOf(_arrayTags, _selectedMovieNum);
             int j = (int)_imagePictureDisplay[0].Tag;
@@ -469,6 +472,9 @@ namespace DML
 
         public void MoveHighlightLeftOrRight(bool _left)
         {
+            // An empty library has no movie to move to.
+            if (_movieTitles.Count == 0)
+                return;
             // Drawing is suspended so the grid reload and highlighter move show as one repaint.
             // ResumeDrawing must stay on every path.
             DrawingControl.SuspendDrawing(PanelHighlighter);

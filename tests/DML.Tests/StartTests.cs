@@ -13,7 +13,13 @@ namespace DML.Tests
             Harness.Clean();
             Harness.Run(form => Assert.Equal("0 Titles", Harness.Text(form, "LabelMovieNumOfNum")));
             Assert.True(File.Exists(Path.Combine(Harness.DataDir, "dmlParameters.json")));
-            Harness.Run(form => Assert.Equal("0 Titles", Harness.Text(form, "LabelMovieNumOfNum")));
+            Harness.Run(form =>
+            {
+                // The browse keys find no movie to go to.
+                Harness.Call(form, "FormMain_KeyUp", form, new KeyEventArgs(Keys.End));
+                Harness.Call(form, "FormMain_KeyDown", form, new KeyEventArgs(Keys.Right));
+                Assert.Equal("0 Titles", Harness.Text(form, "LabelMovieNumOfNum"));
+            });
             Assert.Empty(Harness.Messages);
         }
 
