@@ -117,9 +117,9 @@ namespace DML
 				Description = "Select The Folder That Contains The DVD Folders To Copy"
 			};
 			
-			// The dialog result is not checked; if it is cancelled, the selected path is empty and
-			// the paths become "\" plus the title.
-			f.ShowDialog();
+			// A cancelled dialog ends the job, as it names no folder.
+			if (f.ShowDialog() != DialogResult.OK)
+				return;
 			
 			string sourceDir = f.SelectedPath + "\\";
 			
@@ -129,7 +129,8 @@ namespace DML
 				Description = "Select The Folder To Create The Movie Folders In"
 			};
 			
-			f2.ShowDialog();
+			if (f2.ShowDialog() != DialogResult.OK)
+				return;
 
 			string destDir = f2.SelectedPath + "\\";
 			

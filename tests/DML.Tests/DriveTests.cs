@@ -32,7 +32,7 @@ namespace DML.Tests
 
         public void Dispose()
         {
-            foreach (string path in new[] { tmp }.Concat(new[] { a, b, c, d, zFolder }.SelectMany(t => new[] { "/MyMovies/" + t, "/MyHDMovies/" + t })))
+            foreach (string path in new[] { tmp, "/" + c }.Concat(new[] { a, b, c, d, zFolder }.SelectMany(t => new[] { "/MyMovies/" + t, "/MyHDMovies/" + t })))
                 if (Directory.Exists(path))
                     Directory.Delete(path, true);
         }
@@ -89,6 +89,11 @@ namespace DML.Tests
             Harness.Run(form =>
             {
                 Wait(form);
+                // Cancelling the folder to create in makes no folder, at the drive root or else.
+                var cancel = AnswerByDescription(Path.Combine(tmp, "src"), null);
+                Harness.Click(form, "mnuCreateVideoFolders");
+                cancel.Stop();
+                Assert.False(Directory.Exists("/" + c));
                 var answer = AnswerByDescription(Path.Combine(tmp, "src"), Path.Combine(tmp, "dest"));
                 Harness.Click(form, "mnuCreateVideoFolders");
                 answer.Stop();
@@ -207,7 +212,7 @@ namespace DML.Tests
 
         /// <summary>
         /// Answers folder dialogs ahead of the harness (which gives all one answer): the one
-        /// to create folders in gets the second path, any other the first.
+        /// to create folders in gets the second path, any other the first; a null cancels.
         /// </summary>
         private static Timer AnswerByDescription(string first, string second)
         {
@@ -218,9 +223,11 @@ namespace DML.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
                 {
                     var dialog = (FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                    dialog.SelectedPath = dialog.Description.Contains("Create") ? second : first;
+                    string path = dialog.Description.Contains("Create") ? second : first;
+                    if (path != null)
+                        dialog.SelectedPath = path;
                     Harness.DialogAnswer = second;
-                    f.DialogResult = DialogResult.OK;
+                    f.DialogResult = path == null ? DialogResult.Cancel : DialogResult.OK;
                 }
             };
             timer.Start();
