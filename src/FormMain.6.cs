@@ -178,9 +178,9 @@ namespace DML
 			}
 			catch (Exception ex)
 			{
-				// The message is built but never shown, so a failure ends the run silently and the
-				// wait cursor is not reset.
+				Cursor.Current = Cursors.Default;
 				string exMess = "An exception occurred while trying to create file folders:\nError: " + ex.Message;
+				MessageBox.Show(exMess, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 
 		}
