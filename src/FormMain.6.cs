@@ -307,8 +307,8 @@ namespace DML
 		/// </summary>
 		public void GetColorDepthFromAllBitmaps(int _startFrom)
 		{
-			DialogResult dRes = MessageBox.Show("For each movie, this takes roughly 1.5 seconds to check the average color depth of each background image and then store that value in the database.\r\nSo, depending on the speed of your computer, this will take around two and a half minutes to check and store the value for each 100 movies\r\n\r\nDo You Want To Continue?"
-			                   , "Color Depth Processing", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+			DialogResult dRes = (DialogResult)Invoke((Func<DialogResult>)(() => MessageBox.Show("For each movie, this takes roughly 1.5 seconds to check the average color depth of each background image and then store that value in the database.\r\nSo, depending on the speed of your computer, this will take around two and a half minutes to check and store the value for each 100 movies\r\n\r\nDo You Want To Continue?"
+			                   , "Color Depth Processing", MessageBoxButtons.YesNo, MessageBoxIcon.Question)));
 			
 			if (dRes == DialogResult.Yes)
 			{
@@ -318,8 +318,8 @@ namespace DML
 				// keep the indexes in line with _movieTitles.
 				if (_isFiltered == true)
 				{
-					GetMoviesFromJsonDatabaseFile();
-					GetAllMovies();
+					Invoke((MethodInvoker)GetMoviesFromJsonDatabaseFile);
+					Invoke((MethodInvoker)GetAllMovies);
 					_isFiltered = false;
 				}
 				
@@ -327,11 +327,11 @@ namespace DML
 				{
 					Text = "Color Depth Check Of Bitmaps In Progress. To Cancel Exit The Main Program"
 				};
-				f.SetForm(this);
-				f.Show();
+				Invoke((MethodInvoker)(() => f.SetForm(this)));
+				Invoke((MethodInvoker)f.Show);
 				
-				// Runs on the background worker thread, but it reads and writes form state and
-				// shows dialogs from here.
+				// Runs on the background worker thread; the windows and the grid are handled
+				// through Invoke on the window's thread.
 				for (int i = _startFrom; i < _movieList.Count; i++)
 				{
 					string checkThisBitmap = GetLegalMovieTitle(_movieTitles[i]) + "_backdrop.jpg";
@@ -349,13 +349,13 @@ namespace DML
 		           	// keep the progress updates cheap.
 		           	if (i % 10 == 0)
 		           	{
-		           		f.SetLabelText("Processing Movie " + i.ToString() + " of " + _movieList.Count.ToString());
+		           		f.Invoke((MethodInvoker)(() => f.SetLabelText("Processing Movie " + i.ToString() + " of " + _movieList.Count.ToString())));
 		           	}
 				}
 				
 				JsonReadWrite _jrw = new JsonReadWrite();
 				_jrw.WriteMovieObjectsToJSON(_movieList);
-				f.Close();
+				f.Invoke((MethodInvoker)f.Close);
 			}
 		}
 		

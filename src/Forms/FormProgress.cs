@@ -30,7 +30,7 @@ namespace DML
         public void SetLabelText(string text)
         {
             LabelProgress.Text = text;
-            // The run holds this window's thread, so the text is drawn at once.
+            // The text is drawn at once, not at the window's next paint.
             LabelProgress.Refresh();
         }
     }

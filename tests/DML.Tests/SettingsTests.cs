@@ -199,18 +199,20 @@ namespace DML.Tests
             Harness.Run(form =>
             {
                 ((ToolStripMenuItem)Harness.Field(form, "MenuCheckAllImageDepths")).PerformClick();
-                // The question comes from the worker thread; it is answered before the harness
-                // closes it.
-                Form question = null;
-                for (int i = 0; i < 200 && question == null; i++)
+                // The worker asks at once. Posted after its question, this runs in the question's
+                // own loop, ahead of the harness, and answers Yes.
+                System.Threading.Thread.Sleep(1000);
+                bool askedOnWindowThread = false;
+                form.BeginInvoke((Action)(() =>
                 {
-                    System.Threading.Thread.Sleep(20);
-                    question = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                }
-                question.Invoke((Action)(() => question.DialogResult = DialogResult.Yes));
+                    Form question = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Color Depth Processing");
+                    askedOnWindowThread = !question.InvokeRequired;
+                    question.Invoke((Action)(() => question.DialogResult = DialogResult.Yes));
+                }));
                 for (int i = 0; i < 100 && Harness.ReadLibrary()[0].AvgColorDepth == 0; i++)
                     Harness.Pump(100);
                 Harness.Pump(200);
+                Assert.True(askedOnWindowThread);
                 Assert.Empty(Application.OpenForms.OfType<FormProgress>());
             });
             Assert.Equal(new[] { 255, 0, 31 }, Harness.ReadLibrary().Select(m => m.AvgColorDepth));
