@@ -283,13 +283,13 @@ namespace DML
 		{
 			string checkThisBitmap = GetLegalMovieTitle(_movieTitles[_currentSelectedMovieNum]) + "_backdrop.jpg";
 			
-			// The stream is disposed right after the Bitmap is built, which leaves the image file
-			// unlocked.
+			// The Bitmap reads from the stream, so both are disposed once the depth is taken.
 			imgBackdrop = new FileStream(_dvdBackdrops + checkThisBitmap, FileMode.Open, FileAccess.Read);
            	Bitmap bmpThisBitmap = new Bitmap(imgBackdrop);
-           	imgBackdrop.Dispose();
            	
 			GetColorDepthFromThisBitmap(bmpThisBitmap);		
+			bmpThisBitmap.Dispose();
+			imgBackdrop.Dispose();
 		}
 		
 		public void GetColorDepthFromThisBitmap(Bitmap _bmp)
@@ -340,9 +340,10 @@ namespace DML
 			
 					imgBackdrop = new FileStream(_dvdBackdrops + checkThisBitmap, FileMode.Open, FileAccess.Read);
 		           	Bitmap bmpThisBitmap = new Bitmap(imgBackdrop);
-		           	imgBackdrop.Dispose();
 		           	
 		           	_avgColorDepth = CheckIsDarkImage(bmpThisBitmap);
+		           	bmpThisBitmap.Dispose();
+		           	imgBackdrop.Dispose();
 		           	_movieList[i].AvgColorDepth = _avgColorDepth;
 		           	
 		           	// Updates the label only every tenth movie, for example at 0, 10 and 20, to
