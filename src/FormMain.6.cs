@@ -117,9 +117,9 @@ namespace DML
 				Description = "Select The Folder That Contains The DVD Folders To Copy"
 			};
 			
-			// The dialog result is not checked; if it is cancelled, the selected path is empty and
-			// the paths become "\" plus the title.
-			f.ShowDialog();
+			// A cancelled dialog ends the job, as it names no folder.
+			if (f.ShowDialog() != DialogResult.OK)
+				return;
 			
 			string sourceDir = f.SelectedPath + "\\";
 			
@@ -129,7 +129,8 @@ namespace DML
 				Description = "Select The Folder To Create The Movie Folders In"
 			};
 			
-			f2.ShowDialog();
+			if (f2.ShowDialog() != DialogResult.OK)
+				return;
 
 			string destDir = f2.SelectedPath + "\\";
 			
@@ -177,9 +178,9 @@ namespace DML
 			}
 			catch (Exception ex)
 			{
-				// The message is built but never shown, so a failure ends the run silently and the
-				// wait cursor is not reset.
+				Cursor.Current = Cursors.Default;
 				string exMess = "An exception occurred while trying to create file folders:\nError: " + ex.Message;
+				MessageBox.Show(exMess, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 
 		}
@@ -282,13 +283,13 @@ namespace DML
 		{
 			string checkThisBitmap = GetLegalMovieTitle(_movieTitles[_currentSelectedMovieNum]) + "_backdrop.jpg";
 			
-			// The stream is disposed right after the Bitmap is built, which leaves the image file
-			// unlocked.
+			// The Bitmap reads from the stream, so both are disposed once the depth is taken.
 			imgBackdrop = new FileStream(_dvdBackdrops + checkThisBitmap, FileMode.Open, FileAccess.Read);
            	Bitmap bmpThisBitmap = new Bitmap(imgBackdrop);
-           	imgBackdrop.Dispose();
            	
 			GetColorDepthFromThisBitmap(bmpThisBitmap);		
+			bmpThisBitmap.Dispose();
+			imgBackdrop.Dispose();
 		}
 		
 		public void GetColorDepthFromThisBitmap(Bitmap _bmp)
@@ -306,8 +307,8 @@ namespace DML
 		/// </summary>
 		public void GetColorDepthFromAllBitmaps(int _startFrom)
 		{
-			DialogResult dRes = MessageBox.Show("For each movie, this takes roughly 1.5 seconds to check the average color depth of each background image and then store that value in the database.\r\nSo, depending on the speed of your computer, this will take around two and a half minutes to check and store the value for each 100 movies\r\n\r\nDo You Want To Continue?"
-			                   , "Color Depth Processing", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+			DialogResult dRes = (DialogResult)Invoke((Func<DialogResult>)(() => MessageBox.Show("For each movie, this takes roughly 1.5 seconds to check the average color depth of each background image and then store that value in the database.\r\nSo, depending on the speed of your computer, this will take around two and a half minutes to check and store the value for each 100 movies\r\n\r\nDo You Want To Continue?"
+			                   , "Color Depth Processing", MessageBoxButtons.YesNo, MessageBoxIcon.Question)));
 			
 			if (dRes == DialogResult.Yes)
 			{
@@ -317,8 +318,8 @@ namespace DML
 				// keep the indexes in line with _movieTitles.
 				if (_isFiltered == true)
 				{
-					GetMoviesFromJsonDatabaseFile();
-					GetAllMovies();
+					Invoke((MethodInvoker)GetMoviesFromJsonDatabaseFile);
+					Invoke((MethodInvoker)GetAllMovies);
 					_isFiltered = false;
 				}
 				
@@ -326,11 +327,11 @@ namespace DML
 				{
 					Text = "Color Depth Check Of Bitmaps In Progress. To Cancel Exit The Main Program"
 				};
-				f.SetForm(this);
-				f.Show();
+				Invoke((MethodInvoker)(() => f.SetForm(this)));
+				Invoke((MethodInvoker)f.Show);
 				
-				// Runs on the background worker thread, but it reads and writes form state and
-				// shows dialogs from here.
+				// Runs on the background worker thread; the windows and the grid are handled
+				// through Invoke on the window's thread.
 				for (int i = _startFrom; i < _movieList.Count; i++)
 				{
 					string checkThisBitmap = GetLegalMovieTitle(_movieTitles[i]) + "_backdrop.jpg";
@@ -339,22 +340,23 @@ namespace DML
 			
 					imgBackdrop = new FileStream(_dvdBackdrops + checkThisBitmap, FileMode.Open, FileAccess.Read);
 		           	Bitmap bmpThisBitmap = new Bitmap(imgBackdrop);
-		           	imgBackdrop.Dispose();
 		           	
 		           	_avgColorDepth = CheckIsDarkImage(bmpThisBitmap);
+		           	bmpThisBitmap.Dispose();
+		           	imgBackdrop.Dispose();
 		           	_movieList[i].AvgColorDepth = _avgColorDepth;
 		           	
 		           	// Updates the label only every tenth movie, for example at 0, 10 and 20, to
 		           	// keep the progress updates cheap.
 		           	if (i % 10 == 0)
 		           	{
-		           		f.SetLabelText("Processing Movie " + i.ToString() + " of " + _movieList.Count.ToString());
+		           		f.Invoke((MethodInvoker)(() => f.SetLabelText("Processing Movie " + i.ToString() + " of " + _movieList.Count.ToString())));
 		           	}
 				}
 				
 				JsonReadWrite _jrw = new JsonReadWrite();
 				_jrw.WriteMovieObjectsToJSON(_movieList);
-				f.Close();
+				f.Invoke((MethodInvoker)f.Close);
 			}
 		}
 		
