@@ -451,8 +451,8 @@ namespace DML
             SetCastFields(valTest.credits);
             SetCrewFields(valTest.credits);
 
-            // Takes the first non-empty US certification; if there is none, _certification keeps
-            // the value from an earlier movie.
+            // Takes the first non-empty US certification; if there is none, it stays empty.
+            _certification = "";
             for (int i = 0; i < valTest.releases.countries.Length; i++)
             {
                 if (valTest.releases.countries[i].iso_3166_1 == "US")

@@ -35,20 +35,22 @@ namespace DML.Tests
             Harness.WriteLibrary(Harness.Movie("Cold Ledger"));
             Harness.UseTmdbStandIn();
             string list = Path.Combine(Harness.AppDir, "mobile-list.txt");
-            File.WriteAllLines(list, new[] { "Cold Ledger~900106", "Nine Lanterns for Orla~900105", "No Id Given~", "Ghost Title~999999", "Velvet Orbit Junction~900103" });
+            File.WriteAllLines(list, new[] { "Cold Ledger~900106", "Nine Lanterns for Orla~900105", "No Id Given~", "Ghost Title~999999", "Velvet Orbit Junction~900103", "Lindenwall Skies~900107" });
             Harness.Run(form =>
             {
                 var dialog = OpenImport(form, "MenuUseMobFile", list);
-                Assert.Equal(new[] { "Nine Lanterns for Orla", "No Id Given", "Ghost Title", "Velvet Orbit Junction" },
+                Assert.Equal(new[] { "Nine Lanterns for Orla", "No Id Given", "Ghost Title", "Velvet Orbit Junction", "Lindenwall Skies" },
                     ((ListBox)Harness.Field(dialog, "ListToAdd")).Items.Cast<string>());
                 Harness.BehindRegistrationCheck();
                 RunAndWait(form.DownloadThread);
-                Assert.Equal("1 of 3", Harness.Text(form, "LabelMovieNumOfNum"));
+                Assert.Equal("1 of 4", Harness.Text(form, "LabelMovieNumOfNum"));
             });
             var library = Harness.ReadLibrary();
-            Assert.Equal(new[] { "Cold Ledger", "Nine Lanterns for Orla", "Velvet Orbit Junction" }, library.Select(m => m.Title).OrderBy(t => t));
+            Assert.Equal(new[] { "Cold Ledger", "Lindenwall Skies", "Nine Lanterns for Orla", "Velvet Orbit Junction" }, library.Select(m => m.Title).OrderBy(t => t));
             Assert.Equal("G", library.Single(m => m.Title == "Nine Lanterns for Orla").Certification);
             Assert.Equal("900103", library.Single(m => m.Title == "Velvet Orbit Junction").TMDB_ID);
+            // It has no US certification, so it keeps none of the movie before it.
+            Assert.Equal("", library.Single(m => m.Title == "Lindenwall Skies").Certification);
             Assert.True(File.Exists(Path.Combine(Harness.CoversDir, "Velvet Orbit Junction_cover.jpg")));
         }
 
