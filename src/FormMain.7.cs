@@ -765,9 +765,8 @@ namespace DML
 						//start at 1 instead of 0
 						//because we want to skip the header line
 						for (int i = 1; i < _titlesAndIDs.Length; i++) {
-							// RemoveEmptyEntries drops empty fields, so columns 4, 11 and 17 count
-							// only non-empty fields.
-							values = _titlesAndIDs [i].Split (StrIn, StringSplitOptions.RemoveEmptyEntries);
+							// Empty fields are kept, so columns 4, 11 and 17 stay in place.
+							values = _titlesAndIDs [i].Split (StrIn, StringSplitOptions.None);
 
 							//strip the extra info from the title, then add the checked year and the last column
 							_AllShelvesTitles [i - 1] = GetTitleRemoveBracketInfo (values [4]) + "~" + CheckValidYear (values [11]) + "~" + values [17];

@@ -69,16 +69,19 @@ namespace DML.Tests
             Harness.Clean();
             Harness.UseTmdbStandIn();
             string export = Path.Combine(Harness.AppDir, "shelves.txt");
-            File.WriteAllLines(export, new[] { "header", ShelvesRow("Brightwater Harbor (Blu-ray)", "04/08/2011", "BR"), ShelvesRow("Cold Ledger [DVD]", "03/12/2021", "DVD") });
+            File.WriteAllLines(export, new[] { "header", ShelvesRow("Brightwater Harbor (Blu-ray)", "04/08/2011", "BR"), ShelvesRow("Cold Ledger [DVD]", "03/12/2021", "DVD"),
+                ShelvesRow("Velvet Orbit Junction", "06/21/2019", "4K").Replace("\tf9\t", "\t\t") });
             Harness.Run(form =>
             {
                 var dialog = OpenImport(form, "MenuShelvesOutput", export);
                 RunAndWait(() => dialog.AddShelvesMovies(Harness.TestApiKey));
             });
             var library = Harness.ReadLibrary();
-            Assert.Equal(new[] { "Brightwater Harbor", "Cold Ledger" }, library.Select(m => m.Title).OrderBy(t => t));
+            Assert.Equal(new[] { "Brightwater Harbor", "Cold Ledger", "Velvet Orbit Junction" }, library.Select(m => m.Title).OrderBy(t => t));
             Assert.Equal("BR", library.Single(m => m.Title == "Brightwater Harbor").DiskType);
             Assert.Equal("900106", library.Single(m => m.Title == "Cold Ledger").TMDB_ID);
+            // A row with an empty field keeps its columns.
+            Assert.Equal("4K", library.Single(m => m.Title == "Velvet Orbit Junction").DiskType);
         }
     }
 }
