@@ -122,8 +122,11 @@ namespace DML
 
 		private void ListSongs_Click (object sender, EventArgs e)
 		{
-			_selectedSong = (Song)_songList.GetByIndex(ListSongs.SelectedItems[0].Index);
-			SetTheImageFileForThisSong (_selectedSong.FileLocation,false,_selectedSong.AlbumName);
+			// A ctrl-click can leave no song selected.
+			if (ListSongs.SelectedItems.Count > 0) {
+				_selectedSong = (Song)_songList.GetByIndex(ListSongs.SelectedItems[0].Index);
+				SetTheImageFileForThisSong (_selectedSong.FileLocation,false,_selectedSong.AlbumName);
+			}
 		}
 
 		private void ListSongs_ColumnClick (object sender, ColumnClickEventArgs e)

@@ -78,6 +78,12 @@ namespace DML.Tests
                 Assert.Contains(_artist, ((ListBox)Harness.Field(form, "ListAlbums")).Items.Cast<string>());
                 Assert.Equal(new[] { "01 First", "0:02", "Album" }, Songs(form).Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
                 Assert.Equal("02 Second", Songs(form).Items[1].Text);
+                // Clicking a song shows its album's cover; a ctrl-click that leaves none selected shows it still.
+                Songs(form).Items[1].Selected = true;
+                Harness.Call(form, "ListSongs_Click", form, EventArgs.Empty);
+                Songs(form).SelectedItems.Clear();
+                Harness.Call(form, "ListSongs_Click", form, EventArgs.Empty);
+                Assert.Equal(2, ((Panel)Harness.Field(form, "PctCoverArt")).BackgroundImage.Width);
             });
         }
 
