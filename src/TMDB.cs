@@ -243,7 +243,8 @@ namespace DML
                     _TMDB_id = newMovieRes.results[0].id;
                     GetAllMovieData(_TMDB_id, _ismovie);    //get first result
                 }
-                return "OK";
+                // A movie whose details could not be fetched is not found either.
+                return _searchResultOK ? "OK" : title;
             }
             else
             {
@@ -405,9 +406,13 @@ namespace DML
         /// </summary>
         public void GetNewImageData(string _TMDB_ID)
         {
-            _searchResultOK = true;
             string _TMDB_id = _TMDB_ID;
             string values = GetTMDBMovie(_TMDB_id);
+            _searchResultOK = values != "";
+            if (!_searchResultOK)
+            {
+                return;
+            }
             TMDBMovieAllData valTest = JsonConvert.DeserializeObject<TMDBMovieAllData>(values);
             _backdropImage = GetBackdropImages(valTest.images);
             _coverImage = GetCoverImages(valTest.images);
