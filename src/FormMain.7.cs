@@ -350,8 +350,10 @@ namespace DML
 		
 			string[] StrIn = { "\\", ":" };
 			// Splitting on both separators turns "C:\Music\a.mp3" into "C", "Music", "a.mp3"; the
-			// else branch below needs at least three parts.
+			// else branch below reads three parts, so a file in a drive's root ("C:\a.wma") gets an
+			// empty third.
 			string[] values = addr.Split (StrIn, StringSplitOptions.RemoveEmptyEntries);
+			Array.Resize (ref values, Math.Max (values.Length, 3));
 			//if there is a song with valid song info
 			if (_song != null) {
 				// Bytes to decimal megabytes, cut to four characters of text: 4523000 bytes gives

@@ -713,6 +713,7 @@ namespace DML
             {
                 MessageBox.Show(exp.Message);
             }
+            webClient.Dispose();
             return returnData;
         }
         private static string GetTMDBMovieImages(string MovieNum)
