@@ -803,12 +803,12 @@ namespace DML
 
 			int pos = -1;
 			if (val.Length > 0 && val.Contains ("(")) {
-				// The cut also drops the character before "(": "Alien (1979) [Blu-ray]" gives
-				// "Alien".
-				_substring = val.Substring (0, val.IndexOf ("(") - 1);
+				// The cut ends before "(" and the space before it is trimmed: "Alien (1979) [Blu-ray]"
+				// gives "Alien"; a title that begins with "(" is kept whole.
+				_substring = val.Substring (0, val.IndexOf ("("));
 				pos = _substring.IndexOf ("[");
 				if (pos >= 0) {
-					_substring = _substring.Substring (0, _substring.IndexOf ("[") - 1);
+					_substring = _substring.Substring (0, _substring.IndexOf ("["));
 				}
 				if (_substring.Length > 0) {
 					return _substring.Trim ();
@@ -816,7 +816,7 @@ namespace DML
 
 			} else if (val.Length > 0 && val.Contains ("[")) {
 				// "Heat [DVD]" gives "Heat".
-				_substring = val.Substring (0, val.IndexOf ("[")-1);
+				_substring = val.Substring (0, val.IndexOf ("["));
 				return _substring.Trim ();
 			}
 

@@ -70,7 +70,7 @@ namespace DML.Tests
             Harness.UseTmdbStandIn();
             string export = Path.Combine(Harness.AppDir, "shelves.txt");
             File.WriteAllLines(export, new[] { "header", ShelvesRow("Brightwater Harbor (Blu-ray)", "04/08/2011", "BR"), ShelvesRow("Cold Ledger [DVD]", "03/12/2021", "DVD"),
-                ShelvesRow("Velvet Orbit Junction", "06/21/2019", "4K").Replace("\tf9\t", "\t\t") });
+                ShelvesRow("Velvet Orbit Junction", "06/21/2019", "4K").Replace("\tf9\t", "\t\t"), ShelvesRow("(Untitled)", "01/01/2020", "DVD") });
             Harness.Run(form =>
             {
                 var dialog = OpenImport(form, "MenuShelvesOutput", export);
