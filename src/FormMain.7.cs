@@ -122,8 +122,11 @@ namespace DML
 
 		private void ListSongs_Click (object sender, EventArgs e)
 		{
-			_selectedSong = (Song)_songList.GetByIndex(ListSongs.SelectedItems[0].Index);
-			SetTheImageFileForThisSong (_selectedSong.FileLocation,false,_selectedSong.AlbumName);
+			// A ctrl-click can leave no song selected.
+			if (ListSongs.SelectedItems.Count > 0) {
+				_selectedSong = (Song)_songList.GetByIndex(ListSongs.SelectedItems[0].Index);
+				SetTheImageFileForThisSong (_selectedSong.FileLocation,false,_selectedSong.AlbumName);
+			}
 		}
 
 		private void ListSongs_ColumnClick (object sender, ColumnClickEventArgs e)
@@ -347,8 +350,10 @@ namespace DML
 		
 			string[] StrIn = { "\\", ":" };
 			// Splitting on both separators turns "C:\Music\a.mp3" into "C", "Music", "a.mp3"; the
-			// else branch below needs at least three parts.
+			// else branch below reads three parts, so a file in a drive's root ("C:\a.wma") gets an
+			// empty third.
 			string[] values = addr.Split (StrIn, StringSplitOptions.RemoveEmptyEntries);
+			Array.Resize (ref values, Math.Max (values.Length, 3));
 			//if there is a song with valid song info
 			if (_song != null) {
 				// Bytes to decimal megabytes, cut to four characters of text: 4523000 bytes gives
@@ -765,9 +770,8 @@ namespace DML
 						//start at 1 instead of 0
 						//because we want to skip the header line
 						for (int i = 1; i < _titlesAndIDs.Length; i++) {
-							// RemoveEmptyEntries drops empty fields, so columns 4, 11 and 17 count
-							// only non-empty fields.
-							values = _titlesAndIDs [i].Split (StrIn, StringSplitOptions.RemoveEmptyEntries);
+							// Empty fields are kept, so columns 4, 11 and 17 stay in place.
+							values = _titlesAndIDs [i].Split (StrIn, StringSplitOptions.None);
 
 							//strip the extra info from the title, then add the checked year and the last column
 							_AllShelvesTitles [i - 1] = GetTitleRemoveBracketInfo (values [4]) + "~" + CheckValidYear (values [11]) + "~" + values [17];
@@ -799,12 +803,12 @@ namespace DML
 
 			int pos = -1;
 			if (val.Length > 0 && val.Contains ("(")) {
-				// The cut also drops the character before "(": "Alien (1979) [Blu-ray]" gives
-				// "Alien".
-				_substring = val.Substring (0, val.IndexOf ("(") - 1);
+				// The cut ends before "(" and the space before it is trimmed: "Alien (1979) [Blu-ray]"
+				// gives "Alien"; a title that begins with "(" is kept whole.
+				_substring = val.Substring (0, val.IndexOf ("("));
 				pos = _substring.IndexOf ("[");
 				if (pos >= 0) {
-					_substring = _substring.Substring (0, _substring.IndexOf ("[") - 1);
+					_substring = _substring.Substring (0, _substring.IndexOf ("["));
 				}
 				if (_substring.Length > 0) {
 					return _substring.Trim ();
@@ -812,7 +816,7 @@ namespace DML
 
 			} else if (val.Length > 0 && val.Contains ("[")) {
 				// "Heat [DVD]" gives "Heat".
-				_substring = val.Substring (0, val.IndexOf ("[")-1);
+				_substring = val.Substring (0, val.IndexOf ("["));
 				return _substring.Trim ();
 			}
 

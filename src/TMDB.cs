@@ -243,7 +243,8 @@ namespace DML
                     _TMDB_id = newMovieRes.results[0].id;
                     GetAllMovieData(_TMDB_id, _ismovie);    //get first result
                 }
-                return "OK";
+                // A movie whose details could not be fetched is not found either.
+                return _searchResultOK ? "OK" : title;
             }
             else
             {
@@ -405,9 +406,13 @@ namespace DML
         /// </summary>
         public void GetNewImageData(string _TMDB_ID)
         {
-            _searchResultOK = true;
             string _TMDB_id = _TMDB_ID;
             string values = GetTMDBMovie(_TMDB_id);
+            _searchResultOK = values != "";
+            if (!_searchResultOK)
+            {
+                return;
+            }
             TMDBMovieAllData valTest = JsonConvert.DeserializeObject<TMDBMovieAllData>(values);
             _backdropImage = GetBackdropImages(valTest.images);
             _coverImage = GetCoverImages(valTest.images);
@@ -451,8 +456,8 @@ namespace DML
             SetCastFields(valTest.credits);
             SetCrewFields(valTest.credits);
 
-            // Takes the first non-empty US certification; if there is none, _certification keeps
-            // the value from an earlier movie.
+            // Takes the first non-empty US certification; if there is none, it stays empty.
+            _certification = "";
             for (int i = 0; i < valTest.releases.countries.Length; i++)
             {
                 if (valTest.releases.countries[i].iso_3166_1 == "US")
@@ -708,6 +713,7 @@ namespace DML
             {
                 MessageBox.Show(exp.Message);
             }
+            webClient.Dispose();
             return returnData;
         }
         private static string GetTMDBMovieImages(string MovieNum)
