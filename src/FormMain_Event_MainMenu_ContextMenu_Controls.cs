@@ -592,6 +592,11 @@ namespace DML
                 {
                     _mouseEventPictureIndex = 0;
                 }
+                // A slot past the rebuilt grid, as after the window narrows, becomes its last slot.
+                if (_mouseEventPictureIndex >= _imagePictureDisplay.Length)
+                {
+                    _mouseEventPictureIndex = _imagePictureDisplay.Length - 1;
+                }
 
                 pnlMoviesLeftAdjust = _highlighterBorderSpaceW;
                 pnlMoviesTopAdjust = _highlighterBorderSpaceH;
