@@ -118,7 +118,10 @@ namespace DML
                 LabelTitle.Font = _titleFontSmall;
             }
 
-            _totMoviesOnFirstLoad = _movieList.Count;
+            if (_movieList != null)
+            {
+                _totMoviesOnFirstLoad = _movieList.Count;
+            }
             PanelMovieHeader.Visible = true;
 
             if (_movieList != null && _movieList.Count > 0)
