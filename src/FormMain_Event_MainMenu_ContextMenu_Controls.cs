@@ -1068,7 +1068,7 @@ namespace DML
             if (e.Y > _yLimit)
             {
                 this.Cursor = new Cursor(Cursor.Current.Handle);
-                Cursor.Position = new Point(Cursor.Position.X, _yLimit);
+                Cursor.Position = new Point(Cursor.Position.X, PanelMovies.PointToScreen(new Point(0, _yLimit)).Y);
             }
         }
 

@@ -68,6 +68,11 @@ namespace DML.Tests
                 Assert.Equal("1 of 30", Header());
                 Key("FormMain_KeyUp", Keys.D);
                 Assert.StartsWith("D Title", Harness.Text(form, "LabelTitle"));
+                // The wheel with the pointer low on the grid moves it up to the row under the cast.
+                var covers = (PictureBox[])Harness.Field(form, "_imagePictureDisplay");
+                Harness.Call(form, "PanelMainMouseWheelEvent", form, new MouseEventArgs(MouseButtons.None, 0, 0, covers.Last().Top, 120));
+                int underCast = (int)Harness.Field(form, "_paramCastTop") + (int)Harness.Field(form, "_paramCastHeight") + 10;
+                Assert.Equal(underCast, ((Control)Harness.Field(form, "PanelMovies")).PointToClient(Cursor.Position).Y);
             });
         }
 
