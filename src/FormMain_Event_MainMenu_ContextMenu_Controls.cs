@@ -1101,8 +1101,9 @@ namespace DML
         public bool IsMovieImageClicked()
         {
             // The test is inclusive on all four edges of the tile last entered.
-            if (Control.MousePosition.X >= _selectedPictureBoxLeft && Control.MousePosition.X <= _selectedPictureBoxRight
-                  && Control.MousePosition.Y >= _selectedPictureBoxTop && Control.MousePosition.Y <= _selectedPictureBoxBottom)
+            Point _pointer = PanelMovies.PointToClient(Control.MousePosition);
+            if (_pointer.X >= _selectedPictureBoxLeft && _pointer.X <= _selectedPictureBoxRight
+                  && _pointer.Y >= _selectedPictureBoxTop && _pointer.Y <= _selectedPictureBoxBottom)
             {
                 return true;
             }
