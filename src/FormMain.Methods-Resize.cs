@@ -449,12 +449,9 @@ namespace DML
 
                         if (System.IO.File.Exists(thisImgSourceString))
                         {
-                            // The stream is disposed straight after Image.FromStream. The image
-                            // then keeps only its decoded copy, and the cover file is not left
-                            // open.
-                            var tmpStmFile = new System.IO.FileStream(thisImgSourceString, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                            _imagePictureDisplay[g].Image = System.Drawing.Image.FromStream(tmpStmFile);                            
-                            tmpStmFile.Dispose();
+                            // The cover is read whole into memory, which the image keeps, so the
+                            // cover file is not left open.
+                            _imagePictureDisplay[g].Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(thisImgSourceString)));
                             _gotImage = true;
                         }
                         else

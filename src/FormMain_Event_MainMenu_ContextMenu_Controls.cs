@@ -550,9 +550,7 @@ namespace DML
 
                     if (File.Exists(_filePath))
                     {
-                        FileStream _reader = new FileStream(_filePath, FileMode.Open, FileAccess.Read);
-                        _imagePictureDisplay[index].Image = Image.FromStream(_reader);
-                        _reader.Dispose();
+                        _imagePictureDisplay[index].Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(_filePath)));
                     }
                     else
                     {
@@ -828,9 +826,7 @@ namespace DML
 
                     if (File.Exists(_filePath))
                     {
-                        FileStream _reader = new FileStream(_filePath, FileMode.Open, FileAccess.Read);
-                        _imagePictureDisplay[i].Image = Image.FromStream(_reader);
-                        _reader.Dispose();
+                        _imagePictureDisplay[i].Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(_filePath)));
                         _loadImage = true;
                     }
                     else
