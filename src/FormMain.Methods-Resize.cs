@@ -730,6 +730,7 @@ namespace DML
                     if (_checkFontSize || !(_charSizeCheck == _testFontSize.Height + 2))
                     {
 
+                        _drawingArea?.Dispose();
                         _drawingArea = new System.Drawing.Bitmap(PanelMovies.Width, PanelMovies.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                         gGraphics = System.Drawing.Graphics.FromImage(_drawingArea);
                         // The rectangle starts at y = -30, so the probe text is drawn above the
@@ -737,6 +738,7 @@ namespace DML
                         _tempRec = new System.Drawing.RectangleF(_castFirstColLeftStart, -30, _castFirstColMaxWidth, _castFirstColMaxHeight);
 
                         gGraphics.DrawString("Testing 1234567890 ! For Cast", _defaultFont, _defaultBrush, _tempRec);
+                        gGraphics.Dispose();
                         PanelMovies.Refresh();
 
                         if (_testFontSize.Width > 0)
@@ -756,6 +758,7 @@ namespace DML
 
                     }   
                     
+                    _drawingArea?.Dispose();
                     _drawingArea = new System.Drawing.Bitmap(PanelMovies.Width, PanelMovies.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                     gGraphics = System.Drawing.Graphics.FromImage(_drawingArea);
 
@@ -818,6 +821,7 @@ namespace DML
                     gGraphics.DrawString(_castString1.ToString(), _defaultFont, _defaultBrush, _tempRec);
                     _tempRec = new System.Drawing.RectangleF(_castSecondColLeftStart, _castSecondColTopStart, _castSecondColMaxWidth, _castSecondColMaxHeight);                   
                     gGraphics.DrawString(_castString2.ToString(), _defaultFont, _defaultBrush, _tempRec);
+                    gGraphics.Dispose();
 
                     PctCurrentDtype.Image = GetDiscTypeImage();
 
@@ -828,8 +832,10 @@ namespace DML
             }
             else
             {
+                _drawingArea?.Dispose();
                 _drawingArea = new System.Drawing.Bitmap(PanelMovies.Width, PanelMovies.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 gGraphics = System.Drawing.Graphics.FromImage(_drawingArea);
+                gGraphics.Dispose();
             }
 
             
@@ -851,19 +857,24 @@ namespace DML
                 _thisMovieTitle = GetLegalMovieTitle(_thisMovieTitle);
                 
                 string _dvdStorageBackground = _dvdBackdrops;
+                System.Drawing.Image _lastBackdrop = PanelMovies.BackgroundImage;
                 try
                 {
                     // A missing or unreadable backdrop clears the background instead of failing.
                     // The file name uses the same cleaned title as the cover.
-                    imgBackdrop = new System.IO.FileStream(_dvdStorageBackground + _thisMovieTitle + "_backdrop.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                    PanelMovies.BackgroundImage  = SetImgOpacity(System.Drawing.Image.FromStream(imgBackdrop), _opacityVal);
-                    imgBackdrop.Dispose();
+                    using (imgBackdrop = new System.IO.FileStream(_dvdStorageBackground + _thisMovieTitle + "_backdrop.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                    using (System.Drawing.Image _backdrop = System.Drawing.Image.FromStream(imgBackdrop))
+                    {
+                        PanelMovies.BackgroundImage  = SetImgOpacity(_backdrop, _opacityVal);
+                    }
                     
                 }
                 catch
                 {
                     PanelMovies.BackgroundImage = null;
                 }
+                // The backdrop drawn before is released, unless the background view still shows it.
+                if (_lastBackdrop != null && _lastBackdrop != PanelMovieBackground.BackgroundImage) { _lastBackdrop.Dispose(); }
 
 
 

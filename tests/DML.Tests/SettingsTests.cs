@@ -91,8 +91,9 @@ namespace DML.Tests
         public void OpacityIsSavedAndTheBackdropIsDrawnWithIt()
         {
             Harness.Clean();
-            Harness.WriteLibrary(Harness.Movie("Alpha"));
+            Harness.WriteLibrary(Harness.Movie("Alpha"), Harness.Movie("Beta"));
             Backdrop("Alpha", Color.Red);
+            Backdrop("Beta", Color.Blue);
             Harness.Run(form =>
             {
                 EditParameters(form, (texts, checks) => texts[3].Text = "0.6");
@@ -100,6 +101,12 @@ namespace DML.Tests
                 // The red backdrop at 60%: libgdiplus scales the colour of a jpeg, Windows its alpha.
                 Color pixel = drawn.GetPixel(10, 10);
                 Assert.InRange(pixel.A * pixel.R / 255, 150, 156);
+                // The next movie's backdrop and text take the place of the last ones, which are let go.
+                Bitmap text = (Bitmap)Harness.Field(form, "_drawingArea");
+                Harness.Call(form, "FormMain_KeyDown", form, new KeyEventArgs(Keys.Right));
+                Assert.True(((Bitmap)((Panel)Harness.Field(form, "PanelMovies")).BackgroundImage).GetPixel(10, 10).B > 100);
+                Assert.Throws<ArgumentException>(() => drawn.Width);
+                Assert.Throws<ArgumentException>(() => text.Width);
             });
             Assert.Equal(0.6f, Saved("Image_Opacity").OneFloatParam);
         }
