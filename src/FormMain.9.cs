@@ -587,6 +587,7 @@ namespace DML
             img = Image.FromStream(new MemoryStream(File.ReadAllBytes(imagefilename)));
 
             rtnBitmap = ScaleImage(img, width, height);
+            img.Dispose();
 
             return rtnBitmap;
         }
@@ -710,7 +711,7 @@ namespace DML
                     // so later runs take the first route.
                     if (File.Exists(_ThumbnailLocation + _legalTitle + "_thumb.jpg"))
                     {
-                        bThumb = ImageToByteArray(GetImageBitmap(270, 405, _ThumbnailLocation + _legalTitle + "_thumb.jpg"));
+                        using (Bitmap _thumb = GetImageBitmap(270, 405, _ThumbnailLocation + _legalTitle + "_thumb.jpg")) { bThumb = ImageToByteArray(_thumb); }
                     }
                     else
                     {
@@ -718,19 +719,26 @@ namespace DML
                         {
                             // Unlike ScaleImage, this Bitmap constructor stretches the cover to
                             // exactly 270x405 without keeping its aspect ratio.
-                            var newImage = new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(_CoverlLocation + _legalTitle + "_cover.jpg"))), 270, 405);
-                            using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImage.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
-                            bThumb = ImageToByteArray(newImage);
+                            using (Image _cover = Image.FromStream(new MemoryStream(File.ReadAllBytes(_CoverlLocation + _legalTitle + "_cover.jpg"))))
+                            using (var newImage = new Bitmap(_cover, 270, 405))
+                            {
+                                using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImage.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
+                                bThumb = ImageToByteArray(newImage);
+                            }
                         }
                         catch
                         {
                             try
                             {
-                                var newImageN = new Bitmap(Image.FromStream(new MemoryStream(new WebClient().DownloadData((string)_m.ImgThumb[0]))));
-                                // The downloaded image is set to 72 dpi before it is saved.
-                                newImageN.SetResolution(72f, 72f);
-                                using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImageN.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
-                                bThumb = ImageToByteArray(newImageN);
+                                using (WebClient _web = new WebClient())
+                                using (Image _download = Image.FromStream(new MemoryStream(_web.DownloadData((string)_m.ImgThumb[0]))))
+                                using (var newImageN = new Bitmap(_download))
+                                {
+                                    // The downloaded image is set to 72 dpi before it is saved.
+                                    newImageN.SetResolution(72f, 72f);
+                                    using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImageN.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
+                                    bThumb = ImageToByteArray(newImageN);
+                                }
                             }
                             catch
                             {
