@@ -231,7 +231,7 @@ namespace DML
             {
                 _loadImageSizeW = _loadDatagridWidth / _loadNumColumnsForWidth;
 
-                _loadImageSizeH = Convert.ToInt16(_loadImageSizeW * (1.0527));
+                _loadImageSizeH = Convert.ToInt16(_loadImageSizeW * (1.5027));
             }
 
             if (_loadNumImagesRequired % _loadNumColumnsForWidth > 0)       //If there is a number of records that is not exactly divisable by

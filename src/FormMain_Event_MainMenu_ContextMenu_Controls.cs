@@ -461,7 +461,7 @@ namespace DML
             if (_loadCalWidth > (_loadImageSizeW / 2))
             {
                 _loadImageSizeW = _loadDatagridWidth / _loadNumColumnsForWidth;
-                _loadImageSizeH = Convert.ToInt16(_loadImageSizeW * 1.0527);
+                _loadImageSizeH = Convert.ToInt16(_loadImageSizeW * 1.5027);
             }
 
             //Add One Row to row count if there are un even split of images.
@@ -521,7 +521,7 @@ namespace DML
                 PictureBox _writer2 = new PictureBox() { SizeMode = PictureBoxSizeMode.StretchImage, Size = new Size(_diskTypeSize, _diskTypeSize), BackColor = Color.Ivory, BorderStyle = BorderStyle.FixedSingle };
                 _imageDiskTypeDisplay[index] = _writer2;
 
-                if (MovieIsAvailable())
+                if (MovieIsAvailable(index))
                 {
                     _imageDiskTypeDisplay[index].Visible = true;
                 }
@@ -644,7 +644,7 @@ namespace DML
             PctCurrentImage.Left = (int)Convert.ToInt16(_highlightPanelWidthDiff);
             PctCurrentImage.Top = (int)Convert.ToInt16(_highlightPanelHeightDiff);
 
-            PctCurrentImage.BackgroundImage = _imagePictureDisplay[0].Image;
+            PctCurrentImage.BackgroundImage = _imagePictureDisplay[_mouseEventPictureIndex].Image;
 
             PanelHighlighter.Visible = true;
             PctCurrentImage.BringToFront();
@@ -942,7 +942,7 @@ namespace DML
             }
             else
             {
-                _imageDiskTypeDisplay[_currentDisplayCol].Visible = false;
+                _imageDiskTypeDisplay[_mouseEventPictureIndex].Visible = false;
             }
         }
 
