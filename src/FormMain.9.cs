@@ -886,7 +886,7 @@ namespace DML
 
             // Params must hold at least two entries, read as the MyMovies and MyHDMovies roots. A
             // root that is "Not Set" or at most one character long is skipped. Each root is tried
-            // on its own, and exceptions from either are ignored.
+            // on its own, and an exception from either is shown.
             if (_params_createFolders != null)
             {
                 mainFolders = _params_createFolders.Params;
@@ -915,7 +915,7 @@ namespace DML
                             MessageBox.Show(this, "The 'MYMovies' folder specified here - " + mainFolders[0] + " - does not exist. Please correct this before trying again", "MyMovies Folder does not exist", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(this, ex.Message, "Folder not created", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
                 }
 
                 if (mainFolders[1].Length > 1 && mainFolders[1] != "Not Set")
@@ -942,7 +942,7 @@ namespace DML
                             MessageBox.Show(this, "The 'MYHDMovies' folder specified here - " + mainFolders[1] + " - does not exist. Please correct this before trying again", "MyHDMovies Folder does not exist", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(this, ex.Message, "Folder not created", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
 
                 }
 
