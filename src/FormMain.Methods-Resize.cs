@@ -680,6 +680,7 @@ namespace DML
                     _thisFontStyle = System.Drawing.FontStyle.Regular;
                 }
 
+                _defaultFont.Dispose();
                 _defaultFont = new System.Drawing.Font(_defaultFontFamily, _defaultTextSize, _thisFontStyle, System.Drawing.GraphicsUnit.Pixel);
                
                 if (_movieList != null && _movieTitles != null && _currentSelectedMovieNum < _movieTitles.Count && _currentSelectedMovieNum < _movieCasts.Length )
@@ -714,6 +715,7 @@ namespace DML
                         {
                             if (_useColorThreeDepth > _depthColorCuts[q])
                             {
+                                _defaultBrush.Dispose();
                                 _defaultBrush = new System.Drawing.SolidBrush(_depthColorArray[_textColorsToUse[_thisCount]]);
                                 break;
                             }
@@ -723,7 +725,7 @@ namespace DML
 
                     }
                     else
-                    { _defaultBrush = new System.Drawing.SolidBrush(System.Drawing.Color.AntiqueWhite); }
+                    { _defaultBrush.Dispose(); _defaultBrush = new System.Drawing.SolidBrush(System.Drawing.Color.AntiqueWhite); }
 
                     //  ----- LETS HANDLE THE TEXT SIZES AND THE INITIAL LAYOUT OF THE TEXT INFORMATION --
 
