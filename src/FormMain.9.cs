@@ -118,7 +118,10 @@ namespace DML
                 LabelTitle.Font = _titleFontSmall;
             }
 
-            _totMoviesOnFirstLoad = _movieList.Count;
+            if (_movieList != null)
+            {
+                _totMoviesOnFirstLoad = _movieList.Count;
+            }
             PanelMovieHeader.Visible = true;
 
             if (_movieList != null && _movieList.Count > 0)
@@ -228,7 +231,7 @@ namespace DML
             {
                 _loadImageSizeW = _loadDatagridWidth / _loadNumColumnsForWidth;
 
-                _loadImageSizeH = Convert.ToInt16(_loadImageSizeW * (1.0527));
+                _loadImageSizeH = Convert.ToInt16(_loadImageSizeW * (1.5027));
             }
 
             if (_loadNumImagesRequired % _loadNumColumnsForWidth > 0)       //If there is a number of records that is not exactly divisable by
@@ -584,6 +587,7 @@ namespace DML
             img = Image.FromStream(new MemoryStream(File.ReadAllBytes(imagefilename)));
 
             rtnBitmap = ScaleImage(img, width, height);
+            img.Dispose();
 
             return rtnBitmap;
         }
@@ -707,7 +711,7 @@ namespace DML
                     // so later runs take the first route.
                     if (File.Exists(_ThumbnailLocation + _legalTitle + "_thumb.jpg"))
                     {
-                        bThumb = ImageToByteArray(GetImageBitmap(270, 405, _ThumbnailLocation + _legalTitle + "_thumb.jpg"));
+                        using (Bitmap _thumb = GetImageBitmap(270, 405, _ThumbnailLocation + _legalTitle + "_thumb.jpg")) { bThumb = ImageToByteArray(_thumb); }
                     }
                     else
                     {
@@ -715,19 +719,26 @@ namespace DML
                         {
                             // Unlike ScaleImage, this Bitmap constructor stretches the cover to
                             // exactly 270x405 without keeping its aspect ratio.
-                            var newImage = new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(_CoverlLocation + _legalTitle + "_cover.jpg"))), 270, 405);
-                            using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImage.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
-                            bThumb = ImageToByteArray(newImage);
+                            using (Image _cover = Image.FromStream(new MemoryStream(File.ReadAllBytes(_CoverlLocation + _legalTitle + "_cover.jpg"))))
+                            using (var newImage = new Bitmap(_cover, 270, 405))
+                            {
+                                using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImage.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
+                                bThumb = ImageToByteArray(newImage);
+                            }
                         }
                         catch
                         {
                             try
                             {
-                                var newImageN = new Bitmap(Image.FromStream(new MemoryStream(new WebClient().DownloadData((string)_m.ImgThumb[0]))));
-                                // The downloaded image is set to 72 dpi before it is saved.
-                                newImageN.SetResolution(72f, 72f);
-                                using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImageN.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
-                                bThumb = ImageToByteArray(newImageN);
+                                using (WebClient _web = new WebClient())
+                                using (Image _download = Image.FromStream(new MemoryStream(_web.DownloadData((string)_m.ImgThumb[0]))))
+                                using (var newImageN = new Bitmap(_download))
+                                {
+                                    // The downloaded image is set to 72 dpi before it is saved.
+                                    newImageN.SetResolution(72f, 72f);
+                                    using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImageN.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
+                                    bThumb = ImageToByteArray(newImageN);
+                                }
                             }
                             catch
                             {
@@ -875,7 +886,7 @@ namespace DML
 
             // Params must hold at least two entries, read as the MyMovies and MyHDMovies roots. A
             // root that is "Not Set" or at most one character long is skipped. Each root is tried
-            // on its own, and exceptions from either are ignored.
+            // on its own, and an exception from either is shown.
             if (_params_createFolders != null)
             {
                 mainFolders = _params_createFolders.Params;
@@ -904,7 +915,7 @@ namespace DML
                             MessageBox.Show(this, "The 'MYMovies' folder specified here - " + mainFolders[0] + " - does not exist. Please correct this before trying again", "MyMovies Folder does not exist", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(this, ex.Message, "Folder not created", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
                 }
 
                 if (mainFolders[1].Length > 1 && mainFolders[1] != "Not Set")
@@ -931,7 +942,7 @@ namespace DML
                             MessageBox.Show(this, "The 'MYHDMovies' folder specified here - " + mainFolders[1] + " - does not exist. Please correct this before trying again", "MyHDMovies Folder does not exist", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(this, ex.Message, "Folder not created", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
 
                 }
 

@@ -449,12 +449,9 @@ namespace DML
 
                         if (System.IO.File.Exists(thisImgSourceString))
                         {
-                            // The stream is disposed straight after Image.FromStream. The image
-                            // then keeps only its decoded copy, and the cover file is not left
-                            // open.
-                            var tmpStmFile = new System.IO.FileStream(thisImgSourceString, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                            _imagePictureDisplay[g].Image = System.Drawing.Image.FromStream(tmpStmFile);                            
-                            tmpStmFile.Dispose();
+                            // The cover is read whole into memory, which the image keeps, so the
+                            // cover file is not left open.
+                            _imagePictureDisplay[g].Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(thisImgSourceString)));
                             _gotImage = true;
                         }
                         else
@@ -683,6 +680,7 @@ namespace DML
                     _thisFontStyle = System.Drawing.FontStyle.Regular;
                 }
 
+                _defaultFont.Dispose();
                 _defaultFont = new System.Drawing.Font(_defaultFontFamily, _defaultTextSize, _thisFontStyle, System.Drawing.GraphicsUnit.Pixel);
                
                 if (_movieList != null && _movieTitles != null && _currentSelectedMovieNum < _movieTitles.Count && _currentSelectedMovieNum < _movieCasts.Length )
@@ -717,6 +715,7 @@ namespace DML
                         {
                             if (_useColorThreeDepth > _depthColorCuts[q])
                             {
+                                _defaultBrush.Dispose();
                                 _defaultBrush = new System.Drawing.SolidBrush(_depthColorArray[_textColorsToUse[_thisCount]]);
                                 break;
                             }
@@ -726,13 +725,14 @@ namespace DML
 
                     }
                     else
-                    { _defaultBrush = new System.Drawing.SolidBrush(System.Drawing.Color.AntiqueWhite); }
+                    { _defaultBrush.Dispose(); _defaultBrush = new System.Drawing.SolidBrush(System.Drawing.Color.AntiqueWhite); }
 
                     //  ----- LETS HANDLE THE TEXT SIZES AND THE INITIAL LAYOUT OF THE TEXT INFORMATION --
 
                     if (_checkFontSize || !(_charSizeCheck == _testFontSize.Height + 2))
                     {
 
+                        _drawingArea?.Dispose();
                         _drawingArea = new System.Drawing.Bitmap(PanelMovies.Width, PanelMovies.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                         gGraphics = System.Drawing.Graphics.FromImage(_drawingArea);
                         // The rectangle starts at y = -30, so the probe text is drawn above the
@@ -740,6 +740,7 @@ namespace DML
                         _tempRec = new System.Drawing.RectangleF(_castFirstColLeftStart, -30, _castFirstColMaxWidth, _castFirstColMaxHeight);
 
                         gGraphics.DrawString("Testing 1234567890 ! For Cast", _defaultFont, _defaultBrush, _tempRec);
+                        gGraphics.Dispose();
                         PanelMovies.Refresh();
 
                         if (_testFontSize.Width > 0)
@@ -759,6 +760,7 @@ namespace DML
 
                     }   
                     
+                    _drawingArea?.Dispose();
                     _drawingArea = new System.Drawing.Bitmap(PanelMovies.Width, PanelMovies.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                     gGraphics = System.Drawing.Graphics.FromImage(_drawingArea);
 
@@ -821,6 +823,7 @@ namespace DML
                     gGraphics.DrawString(_castString1.ToString(), _defaultFont, _defaultBrush, _tempRec);
                     _tempRec = new System.Drawing.RectangleF(_castSecondColLeftStart, _castSecondColTopStart, _castSecondColMaxWidth, _castSecondColMaxHeight);                   
                     gGraphics.DrawString(_castString2.ToString(), _defaultFont, _defaultBrush, _tempRec);
+                    gGraphics.Dispose();
 
                     PctCurrentDtype.Image = GetDiscTypeImage();
 
@@ -831,8 +834,10 @@ namespace DML
             }
             else
             {
+                _drawingArea?.Dispose();
                 _drawingArea = new System.Drawing.Bitmap(PanelMovies.Width, PanelMovies.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 gGraphics = System.Drawing.Graphics.FromImage(_drawingArea);
+                gGraphics.Dispose();
             }
 
             
@@ -854,19 +859,24 @@ namespace DML
                 _thisMovieTitle = GetLegalMovieTitle(_thisMovieTitle);
                 
                 string _dvdStorageBackground = _dvdBackdrops;
+                System.Drawing.Image _lastBackdrop = PanelMovies.BackgroundImage;
                 try
                 {
                     // A missing or unreadable backdrop clears the background instead of failing.
                     // The file name uses the same cleaned title as the cover.
-                    imgBackdrop = new System.IO.FileStream(_dvdStorageBackground + _thisMovieTitle + "_backdrop.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                    PanelMovies.BackgroundImage  = SetImgOpacity(System.Drawing.Image.FromStream(imgBackdrop), _opacityVal);
-                    imgBackdrop.Dispose();
+                    using (imgBackdrop = new System.IO.FileStream(_dvdStorageBackground + _thisMovieTitle + "_backdrop.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                    using (System.Drawing.Image _backdrop = System.Drawing.Image.FromStream(imgBackdrop))
+                    {
+                        PanelMovies.BackgroundImage  = SetImgOpacity(_backdrop, _opacityVal);
+                    }
                     
                 }
                 catch
                 {
                     PanelMovies.BackgroundImage = null;
                 }
+                // The backdrop drawn before is released, unless the background view still shows it.
+                if (_lastBackdrop != null && _lastBackdrop != PanelMovieBackground.BackgroundImage) { _lastBackdrop.Dispose(); }
 
 
 

@@ -461,7 +461,7 @@ namespace DML
             if (_loadCalWidth > (_loadImageSizeW / 2))
             {
                 _loadImageSizeW = _loadDatagridWidth / _loadNumColumnsForWidth;
-                _loadImageSizeH = Convert.ToInt16(_loadImageSizeW * 1.0527);
+                _loadImageSizeH = Convert.ToInt16(_loadImageSizeW * 1.5027);
             }
 
             //Add One Row to row count if there are un even split of images.
@@ -521,7 +521,7 @@ namespace DML
                 PictureBox _writer2 = new PictureBox() { SizeMode = PictureBoxSizeMode.StretchImage, Size = new Size(_diskTypeSize, _diskTypeSize), BackColor = Color.Ivory, BorderStyle = BorderStyle.FixedSingle };
                 _imageDiskTypeDisplay[index] = _writer2;
 
-                if (MovieIsAvailable())
+                if (MovieIsAvailable(index))
                 {
                     _imageDiskTypeDisplay[index].Visible = true;
                 }
@@ -550,9 +550,7 @@ namespace DML
 
                     if (File.Exists(_filePath))
                     {
-                        FileStream _reader = new FileStream(_filePath, FileMode.Open, FileAccess.Read);
-                        _imagePictureDisplay[index].Image = Image.FromStream(_reader);
-                        _reader.Dispose();
+                        _imagePictureDisplay[index].Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(_filePath)));
                     }
                     else
                     {
@@ -591,6 +589,11 @@ namespace DML
                 if (_mouseEventPictureIndex < 0)
                 {
                     _mouseEventPictureIndex = 0;
+                }
+                // A slot past the rebuilt grid, as after the window narrows, becomes its last slot.
+                if (_mouseEventPictureIndex >= _imagePictureDisplay.Length)
+                {
+                    _mouseEventPictureIndex = _imagePictureDisplay.Length - 1;
                 }
 
                 pnlMoviesLeftAdjust = _highlighterBorderSpaceW;
@@ -641,7 +644,7 @@ namespace DML
             PctCurrentImage.Left = (int)Convert.ToInt16(_highlightPanelWidthDiff);
             PctCurrentImage.Top = (int)Convert.ToInt16(_highlightPanelHeightDiff);
 
-            PctCurrentImage.BackgroundImage = _imagePictureDisplay[0].Image;
+            PctCurrentImage.BackgroundImage = _imagePictureDisplay[_mouseEventPictureIndex].Image;
 
             PanelHighlighter.Visible = true;
             PctCurrentImage.BringToFront();
@@ -823,9 +826,7 @@ namespace DML
 
                     if (File.Exists(_filePath))
                     {
-                        FileStream _reader = new FileStream(_filePath, FileMode.Open, FileAccess.Read);
-                        _imagePictureDisplay[i].Image = Image.FromStream(_reader);
-                        _reader.Dispose();
+                        _imagePictureDisplay[i].Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(_filePath)));
                         _loadImage = true;
                     }
                     else
@@ -941,7 +942,7 @@ namespace DML
             }
             else
             {
-                _imageDiskTypeDisplay[_currentDisplayCol].Visible = false;
+                _imageDiskTypeDisplay[_mouseEventPictureIndex].Visible = false;
             }
         }
 
@@ -1063,7 +1064,7 @@ namespace DML
             if (e.Y > _yLimit)
             {
                 this.Cursor = new Cursor(Cursor.Current.Handle);
-                Cursor.Position = new Point(Cursor.Position.X, _yLimit);
+                Cursor.Position = new Point(Cursor.Position.X, PanelMovies.PointToScreen(new Point(0, _yLimit)).Y);
             }
         }
 
@@ -1096,8 +1097,9 @@ namespace DML
         public bool IsMovieImageClicked()
         {
             // The test is inclusive on all four edges of the tile last entered.
-            if (Control.MousePosition.X >= _selectedPictureBoxLeft && Control.MousePosition.X <= _selectedPictureBoxRight
-                  && Control.MousePosition.Y >= _selectedPictureBoxTop && Control.MousePosition.Y <= _selectedPictureBoxBottom)
+            Point _pointer = PanelMovies.PointToClient(Control.MousePosition);
+            if (_pointer.X >= _selectedPictureBoxLeft && _pointer.X <= _selectedPictureBoxRight
+                  && _pointer.Y >= _selectedPictureBoxTop && _pointer.Y <= _selectedPictureBoxBottom)
             {
                 return true;
             }
