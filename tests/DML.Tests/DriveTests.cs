@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DML;
 using Xunit;
@@ -90,13 +89,12 @@ namespace DML.Tests
             {
                 Wait(form);
                 // Cancelling the folder to create in makes no folder, at the drive root or else.
-                var cancel = AnswerByDescription(Path.Combine(tmp, "src"), null);
+                Harness.FolderAnswer = asked => asked.Contains("Create") ? null : Path.Combine(tmp, "src");
                 Harness.Click(form, "mnuCreateVideoFolders");
-                cancel.Stop();
                 Assert.False(Directory.Exists("/" + c));
-                var answer = AnswerByDescription(Path.Combine(tmp, "src"), Path.Combine(tmp, "dest"));
+                Harness.FolderAnswer = asked => Path.Combine(tmp, asked.Contains("Create") ? "dest" : "src");
                 Harness.Click(form, "mnuCreateVideoFolders");
-                answer.Stop();
+                Harness.FolderAnswer = null;
                 Harness.DialogAnswer = tmp;
                 Harness.Click(form, "MenuCreateFolder");
                 Harness.Click(form, "MenuAddMovieManually");
@@ -208,30 +206,6 @@ namespace DML.Tests
             for (int i = 0; i < 200 && worker.IsBusy; i++)
                 Harness.Pump(50);
             Harness.Pump(200);
-        }
-
-        /// <summary>
-        /// Answers folder dialogs ahead of the harness (which gives all one answer): the one
-        /// to create folders in gets the second path, any other the first; a null cancels.
-        /// </summary>
-        private static Timer AnswerByDescription(string first, string second)
-        {
-            Harness.DialogAnswer = first;
-            var timer = new Timer { Interval = 10 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
-                {
-                    var dialog = (FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                    string path = dialog.Description.Contains("Create") ? second : first;
-                    if (path != null)
-                        dialog.SelectedPath = path;
-                    Harness.DialogAnswer = second;
-                    f.DialogResult = path == null ? DialogResult.Cancel : DialogResult.OK;
-                }
-            };
-            timer.Start();
-            return timer;
         }
     }
 }
