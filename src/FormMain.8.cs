@@ -709,7 +709,7 @@ namespace DML
             }
             else
             {
-                _siteURL = "https://www.themoviedb.org/search/movie?query=" + Uri.EscapeDataString(_movie.Title ?? "");
+                _siteURL = "https://www.themoviedb.org/search/movie?query=" + Uri.EscapeDataString(_movie.Title);
             }
 
             // Process.Start with a web address opens it in the default browser. Any failure is
