@@ -85,7 +85,7 @@ namespace DML
                 Path.GetExtension(file), file, track, new FileInfo(file).Length);
         }
 
-        public void LoadAllFromlstSongs()
+        public void LoadAllFromListSongs()
         {
             foreach (ListViewItem item in ListSongs.Items)
             {

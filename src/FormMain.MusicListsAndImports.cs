@@ -19,9 +19,7 @@ namespace DML
 					ListSongs.Items [ListSongs.Items.Count - 1].Selected = true;
 				}
 
-				Song _removeSong = new Song ();
 				Song _addSong = new Song ();
-				_removeSong = (Song)_songList.GetByIndex (ListSongs.SelectedItems [0].Index);
 
 				foreach (ListViewItem _item in ListSongs.Items) {
 					_addSong = (Song)_songList.GetByIndex (_item.Index);
@@ -65,7 +63,7 @@ namespace DML
 
 		private void ListAlbums_DragDrop (object sender, DragEventArgs e)
 		{
-			LoadAllFromlstSongs ();
+			LoadAllFromListSongs ();
 			e.Effect = DragDropEffects.Move;
 		}
 
@@ -258,11 +256,8 @@ namespace DML
 					int _index = _currentPlayerList.IndexOfKey (_songToPlay [1]);
 					_listSelectedSong = (Song)_currentPlayerList.GetByIndex (_index);
 
-					if (_index + 1 < _currentPlayerList.Count) {
-						Song _nextSong = (Song)_currentPlayerList.GetByIndex (_index + 1);
-					} else {
+					if (_index + 1 >= _currentPlayerList.Count) {
 						this.Refresh ();
-						Song _songFirst = (Song)_currentPlayerList.GetByIndex (_currentPlayerList.Count - 1);
 					}
 
 					if (_newSongSelected && _updateNewSongDetails) {
@@ -270,8 +265,6 @@ namespace DML
 						_updateNewSongDetails = true;
 					} else if (_updateNewSongDetails) {
 						_updateNewSongDetails = false;
-					} else {
-						
 					}
 
 					//if the song is first in the list and a new song is selected
@@ -388,7 +381,6 @@ namespace DML
 
 			} else {
 				//song has no information (file not type of MP3)
-				string _address = _nowPlaying.FileLocation;
 				this.Text = _nowPlaying.ToString ();
 				LabelThisSongInfo.Text = "\r\n" + values [0] + ":\\" + values [1] + "\r\n\r\n" + values [2] + "\r\n\r\n" + name + "\r\n" + addr;
 				PanelMusicHeader.Visible = false;
@@ -491,9 +483,6 @@ namespace DML
 
 		private void MenuUseMobFile_Click(object sender, EventArgs e)
 		{
-			
-			char[] StrIn = { '~' };
-			string[] values = new string[2];
 			OpenFileDialog _open = new OpenFileDialog ();
 			_open.Title = "Select The Text File containing the movie title and TMDb ID. (DMLMobileForWinCreation ... txt)";
 			_open.ShowDialog ();
@@ -523,7 +512,7 @@ namespace DML
 			}
 		}
 
-		//for FromAddMobileMovies.cs - ListAllMoviesWithIDs
+		//for FormAddMobileMovies.cs - ListAllMoviesWithIDs
 		public void DownloadThread ()
 		{
 			string _title = "";
@@ -620,7 +609,7 @@ namespace DML
 			}
 		}
 
-		//for FromAddMobileMovies.cs - ListAllMoviesWithIDs
+		//for FormAddMobileMovies.cs - ListAllMoviesWithIDs
 		public void SaveThisMovieData (bool reloadNow)
 		{
 			SaveCurrentImages ();
@@ -637,7 +626,7 @@ namespace DML
 
 		}
 
-		//for FromAddMobileMovies.cs - ListAllMoviesWithIDs
+		//for FormAddMobileMovies.cs - ListAllMoviesWithIDs
 		public void AddNewMovieAndSaveToFile (DML_Movie mov, bool reloadNow)
 		{
 			string date;
@@ -834,8 +823,7 @@ namespace DML
 			if (val.Length > 5) {
 				string _substring = val.Substring (val.Length - 4);
 				try{
-					int converted = Convert.ToInt32 (_substring);
-					return converted.ToString();
+					return Convert.ToInt32 (_substring).ToString();
 				}catch{
 					return "Invalid Date";
 				}
@@ -889,7 +877,7 @@ namespace DML
 			//without this there are two songs that play at the end of a song
 			if (firstPass) {
 				firstPass = false;
-				SetListfornextSong ();				
+				SetListForNextSong ();				
 				StartPlayingSong ();
 				TimerPause.Stop ();
 			} else {
@@ -898,7 +886,7 @@ namespace DML
 		}
 
 		//changes the selected list item to be the next song
-		private void SetListfornextSong ()
+		private void SetListForNextSong ()
 		{
 			ListNowPlaying.Select ();
 			SetNextSongToPlay (_currentPlayerIndex);
@@ -962,7 +950,6 @@ namespace DML
 			int index = 0;
 			// Needs a selected row in the queue; the dragged row is the first selected one.
 			var dragToItem = ListNowPlaying.SelectedItems [0];
-			int dragIndex = dragToItem.Index;
 
 			var itemAtPoint = ListNowPlaying.GetItemAt (cp.X, cp.Y);
 
@@ -1014,14 +1001,14 @@ namespace DML
 					ListSongs.Items [ListSongs.Items.Count - 1].Selected = true;
 				}
 
-				Song _removeSong = new Song ();
+				Song _albumSong = new Song ();
 				Song _addSong = new Song ();
-				_removeSong = (Song)_songList.GetByIndex (ListSongs.SelectedItems [0].Index);
+				_albumSong = (Song)_songList.GetByIndex (ListSongs.SelectedItems [0].Index);
 
 				foreach (ListViewItem _item in ListSongs.Items) {
 					_addSong = (Song)_songList.GetByIndex (_item.Index);
 					// Only rows from the same album as the selected song are queued.
-					if (_addSong.AlbumName == _removeSong.AlbumName) {
+					if (_addSong.AlbumName == _albumSong.AlbumName) {
 						_loadedSongs.Add (_addSong);
 						_newSongs.Add (_addSong);
 						if (!_currentPlayerList.ContainsKey (_addSong.FileLocation)) {

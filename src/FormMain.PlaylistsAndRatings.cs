@@ -636,9 +636,8 @@ namespace DML
             _movieCredits[rowNum] = val;
         }
 
-        public void SetSmallCreditOneRow(string val, int rowNum)
+        public void SetGenreOneRow(string val, int rowNum)
         {
-            // Writes to _movieGenre, not a credits list.
             _movieGenre[rowNum] = val;
         }
 
@@ -911,8 +910,8 @@ namespace DML
             }
             else
             {
-                _frmDisc.Left = Convert.ToInt32(_imagePictureDisplay[this._currentDisplayCol].Left + 20
-                    + (_imagePictureDisplay[this._currentDisplayCol].Width / 2 - _frmDisc.Width / 2));
+                _frmDisc.Left = _imagePictureDisplay[this._currentDisplayCol].Left + 20
+                    + (_imagePictureDisplay[this._currentDisplayCol].Width / 2 - _frmDisc.Width / 2);
 
                 _frmDisc.Top = PanelHighlighter.Top;
             }
@@ -993,25 +992,25 @@ namespace DML
         /// </summary>
         private void MenuCreateFolders_Click(object sender, EventArgs e)
         {
-            string[] videoExtentions;
+            string[] videoExtensions;
             // Saved extensions take precedence. The five defaults are used only when none are
             // saved.
             if (this._params_FileExts != null)
             {
-                videoExtentions = this._params_FileExts.Params;
+                videoExtensions = this._params_FileExts.Params;
             }
             else
             {
-                videoExtentions = new string[5];
-                videoExtentions[0] = ".mkv";
-                videoExtentions[1] = ".avi";
-                videoExtentions[2] = ".mov";
-                videoExtentions[3] = ".flv";
-                videoExtentions[4] = ".mp4";
+                videoExtensions = new string[5];
+                videoExtensions[0] = ".mkv";
+                videoExtensions[1] = ".avi";
+                videoExtensions[2] = ".mov";
+                videoExtensions[3] = ".flv";
+                videoExtensions[4] = ".mp4";
             }
 
             FormCreateNewFolders _frmCreate = new FormCreateNewFolders();
-            _frmCreate.SetFormVariables(this, videoExtentions);
+            _frmCreate.SetFormVariables(this, videoExtensions);
             _frmCreate.Show();
         }
         
@@ -1035,7 +1034,7 @@ namespace DML
             SaveThisMovieDetails(_currentMovieObj, _currentMovieObj.Title);
 
             //get row to show 
-            int row = Convert.ToInt32(this._currentSelectedMovieNum / this._loadNumColumnsForWidth);
+            int row = this._currentSelectedMovieNum / this._loadNumColumnsForWidth;
             SelectMovieAfterSaveAndReload(row, this._currentSelectedMovieNum);
         }
 
@@ -1044,7 +1043,7 @@ namespace DML
             DML_Movie _currentMovieObj = this._movieList[this._currentSelectedMovieNum];
             _currentMovieObj.MRow = 2;
             SaveThisMovieDetails(_currentMovieObj, _currentMovieObj.Title);
-            int row = Convert.ToInt32(this._currentSelectedMovieNum / this._loadNumColumnsForWidth);
+            int row = this._currentSelectedMovieNum / this._loadNumColumnsForWidth;
             SelectMovieAfterSaveAndReload(row, this._currentSelectedMovieNum);
         }
 
@@ -1053,7 +1052,7 @@ namespace DML
             DML_Movie _currentMovieObj = this._movieList[this._currentSelectedMovieNum];
             _currentMovieObj.MRow = 3;
             SaveThisMovieDetails(_currentMovieObj, _currentMovieObj.Title);
-            int row = Convert.ToInt32(this._currentSelectedMovieNum / this._loadNumColumnsForWidth);
+            int row = this._currentSelectedMovieNum / this._loadNumColumnsForWidth;
             SelectMovieAfterSaveAndReload(row, this._currentSelectedMovieNum);
         }
 
@@ -1062,7 +1061,7 @@ namespace DML
             DML_Movie _currentMovieObj = this._movieList[this._currentSelectedMovieNum];
             _currentMovieObj.MRow = 4;
             SaveThisMovieDetails(_currentMovieObj, _currentMovieObj.Title);
-            int row = Convert.ToInt32(this._currentSelectedMovieNum / this._loadNumColumnsForWidth);
+            int row = this._currentSelectedMovieNum / this._loadNumColumnsForWidth;
             SelectMovieAfterSaveAndReload(row, this._currentSelectedMovieNum);
         }
 
@@ -1071,7 +1070,7 @@ namespace DML
             DML_Movie _currentMovieObj = this._movieList[this._currentSelectedMovieNum];
             _currentMovieObj.MRow = 5;
             SaveThisMovieDetails(_currentMovieObj, _currentMovieObj.Title);
-            int row = Convert.ToInt32(this._currentSelectedMovieNum / this._loadNumColumnsForWidth);
+            int row = this._currentSelectedMovieNum / this._loadNumColumnsForWidth;
             SelectMovieAfterSaveAndReload(row, this._currentSelectedMovieNum);
         }
 
@@ -1080,7 +1079,7 @@ namespace DML
             DML_Movie _currentMovieObj = this._movieList[this._currentSelectedMovieNum];
             _currentMovieObj.MRow = 6;
             SaveThisMovieDetails(_currentMovieObj, _currentMovieObj.Title);
-            int row = Convert.ToInt32(this._currentSelectedMovieNum / this._loadNumColumnsForWidth);
+            int row = this._currentSelectedMovieNum / this._loadNumColumnsForWidth;
             SelectMovieAfterSaveAndReload(row, this._currentSelectedMovieNum);
         }
 
@@ -1155,8 +1154,7 @@ namespace DML
 
                 for (int movieInd = 0; movieInd < _movieList.Count; movieInd++)
                 {
-                    DML_Movie selectMovie = _movieList[movieInd];
-                    selectMovie.MRow = rateVal;
+                    _movieList[movieInd].MRow = rateVal;
                 }
                 JsonReadWrite _jsonWrite = new JsonReadWrite();
                 _jsonWrite.WriteMovieObjectsToJSON(_movieList);
@@ -1251,7 +1249,7 @@ namespace DML
             _currentMovieObj.DiskType = _discTypeBluRay;
             // Same save-and-reselect steps as the rating handlers, applied to DiskType.
             SaveThisMovieDetails(_currentMovieObj, _currentMovieObj.Title);
-            int row = Convert.ToInt32(this._currentSelectedMovieNum / this._loadNumColumnsForWidth);
+            int row = this._currentSelectedMovieNum / this._loadNumColumnsForWidth;
             SelectMovieAfterSaveAndReload(row, this._currentSelectedMovieNum);
         }
 
@@ -1264,7 +1262,7 @@ namespace DML
             DML_Movie _currentMovieObj = this._movieList[this._currentSelectedMovieNum];
             _currentMovieObj.DiskType = _discTypeDVD;
             SaveThisMovieDetails(_currentMovieObj, _currentMovieObj.Title);
-            int row = Convert.ToInt32(this._currentSelectedMovieNum / this._loadNumColumnsForWidth);
+            int row = this._currentSelectedMovieNum / this._loadNumColumnsForWidth;
             SelectMovieAfterSaveAndReload(row, this._currentSelectedMovieNum);
         }
 
@@ -1277,7 +1275,7 @@ namespace DML
             DML_Movie _currentMovieObj = this._movieList[this._currentSelectedMovieNum];
             _currentMovieObj.DiskType = _discType4KUltra;
             SaveThisMovieDetails(_currentMovieObj, _currentMovieObj.Title);
-            int row = Convert.ToInt32(this._currentSelectedMovieNum / this._loadNumColumnsForWidth);
+            int row = this._currentSelectedMovieNum / this._loadNumColumnsForWidth;
             SelectMovieAfterSaveAndReload(row, this._currentSelectedMovieNum);
         }
 
@@ -1290,7 +1288,7 @@ namespace DML
             DML_Movie _currentMovieObj = this._movieList[this._currentSelectedMovieNum];
             _currentMovieObj.DiskType = _discTypeHome;
             SaveThisMovieDetails(_currentMovieObj, _currentMovieObj.Title);
-            int row = Convert.ToInt32(this._currentSelectedMovieNum / this._loadNumColumnsForWidth);
+            int row = this._currentSelectedMovieNum / this._loadNumColumnsForWidth;
             SelectMovieAfterSaveAndReload(row, this._currentSelectedMovieNum);
         }
         #endregion RATING_SORTING_SETTING
