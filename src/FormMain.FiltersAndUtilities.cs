@@ -294,7 +294,7 @@ namespace DML
 		
 		public void GetColorDepthFromThisBitmap(Bitmap _bmp)
 		{		
-			_avgColorDepth = CheckIsDarkImage(_bmp);
+			_avgColorDepth = GetAverageColorDepth(_bmp);
 			_movieList[_currentSelectedMovieNum].AvgColorDepth = _avgColorDepth;
 			SaveMovieListToFile(false);
 		}
@@ -341,7 +341,7 @@ namespace DML
 					imgBackdrop = new FileStream(_dvdBackdrops + checkThisBitmap, FileMode.Open, FileAccess.Read);
 		           	Bitmap bmpThisBitmap = new Bitmap(imgBackdrop);
 		           	
-		           	_avgColorDepth = CheckIsDarkImage(bmpThisBitmap);
+		           	_avgColorDepth = GetAverageColorDepth(bmpThisBitmap);
 		           	bmpThisBitmap.Dispose();
 		           	imgBackdrop.Dispose();
 		           	_movieList[i].AvgColorDepth = _avgColorDepth;

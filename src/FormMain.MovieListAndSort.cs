@@ -15,7 +15,6 @@ using ListView = System.Windows.Forms.ListView;
 using Panel = System.Windows.Forms.Panel;
 using Region = System.Drawing.Region;
 using Size = System.Drawing.Size;
-using Color1 = System.Drawing.Color;
 using Point = System.Drawing.Point;
 using Button = System.Windows.Forms.Button;
 using Rectangle = System.Drawing.Rectangle;
@@ -25,12 +24,7 @@ using System.Xml.Linq;
 using DML.Properties;
 using ArrayList = System.Collections.ArrayList;
 using ContentAlignment = System.Drawing.ContentAlignment;
-using Font1 = System.Drawing.Font;
-using Image1 = System.Drawing.Image;
 using Label = System.Windows.Forms.Label;
-using Panel1 = System.Windows.Forms.Panel;
-using Point1 = System.Drawing.Point;
-using Size1 = System.Drawing.Size;
 
 
 
@@ -338,9 +332,9 @@ namespace DML
             {
                 try
                 {
-                    var startInfo = new Process();
-                    startInfo.StartInfo.FileName = (string)_movieFilePaths.GetByIndex(index);
-                    startInfo.Start();
+                    var process = new Process();
+                    process.StartInfo.FileName = (string)_movieFilePaths.GetByIndex(index);
+                    process.Start();
                 }
                 catch (Exception ex)
                 {
@@ -427,8 +421,6 @@ namespace DML
                                                      _folders, tLogoText, true);
 
             
-            int jj = _movieList.Count;
-           // jj is used to test that adding to list doesn't nullify original list
 
 
             fAddEdit.Show();
@@ -452,7 +444,6 @@ namespace DML
         public void SaveThisMovieDetails(DML_Movie _mov, string _oldTitle)
         {
        
-            DateTime x = DateTime.Now;
             
             // LastUpdate is stamped on every save, and the display decides from this value whether
             // to mark a title as NEW.
@@ -526,7 +517,6 @@ namespace DML
             string _legacy_filepath_DVD = "";
             string _legacy_filepath_Video = "";
             string _new_filepath = "";
-            string _folder = "";
             string _newFolder = "";
             DriveInfo[] allDrives = DriveInfo.GetDrives();
             string[] _files =  {"", "", "", ""};
@@ -545,7 +535,6 @@ namespace DML
 
                 _legacy_filepath_DVD = d.Name + _thisDVDFolder + _oldTitle;
                 _newFolder = d.Name + _thisDVDFolder + _newTitle;
-                _folder = d.Name + _thisDVDFolder;
 
                 if (Directory.Exists(_legacy_filepath_DVD))
                 {
@@ -874,16 +863,12 @@ namespace DML
         }
 
 
-        public  int CheckIsDarkImage(Bitmap _bmp)
+        public  int GetAverageColorDepth(Bitmap _bmp)
         {
-            decimal average;
-            var pixels = Pixels(_bmp);
             // Average reads every pixel through GetPixel, so the cost grows with the full image
             // area. A zero-width bitmap yields no pixels, and Average then throws.
-            average = pixels.Average(Intensity);
-
             // The decimal average is truncated toward zero, not rounded, so 31.875 becomes 31.
-            return (int)average;
+            return (int)Pixels(_bmp).Average(Intensity);
         }
         #endregion    // Move Forward and Backward Through Movie Library
 
@@ -1032,7 +1017,6 @@ namespace DML
             }
             catch
             {
-                DateTime dt = new DateTime(2010, 3, 21);
 
                 for (int x = 0; x < _movieList.Count; x++ )
                 {
@@ -1186,27 +1170,27 @@ namespace DML
 
             if (_params_FileExts != null)
             {
-                string[] _dr = _params_FileExts.Params;
+                string[] _exts = _params_FileExts.Params;
 
-                SetVideoOrDVDFileSelect(_dr);
+                SetVideoOrDVDFileSelect(_exts);
 
                 // Slots 0 and 1 of the extension parameters hold the DVD-only and video-only
                 // flags, not extensions. Real extensions start at index 2, and the video-folder
                 // rename loop also starts there.
-                for (int x = 0; x < _dr.Length; x++)
+                for (int x = 0; x < _exts.Length; x++)
                 {
-                    _fileExts.Add(_dr[x]);
+                    _fileExts.Add(_exts[x]);
                     // Slot 2 starts the display string and later slots are appended with two
                     // spaces. For example, ".avi", ".mp4" becomes ".avi  .mp4".
                     if (x == 2)
-                        _currentFileTypes = _dr[x];
+                        _currentFileTypes = _exts[x];
                     else if (x > 2)
-                        _currentFileTypes = _currentFileTypes + "  " + _dr[x];
+                        _currentFileTypes = _currentFileTypes + "  " + _exts[x];
                 }
 
                 if (_setFilePaths)
                 { 
-                   if ( CheckFilePathsExist(_params_MovieFilesExist, _dr) )
+                   if ( CheckFilePathsExist(_params_MovieFilesExist, _exts) )
                       SetMovieFilePaths();
                 }
 

@@ -51,7 +51,7 @@ namespace DML
             // runs of two or more spaces. For example, ["Action", "Science Fiction"] becomes
             // "Action    Science Fiction    " and splits back to the same two names, because a
             // single space inside a name is kept.
-            _msGenre = SetGenreText(_genres);
+            _msGenre = GetGenreText(_genres);
 
             _actors = _tmdb.GetCast();
             _crew = _tmdb.GetCrew();
@@ -154,7 +154,6 @@ namespace DML
         /// </summary>
         private Boolean SaveCurrentImages()
         {
-            int i = 0;
             string movieTitle = GetLegalMovieTitle(_msTitle);
 
             try
@@ -194,11 +193,7 @@ namespace DML
                 // and start Timer1.
                 MessageBox.Show("The movie images could not be saved.\r\nSee the error message below\r\n" + et.Message);
                 _errorMessage = et.Message;
-                if (i < 2)
-                {
-                    Timer1.Start();
-                    i = i + 1;
-                }
+                Timer1.Start();
             }
             return true;
         }
@@ -229,7 +224,7 @@ namespace DML
         /// A null list gives "". Every entry must be a string or null, because any other type makes
         /// the cast throw.
         /// </summary>
-        private string SetGenreText(ArrayList lst)
+        private string GetGenreText(ArrayList lst)
         {
             string genreText = "";
             if (lst != null)
@@ -283,15 +278,10 @@ namespace DML
                 #region Cover
                 if (_ImgCover != null && _ImgCover.Count > 0)
                 {
-                    Bitmap localImage = new Bitmap(_cvHeight, _cvWidth, PixelFormat.Format24bppRgb);
-                    localImage.Dispose();
-                    localImage = (Bitmap)Image.FromStream(new MemoryStream(new System.Net.WebClient().DownloadData(_ImgCover[0].ToString())));
-
-                    _coverImage = localImage;
+                    _coverImage = (Bitmap)Image.FromStream(new MemoryStream(new System.Net.WebClient().DownloadData(_ImgCover[0].ToString())));
                 }
                 else
                 {
-                    _coverImage = null;
                     _coverImage = DML.Properties.Resources.Blackground_Grey;
                 }
                 #endregion
@@ -299,18 +289,15 @@ namespace DML
                 #region Backdrop
                 if (_ImgBackdrop != null && _ImgBackdrop.Count > 0)
                 {
-                    Bitmap localImage = new Bitmap(_bdWidth, _bdHeight, PixelFormat.Format24bppRgb);
-                    localImage.Dispose();
-                    localImage = (Bitmap)Image.FromStream(new MemoryStream(new System.Net.WebClient().DownloadData(_ImgBackdrop[0].ToString())));
+                    Bitmap localImage = (Bitmap)Image.FromStream(new MemoryStream(new System.Net.WebClient().DownloadData(_ImgBackdrop[0].ToString())));
 
                     _backdropImage = localImage;
                     // Only a downloaded backdrop updates _colorAverageDepth. With the grey
                     // fallback, the value from the previous call is kept and passed to DML_Movie.
-                    _colorAverageDepth = CheckIsDarkImage(localImage);
+                    _colorAverageDepth = GetAverageColorDepth(localImage);
                 }
                 else
                 {
-                    _backdropImage = null;
                     _backdropImage = DML.Properties.Resources.Blackground_Grey;
                 }
                 #endregion
@@ -1355,7 +1342,7 @@ namespace DML
             else
             {
                 // Normal mode
-                this.Width = Convert.ToInt32((Screen.PrimaryScreen.WorkingArea.Width / 5) * 4);
+                this.Width = (Screen.PrimaryScreen.WorkingArea.Width / 5) * 4;
                 // The division by 5 is integer division. For example, a working area 1920 wide
                 // gives 384 × 4 = 1536, then 1536 / 1.777 ≈ 864.4 rounds to 864, plus Top 0 + 5
                 // gives a height of 869. A width of 1366 gives 273 × 4 = 1092.

@@ -1048,7 +1048,7 @@ namespace DML
             _msTmdbURL = _tmdb.GettmdbURLForMovie();
 
             _genres = _tmdb.GetGenre();
-            _msGenre = SetGenreText(_genres);
+            _msGenre = GetGenreText(_genres);
 
             _actors = _tmdb.GetCast();
             _crew = _tmdb.GetCrew();
@@ -1089,7 +1089,7 @@ namespace DML
             _msTmdbURL = _tmdb.GettmdbURLForMovie();
 
             _genres = _tmdb.GetGenre();
-            _msGenre = SetGenreText(_genres);
+            _msGenre = GetGenreText(_genres);
 
             _actors = _tmdb.GetCast();
             _crew = _tmdb.GetCrew();
