@@ -30,7 +30,7 @@ namespace DML
             this.MenuCopyImages = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCopyToHDMovieFolders = new System.Windows.Forms.ToolStripMenuItem();
             this.MenucopyToMovieFolders = new System.Windows.Forms.ToolStripMenuItem();
-            this.MenuFiles_CreatTxtFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuFiles_CreateTxtFile = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPrintTitlesOnly = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPrintTitleAndDate = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPrintTitleDateAndType = new System.Windows.Forms.ToolStripMenuItem();
@@ -432,7 +432,7 @@ namespace DML
             // 
             this.MenuFiles.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MenuCopyImages,
-            this.MenuFiles_CreatTxtFile,
+            this.MenuFiles_CreateTxtFile,
             this.MenuListOldImages,
             this.MenuMovieLoans,
             this.MenuDMLMobile,
@@ -453,7 +453,7 @@ namespace DML
             // 
             this.MenuCopyToHDMovieFolders.Name = "MenuCopyToHDMovieFolders";
             this.MenuCopyToHDMovieFolders.Text = "To the HD movie (DVD) folders";
-            this.MenuCopyToHDMovieFolders.Click += new System.EventHandler(this.MnuCopyToVOB_Click);
+            this.MenuCopyToHDMovieFolders.Click += new System.EventHandler(this.MenuCopyToHDMovieFolders_Click);
             // 
             // MenucopyToMovieFolders
             // 
@@ -461,16 +461,16 @@ namespace DML
             this.MenucopyToMovieFolders.Text = "To the movie folders";
             this.MenucopyToMovieFolders.Click += new System.EventHandler(this.CopyToMovieFoldersToolStripMenuItem_Click);
             // 
-            // MenuFiles_CreatTxtFile
+            // MenuFiles_CreateTxtFile
             // 
-            this.MenuFiles_CreatTxtFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MenuFiles_CreateTxtFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuPrintTitlesOnly,
             this.mnuPrintTitleAndDate,
             this.mnuPrintTitleDateAndType,
             this.mnuCreateFileSeparateFileType});
-            this.MenuFiles_CreatTxtFile.Name = "MenuFiles_CreatTxtFile";
-            this.MenuFiles_CreatTxtFile.Text = "Write a text file of the titles";
-            this.MenuFiles_CreatTxtFile.Click += new System.EventHandler(this.MenuFiles_CreatTxtFile_Click);
+            this.MenuFiles_CreateTxtFile.Name = "MenuFiles_CreateTxtFile";
+            this.MenuFiles_CreateTxtFile.Text = "Write a text file of the titles";
+            this.MenuFiles_CreateTxtFile.Click += new System.EventHandler(this.MenuFiles_CreateTxtFile_Click);
             // 
             // mnuPrintTitlesOnly
             // 

@@ -56,9 +56,9 @@ namespace DML
 
 							if (Directory.Exists(d.Name + _thisVideoFolder + _title + "\\") == true)
 							{
-								string[] extensions = Directory.GetFiles(dirToCheck, fileToCheck, SearchOption.TopDirectoryOnly);
+								string[] matchingFiles = Directory.GetFiles(dirToCheck, fileToCheck, SearchOption.TopDirectoryOnly);
 
-								if (extensions.Length > 0)
+								if (matchingFiles.Length > 0)
 								{
 									return true;
 								}
@@ -83,9 +83,9 @@ namespace DML
 
 								if (Directory.Exists(d.Name + _thisVideoFolder + _title + "\\") == true)
 								{
-									string[] extensions = Directory.GetFiles(dirToCheck, fileToCheck, SearchOption.TopDirectoryOnly);
+									string[] matchingFiles = Directory.GetFiles(dirToCheck, fileToCheck, SearchOption.TopDirectoryOnly);
 
-									if (extensions.Length > 0)
+									if (matchingFiles.Length > 0)
 									{
 										return true;
 									}
@@ -179,8 +179,7 @@ namespace DML
 			catch (Exception ex)
 			{
 				Cursor.Current = Cursors.Default;
-				string exMess = "An exception occurred while trying to create file folders:\nError: " + ex.Message;
-				MessageBox.Show(exMess, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("An exception occurred while trying to create file folders:\nError: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 
 		}
@@ -265,9 +264,7 @@ namespace DML
 				// reported.
 				if (_fileLocation != "")
 				{
-					string exMess = "An exception occurred while trying to create file " + _fileLocation + ":\nError: " + ex.Message;
-					
-					MessageBox.Show(exMess, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show("An exception occurred while trying to create file " + _fileLocation + ":\nError: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 			
@@ -400,12 +397,11 @@ namespace DML
 		/// </summary>
 		private void _backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
 		{
-			BackgroundWorker _backgroundWorker = (BackgroundWorker)sender;
 			int _iPos = (int) e.Argument;
 			
 			if (_movieList != null && _movieList.Count > 0)
 			{
-				if (_movieFilePaths.Count < (int)_movieTitles.Count)
+				if (_movieFilePaths.Count < _movieTitles.Count)
 				{
 					GetColorDepthFromAllBitmaps(_iPos);
 				}
@@ -564,7 +560,6 @@ namespace DML
 				_isFiltered = false;
 			}
 
-			StringBuilder text = new StringBuilder();
 
 			_filterMovieList.Clear();
 
@@ -601,7 +596,7 @@ namespace DML
 			GetAllMovies();
 		}
 
-		public void GetMoviesFilteredCertification(string _upperCert)
+		public void GetMoviesFilteredByCertification(string _upperCert)
 		{
 			if (_isFiltered == true)
 			{
@@ -611,7 +606,6 @@ namespace DML
 				_isFiltered = false;
 			}
 
-			StringBuilder text = new StringBuilder();
 
 			_filterMovieList.Clear();
 
@@ -726,7 +720,6 @@ namespace DML
 				_isFiltered = false;
 			}
 
-			StringBuilder text = new StringBuilder();
 
 			_filterMovieList.Clear();
 
@@ -778,7 +771,6 @@ namespace DML
 				_isFiltered = false;
 			}
 
-			StringBuilder text = new StringBuilder();
 
 			_filterMovieList.Clear();
 
@@ -830,27 +822,27 @@ namespace DML
 		
 		void mnuNoRating_Click(object sender, EventArgs e)
 		{
-			GetMoviesFilteredCertification("NR");
+			GetMoviesFilteredByCertification("NR");
 		}
 		
 		void MenuRateG_Click(object sender, EventArgs e)
 		{
-			GetMoviesFilteredCertification("G");
+			GetMoviesFilteredByCertification("G");
 		}
 		
 		void MenuRatePG_Click(object sender, EventArgs e)
 		{
-			GetMoviesFilteredCertification("PG");
+			GetMoviesFilteredByCertification("PG");
 		}
 		
 		void MenuRatePG13_Click(object sender, EventArgs e)
 		{
-			GetMoviesFilteredCertification("PG13");
+			GetMoviesFilteredByCertification("PG13");
 		}
 		
 		void MenuRateR_Click(object sender, EventArgs e)
 		{
-			GetMoviesFilteredCertification("R");
+			GetMoviesFilteredByCertification("R");
 		}
 		
 		void MenuGenre1_Click(object sender, EventArgs e)
@@ -1034,20 +1026,20 @@ namespace DML
 				{
 					string[] files = Directory.GetFiles(selDir);
 
-					foreach (string fileInfo in files)
+					foreach (string filePath in files)
 					{
-						string ext = Path.GetFileNameWithoutExtension(fileInfo);
+						string fileTitle = Path.GetFileNameWithoutExtension(filePath);
 
                         if (_movieTitles != null && _movieTitles.Count > 0)
 						{
-							if (!_movieTitles.Contains(ext))
+							if (!_movieTitles.Contains(fileTitle))
 							{
-								_moviesToAdd.Add(ext);
+								_moviesToAdd.Add(fileTitle);
 							}
 						}
 						else
 						{
-							_moviesToAdd.Add(ext);
+							_moviesToAdd.Add(fileTitle);
 						}
 					}
 					
@@ -1161,7 +1153,6 @@ namespace DML
 			DriveInfo[] allDrives = DriveInfo.GetDrives();
 			
 			SortedList sList = new SortedList();
-			string[] allNames = new string[4];
 			
 			if (_movieTitles != null)
 			{
@@ -1219,11 +1210,11 @@ namespace DML
 		
 		private void PctMusic_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			PctMusic.Image = (Image)DML.Properties.Resources.BtnBlackMusicLoweredSmall;
+			PctMusic.Image = DML.Properties.Resources.BtnBlackMusicLoweredSmall;
 		}
 		private void PctMusic_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			PctMusic.Image = (Image)DML.Properties.Resources.BtnBlackMusicRaisedGlow;
+			PctMusic.Image = DML.Properties.Resources.BtnBlackMusicRaisedGlow;
 			PanelMusic.Visible = true;
 			PanelMusic.BringToFront();
 			

@@ -69,8 +69,7 @@ namespace DML
                         catch (Exception ex)
                         {
                             // A write failure is caught and shown to the user.
-                            string _errMsg = ex.Message;
-                            MessageBox.Show(_errMsg);
+                            MessageBox.Show(ex.Message);
                         }
                     }
                 }
@@ -257,7 +256,7 @@ namespace DML
             {
                 OpenSearchForm();
             }//else if search
-            else if ((int)e.KeyCode >= 48 && (int)e.KeyCode <= 57)
+            else if (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9)
             {
                 for (int i = 0; i <= 9; i++)
                 {
@@ -271,7 +270,7 @@ namespace DML
                 }
                 FindKey(_searchKeys, false);
             }
-            else if ((int)e.KeyCode >= 96 && (int)e.KeyCode <= 105)
+            else if (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)
             {
                 for (int i = 0; i <= 9; i++)
                 {
@@ -408,7 +407,6 @@ namespace DML
             int quotient = _searchMovieNum / _loadNumColumnsForWidth;
             //get the remainder to get the column number
             int remainder = _searchMovieNum % _loadNumColumnsForWidth;
-            int evenOdd = quotient % 2;
             _currentDisplayRow = quotient;
             _fmIndex = remainder;
             _old_mouseEventPictureIndex = _mouseEventPictureIndex;
@@ -430,8 +428,6 @@ namespace DML
             // An empty library has no grid to go through.
             if (_movieTitles.Count == 0)
                 return;
-            // This first IndexOf result is replaced below before it is used.
-            int i = Array.IndexOf(_arrayTags, _selectedMovieNum);
             int j = (int)_imagePictureDisplay[0].Tag;
             //if all movie titles already fit on the display then we don't have to load the list
             if (j + (_loadNumColumnsForWidth * _numRowsToDisplay) < _movieTitles.Count)
@@ -446,7 +442,7 @@ namespace DML
             {
                 _selectedMovieNum = _movieTitles.Count - 1;
             }//if (_selectedMovieNum >
-            i = Array.IndexOf(_arrayTags, _selectedMovieNum);
+            int i = Array.IndexOf(_arrayTags, _selectedMovieNum);
             // IndexOf returns -1 when the chosen movie is not among the loaded tags, so this
             // index requires that the last title is on the page, loaded above or already there.
             _currentSelectedMovieNum = (int)_imagePictureDisplay[i].Tag;
@@ -535,10 +531,10 @@ namespace DML
         }//MoveHighlightLeftOrRight
 
         //handle FormMain Copy To VOB menu item is clicked
-        private void MnuCopyToVOB_Click(object sender, EventArgs e)
+        private void MenuCopyToHDMovieFolders_Click(object sender, EventArgs e)
         {
             CopyImagesToDVDFolders(false);
-        }//MnuCopyToVOB_Click
+        }//MenuCopyToHDMovieFolders_Click
          /// <summary>
          /// take the jpg in DVD_Covers folder and copy every one that 
          /// has the movie title in it to the folder of a dvd
@@ -568,15 +564,14 @@ namespace DML
                         if (Directory.Exists(_d.Name + _thisDVDFolder))
                         {
                             //get all movie folders
-                            DirectoryInfo _imageDir = new DirectoryInfo(_d.Name + _thisDVDFolder);
-                            DirectoryInfo[] _imageFiles = _imageDir.GetDirectories();
-                            foreach (DirectoryInfo _di in _imageFiles)
+                            DirectoryInfo _moviesDir = new DirectoryInfo(_d.Name + _thisDVDFolder);
+                            DirectoryInfo[] _movieFolders = _moviesDir.GetDirectories();
+                            foreach (DirectoryInfo _di in _movieFolders)
                             {
                                 LabelTitle.Text = "Checking/Copying to " + _di.FullName;
                                 // A cover is matched by the folder name: <folder>_cover.jpg in
                                 // _dvdCovers.
                                 string _found = $"{_dvdCovers}{_di.Name}_cover.jpg";
-                                string _active = _di.Name;
                                 if (File.Exists(_found))
                                 {
                                     // An existing Folder.jpg is never overwritten, so running the
@@ -637,13 +632,12 @@ namespace DML
                         if (Directory.Exists(_d.Name + _thisVideoFolder))
                         {
                             //get all movie folders
-                            DirectoryInfo _imageDir = new DirectoryInfo(_d.Name + _thisVideoFolder);
-                            DirectoryInfo[] _imageFiles = _imageDir.GetDirectories();
-                            foreach (DirectoryInfo _di in _imageFiles)
+                            DirectoryInfo _moviesDir = new DirectoryInfo(_d.Name + _thisVideoFolder);
+                            DirectoryInfo[] _movieFolders = _moviesDir.GetDirectories();
+                            foreach (DirectoryInfo _di in _movieFolders)
                             {
                                 LabelTitle.Text = "Checking/Copying to " + _di.FullName;
                                 string _found = $"{_dvdCovers}{_di.Name}_cover.jpg";
-                                string _active = _di.Name;
                                 if (File.Exists(_found))
                                 {
                                     if (!File.Exists(_di.FullName + @"\Folder.jpg"))
@@ -664,9 +658,9 @@ namespace DML
             LabelTitle.Text = _title;
         }//CopyImagesToMovieFolders
 
-        private void MenuFiles_CreatTxtFile_Click(object sender, EventArgs e)
+        private void MenuFiles_CreateTxtFile_Click(object sender, EventArgs e)
         {
-        }//MenuFiles_CreatTxtFile_Click
+        }//MenuFiles_CreateTxtFile_Click
 
         private void PrintMoviesToText(bool _inclDate, bool _inclFormat)
         {
@@ -722,8 +716,7 @@ namespace DML
             }//try
             catch (Exception ex)
             {
-                string _str = $"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}";
-                MessageBox.Show(_str);
+                MessageBox.Show($"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}");
             }//catch
         }//PrintMoviesToText
 
@@ -766,8 +759,7 @@ namespace DML
             }//try
             catch (Exception ex)
             {
-                string _str = $"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}";
-                MessageBox.Show(_str);
+                MessageBox.Show($"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}");
             }//catch
         }//PrintMoviesWithOldImages
 
@@ -778,9 +770,8 @@ namespace DML
 
             string _text = "", _vhs = "", _bluRay = "", _dvd = "", _uhd="", _stream="", _home="";
             int _numVHS = 0, _numBD = 0, _numDVD = 0, _uhdNum =0, _streamNum = 0, _homeNum = 0;
-            // _numTotal counts only the six known disk types, while the header uses the full list
-            // count, so movies of other types are omitted from the sections.
-            int _numTotal;
+            // The header uses the full list count, while the sections hold only the six known disk
+            // types, so movies of other types are omitted from the sections.
             try
             {
                 _fileLocation = _fm.GetSaveFileLocation("txt files (*.txt)|*.txt");
@@ -823,8 +814,6 @@ namespace DML
                             }//else if (_movie.DiskType
                         }//for (int i
 
-                        _numTotal = _numVHS + _numBD + _numDVD + _uhdNum + _streamNum + _homeNum;
-
                         _text = $"Total movie count = {_movieList.Count}\r\n\r\n";
                         // Sections appear in a fixed order, from 4K down to VHS, and empty types
                         // are left out.
@@ -858,8 +847,7 @@ namespace DML
             }//try
             catch (Exception ex)
             {
-                string _str = $"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}";
-                MessageBox.Show(_str);
+                MessageBox.Show($"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}");
             }//catch
         }//PrintSeparateMoviesToText
 
@@ -889,14 +877,14 @@ namespace DML
             string _movieHTML = "";
             int rowNum = 0;
             //look back at the thumb's to fill this in when we print the row
-            string[] thumNames = new string[_numHTMLColumns];
+            string[] thumbNames = new string[_numHTMLColumns];
             string _imgName = "";
             //_fileLocation contains path to save file
             //create the region of the file first befor appending the movies
-            int thumbPosterWidth = 150;
+            int thumbPosterHeight = 150;
             // 150 / 1.5027 is about 99.8, and Convert.ToInt16 rounds it to 100, so the thumbnail
             // size pair is 150 and 100.
-            int thumbPosterHeight = (Convert.ToInt16(thumbPosterWidth / 1.5027));
+            int thumbPosterWidth = (Convert.ToInt16(thumbPosterHeight / 1.5027));
             try
             {
                 // The interactive export asks for a path; saved lists use the fixed mobile or
@@ -942,17 +930,17 @@ namespace DML
                                     rowNum = 0;
                                     _movieHTML += "</tr>\r\n<tr>\r\n";
                                     //add the titles under the thumnail and reset them back to empty
-                                    for (int thumNameIdx = 0; thumNameIdx < thumNames.Length; thumNameIdx++)
+                                    for (int thumbNameIdx = 0; thumbNameIdx < thumbNames.Length; thumbNameIdx++)
                                     {
-                                        _movieHTML += "<th><font color= darkblue face=\"arial\" size=\"2\">" + thumNames[thumNameIdx] + "</font></th>";
-                                        thumNames[thumNameIdx] = "";
+                                        _movieHTML += "<th><font color= darkblue face=\"arial\" size=\"2\">" + thumbNames[thumbNameIdx] + "</font></th>";
+                                        thumbNames[thumbNameIdx] = "";
                                     }
                                     _movieHTML += $"</tr>\r\n</table><br><table border=\"0\" cellpadding=\"5\" cellspacing=\"5\" width=\"190\"><tr>\r\n";
                                     _imgName = _movie.Title + " (" + _movie.GetReleaseYear() + ")";
                                     // Mobile pages reference images relative to the page, so
                                     // the resized thumbnails sit in _mobileFolder beside the HTML.
                                     _movieHTML += $"</tr>\r\n<tr>\r\n<td><img src=\"{_legalTitle}_thumb.jpg\" alt=\"{_imgName}\"></td>\r\n";
-                                    thumNames[rowNum] = $"{(_movie.Title)} ({_movie.GetReleaseYear()})";
+                                    thumbNames[rowNum] = $"{(_movie.Title)} ({_movie.GetReleaseYear()})";
                                     rowNum += 1;
 
                                     //make the thumbnails smaller here
@@ -964,7 +952,7 @@ namespace DML
                                         using (Image _source = Image.FromStream(_fsThumb)) { bitmap = new Bitmap(_source); }
                                         // GetThumbnailImage takes width first, so this call makes
                                         // mobile thumbnails 100 wide by 150 tall.
-                                        bitmapResized = (Bitmap)bitmap.GetThumbnailImage(thumbPosterHeight, thumbPosterWidth, null, IntPtr.Zero);
+                                        bitmapResized = (Bitmap)bitmap.GetThumbnailImage(thumbPosterWidth, thumbPosterHeight, null, IntPtr.Zero);
                                         using (FileStream _fsSmall = File.Create(_mobileFolder + "\\" + _legalTitle + "_thumb.jpg")) { bitmapResized.Save(_fsSmall, System.Drawing.Imaging.ImageFormat.Jpeg); }
                                         bitmapResized.Dispose();
                                         bitmap.Dispose();
@@ -977,15 +965,15 @@ namespace DML
                                     rowNum = 0;
                                     _movieHTML += "</tr>\r\n<tr>\r\n";
                                     //add the titles under the thumnail and reset them back to empty
-                                    for (int thumNameIdx = 0; thumNameIdx < thumNames.Length; thumNameIdx++)
+                                    for (int thumbNameIdx = 0; thumbNameIdx < thumbNames.Length; thumbNameIdx++)
                                     {
-                                        _movieHTML += "<th><font color= darkblue face=\"arial\" size=\"2\">" + thumNames[thumNameIdx] + "</font></th>";
-                                        thumNames[thumNameIdx] = "";
+                                        _movieHTML += "<th><font color= darkblue face=\"arial\" size=\"2\">" + thumbNames[thumbNameIdx] + "</font></th>";
+                                        thumbNames[thumbNameIdx] = "";
                                     }
                                     _movieHTML += $"</tr>\r\n</table><br><table border=\"0\" cellpadding=\"5\" cellspacing=\"5\" width=\"190\"><tr>\r\n";
                                     _imgName = _movie.Title + " (" + _movie.GetReleaseYear() + ")" + "\r\nRating: " + _movie.Certification + "\r\nGenre: " + _movie.GetGenreInlineString();
                                     _movieHTML += $"</tr>\r\n<tr>\r\n<td><img src=\"file://{_dvdThumbnails}{_legalTitle}_thumb.jpg\" alt=\"{_imgName}\"></td>\r\n";
-                                    thumNames[rowNum] = $"{(_movie.Title)} ({_movie.GetReleaseYear()})";
+                                    thumbNames[rowNum] = $"{(_movie.Title)} ({_movie.GetReleaseYear()})";
                                     rowNum += 1;
                                 }//
                             }//if (rowNum == _numHTMLColumns
@@ -995,7 +983,7 @@ namespace DML
                                 {
                                     _imgName = _movie.Title + " (" + _movie.GetReleaseYear() + ")";
                                     _movieHTML += $"<td><img src=\"{_legalTitle}_thumb.jpg\"{" alt=\""}{_imgName}\"></td>\r\n";
-                                    thumNames[rowNum] = $"{(_movie.Title)} ({_movie.GetReleaseYear()})";
+                                    thumbNames[rowNum] = $"{(_movie.Title)} ({_movie.GetReleaseYear()})";
                                     rowNum += 1;
 
                                     //make the thumbnails smaller here
@@ -1003,7 +991,7 @@ namespace DML
                                     {
                                         _fsThumb = new FileStream(_dvdThumbnails + _legalTitle + "_thumb.jpg", FileMode.OpenOrCreate);
                                         using (Image _source = Image.FromStream(_fsThumb)) { bitmap = new Bitmap(_source); }
-                                        bitmapResized = (Bitmap)bitmap.GetThumbnailImage(thumbPosterHeight, thumbPosterWidth, null, IntPtr.Zero);
+                                        bitmapResized = (Bitmap)bitmap.GetThumbnailImage(thumbPosterWidth, thumbPosterHeight, null, IntPtr.Zero);
                                         using (FileStream _fsSmall = File.Create(_mobileFolder + "\\" + _legalTitle + "_thumb.jpg")) { bitmapResized.Save(_fsSmall, System.Drawing.Imaging.ImageFormat.Jpeg); }
                                         bitmapResized.Dispose();
                                         bitmap.Dispose();
@@ -1015,7 +1003,7 @@ namespace DML
                                 {
                                     _imgName = _movie.Title + " (" + _movie.GetReleaseYear() + ")" + "\r\nRating: " + _movie.Certification + "\r\nRuntime: " + _movie.GetRuntimeAsHoursMins() + "\r\nGenre: " + _movie.GetGenreInlineString();
                                     _movieHTML += $"<td><img src=\"file://{_dvdThumbnails}{_legalTitle}_thumb.jpg{"\" alt=\""}{_imgName}\"></td>\r\n";
-                                    thumNames[rowNum] = $"{(_movie.Title)} ({_movie.GetReleaseYear()})";
+                                    thumbNames[rowNum] = $"{(_movie.Title)} ({_movie.GetReleaseYear()})";
                                     rowNum += 1;
                                 }//else
 
@@ -1025,10 +1013,10 @@ namespace DML
                         //add the last title row before ending the file
                         _movieHTML += "</tr>\r\n<tr>\r\n";
                         //add the titles under the thumnail and reset them back to empty
-                        for (int thumNameIdx = 0; thumNameIdx < rowNum; thumNameIdx++)
+                        for (int thumbNameIdx = 0; thumbNameIdx < rowNum; thumbNameIdx++)
                         {
-                            _movieHTML += "<th><h4><font color= darkblue face=\"arial\" ><a name=\"Top\">" + thumNames[thumNameIdx] + "</font></h4></th>";
-                            thumNames[thumNameIdx] = "";
+                            _movieHTML += "<th><h4><font color= darkblue face=\"arial\" ><a name=\"Top\">" + thumbNames[thumbNameIdx] + "</font></h4></th>";
+                            thumbNames[thumbNameIdx] = "";
                         }
                         _movieHTML += "</table>\r\n</p>\r\n</body></html>";
                         // The file is created once the page is built, so an exception in the loop
@@ -1044,8 +1032,7 @@ namespace DML
             }//try
             catch (Exception ex)
             {
-                string _str = $"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}";
-                MessageBox.Show(_str);
+                MessageBox.Show($"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}");
             }//catch
         }//PrintToHTML
 
@@ -1203,8 +1190,7 @@ namespace DML
             }//try
             catch (Exception ex)
             {
-                string _str = $"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}";
-                MessageBox.Show(_str);
+                MessageBox.Show($"An exception occurred while trying to create file {_fileLocation}:\nError: {ex.Message}");
             }//catch
         }//MenuMultipleMovies_Click
 

@@ -175,7 +175,7 @@ namespace DML
         private ToolStripMenuItem MenuCopyImages;
         private ToolStripMenuItem MenuCopyToHDMovieFolders;
         private ToolStripMenuItem MenucopyToMovieFolders;
-        private ToolStripMenuItem MenuFiles_CreatTxtFile;
+        private ToolStripMenuItem MenuFiles_CreateTxtFile;
         private ToolStripMenuItem MenuHTML;
         private ToolStripMenuItem MenuCreateNewHTML;
         private ToolStripMenuItem MenuCreateViewHTML;
