@@ -108,8 +108,8 @@ namespace DML
         /// The image folder names carry no leading backslash, unlike _databaseFolderName, so a
         /// separator is inserted between the parts.
         /// </summary>
-        public static string _CoverlLocation = _databaseLocation + "\\" + _dvdCoverName;
-        public static string _TestCoverlLocation = _databaseLocation + "\\" + _dvdTestCoverName;
+        public static string _CoverLocation = _databaseLocation + "\\" + _dvdCoverName;
+        public static string _TestCoverLocation = _databaseLocation + "\\" + _dvdTestCoverName;
 
         /// <summary>
         /// This is the location of the TV Series Files

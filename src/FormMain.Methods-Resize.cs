@@ -61,9 +61,6 @@ namespace DML
             // The detail panel is split into four equal columns: details, cover with overview,
             // actors, and crew.
             int quarterPanelWide = PanelMovieDetail.Width / 4 ;
-            int _spacer = PanelMovieDetail.Width / 4;
-            int _labelLead = PanelMovieDetail.Width / 4;
-            int _known = PanelMovieDetail.Width / 4;
             PanelMovieDetails.Left = 3;
             PanelMovieDetails.Top = LabelMovieTitle.Bottom + 28;
             PanelMovieDetails.Width = quarterPanelWide - 50;
@@ -72,8 +69,7 @@ namespace DML
             PCTMovieCover.Top = PanelMovieDetails.Top + 6;
            
 
-            int valueOrFull = quarterPanelWide - (quarterPanelWide / 4);
-            PCTMovieCover.Width = valueOrFull;
+            PCTMovieCover.Width = quarterPanelWide - (quarterPanelWide / 4);
             // The cover keeps a 2:3 portrait ratio. For example, a width of 240 gives a height of
             // 360.
             PCTMovieCover.Height = Convert.ToInt32((double)PCTMovieCover.Width * 1.5);
@@ -307,7 +303,6 @@ namespace DML
             // The player is pinned to the right edge. The album detail panel fills the gap left
             // between the albums panel and the player.
             PanelPlayer.Left = PanelMusic.Width - (PanelPlayer.Width + 20);
-            int _remainingWidth = PanelPlayer.Left - PanelAlbumParent.Right ;
 
             PanelThisAlbum.Width = (PanelPlayer.Left - PanelAlbumParent.Right - 20); // previous fixed width 294
 
@@ -354,7 +349,7 @@ namespace DML
         /// </summary>
         public void SetupMovieListForLoad()
         {
-            var sbOverview = new System.Text.StringBuilder();
+            var sbCredits = new System.Text.StringBuilder();
             var sbCast = new System.Collections.ArrayList();
 
             if (_movieList != null && _movieList.Count > 0)
@@ -371,7 +366,7 @@ namespace DML
                 {
                     // One builder is reused for every movie, so it is cleared at the start of each
                     // pass. Otherwise each movie's credits would carry the earlier ones.
-                    sbOverview.Clear();
+                    sbCredits.Clear();
                     sbCast = _movieList[i].Cast;
                     _movieTitles.Add(_movieList[i].Title);
                     _movieTaglines[i] = _movieList[i].Tagline;
@@ -381,28 +376,28 @@ namespace DML
                     _movieGenre[i] = _movieList[i].GetGenreInlineString();
                     _movieDiskType[i] = _movieList[i].GetDiskTypeInt();
                     
-                    sbOverview.Append("Released: " + _movieList[i].ReleaseDate + "       ");
-                    sbOverview.Append("Runtime: " + _movieList[i].GetRuntimeAsHoursMins() + "       ");
-                    sbOverview.AppendLine("Cert: " + _movieList[i].Certification);
+                    sbCredits.Append("Released: " + _movieList[i].ReleaseDate + "       ");
+                    sbCredits.Append("Runtime: " + _movieList[i].GetRuntimeAsHoursMins() + "       ");
+                    sbCredits.AppendLine("Cert: " + _movieList[i].Certification);
 
                     // Budget, revenue and studio lines are added only when the text is longer than
                     // three characters, so short placeholder values are left out.
                     if (_movieList[i].GetBudget().Length > 3)
                     {
-                        sbOverview.Append("Budget: " + _movieList[i].GetBudget() + "       ");
+                        sbCredits.Append("Budget: " + _movieList[i].GetBudget() + "       ");
                     }
 
                     if (_movieList[i].GetRevenue().Length > 3)
                     {
-                        sbOverview.AppendLine("Revenue: " + _movieList[i].GetRevenue());
+                        sbCredits.AppendLine("Revenue: " + _movieList[i].GetRevenue());
                     }
                     if (_movieList[i].GetStudioName(_numStudiosToLoad).Length > 3)
                     {
                         // _numStudiosToLoad limits how many studio names are joined.
-                        sbOverview.AppendLine("Studios: " + _movieList[i].GetStudioName(_numStudiosToLoad));
+                        sbCredits.AppendLine("Studios: " + _movieList[i].GetStudioName(_numStudiosToLoad));
                     }
 
-                    _movieCredits[i] = sbOverview.ToString(); ;
+                    _movieCredits[i] = sbCredits.ToString(); ;
                     _movieCasts[i] = GetStringFromArray(sbCast, true);
                 }
 
@@ -572,8 +567,7 @@ namespace DML
         
         public System.Drawing.SizeF CheckTextLineHeight(System.Drawing.Graphics g, System.Drawing.RectangleF _thisRect, string _thisText , System.Drawing.Font _thisFont)
         {
-            System.Drawing.SizeF _thisHeight = g.MeasureString(_thisText, _thisFont, (int)_thisRect.Width);
-            return _thisHeight;
+            return g.MeasureString(_thisText, _thisFont, (int)_thisRect.Width);
         }
 
         
@@ -595,7 +589,6 @@ namespace DML
             var  _thisMov = new DML_Movie();
             
             System.Drawing.SizeF _fontSizeSingleChar;
-            int _fontHeightWidth = PanelHighlighter.Top - 10;  // default highlighter size
             int _maxCharPerLine = 35;  // default highlighter size
             double _cm = 2.54;
             System.Drawing.RectangleF _tempRec;
@@ -604,7 +597,6 @@ namespace DML
 
 
 
-            int _titleSpAdjmt = this.Height - PanelMovies.Height;  // Height of top left info labels section
             int _tempFontHeight = 0;
             int _tempWidth = 0;
             int _defaultTextSize = 12;
@@ -901,12 +893,11 @@ namespace DML
 
         public int CheckNumLinesInString(System.Drawing.Graphics g, System.Drawing.RectangleF _thisRect, string _thisText, System.Drawing.Font _thisFont)
         {
-            System.Drawing.SizeF _thisWidth = g.MeasureString(_thisText, _thisFont, (int)_thisRect.Width);
+            System.Drawing.SizeF _thisSize = g.MeasureString(_thisText, _thisFont, (int)_thisRect.Width);
 
-            float _thisHeight = _thisWidth.Height;
+            float _thisHeight = _thisSize.Height;
             // The value is rounded, so a measured height of 2.6 lines counts as 3.
-            int _usedHeight = (int)Math.Round(_thisHeight / _thisFont.Height);
-            return _usedHeight;
+            return (int)Math.Round(_thisHeight / _thisFont.Height);
         }
 
         public void SetOpacityLevel()

@@ -25,7 +25,7 @@ namespace DML
             SaveThisMovieDetails(_movie, _movie.Title);
             // Integer division gives the grid row of the selected film. For example, film 17 with
             // 8 columns is in row 2.
-            int ResetRow = Convert.ToInt32(_currentSelectedMovieNum / _loadNumColumnsForWidth);
+            int ResetRow = _currentSelectedMovieNum / _loadNumColumnsForWidth;
             SelectMovieAfterSaveAndReload(ResetRow, _currentSelectedMovieNum);
         }
 
@@ -34,7 +34,7 @@ namespace DML
             DML_Movie _movie = _movieList[_currentSelectedMovieNum];
             _movie.DiskType = _discTypeVHS;
             SaveThisMovieDetails(_movie, _movie.Title);
-            int ResetRow = Convert.ToInt32(_currentSelectedMovieNum / _loadNumColumnsForWidth);
+            int ResetRow = _currentSelectedMovieNum / _loadNumColumnsForWidth;
             SelectMovieAfterSaveAndReload(ResetRow, _currentSelectedMovieNum);
         }
 
@@ -141,7 +141,6 @@ namespace DML
         public void CreateResizedGridArray(List<DML_Movie> lst, int numRowsVisible)
         {
             int calcDiskTypeImageHeight = 0;
-            string _imageFileDirectory = _dvdCovers;
             int spaceBetweenImages = 0;
             int cal_L = 0;
             int currentPanelLeft = 0;
@@ -201,7 +200,7 @@ namespace DML
             }
 
             _highlighterPanelWidth = calcTotalImageWidth + _loadImageSizeW;
-            _highlighterWidth = (int)_loadImageSizeW;
+            _highlighterWidth = _loadImageSizeW;
             _highlighterBorderSpaceW = calcTotalImageWidth / 2;
             _loadDatagridWidth = PanelMovies.Width - (panelHScrollbarWidth + 30);
             _loadNumImagesRequired = lst.Count;
@@ -273,7 +272,7 @@ namespace DML
                 // loop size PctCurrentImage below. For a 234 px panel and a 200 px cover: (int)(34
                 // / 2.8) = 12.
                 _highlightPanelHeightDiff = (int)((_highlighterPanelHeight - _loadImageSizeH)/2.8);
-                _highlightPanelWidthDiff = ((_highlighterPanelWidth - (int)(_loadImageSizeW ))/3);                
+                _highlightPanelWidthDiff = ((_highlighterPanelWidth - _loadImageSizeW)/3);                
                 _imagePictureDisplay[i].Size = new System.Drawing.Size(_loadImageSizeW, _loadImageSizeH);
                 _imagePictureDisplay[i].Top = currentImageTop;
                 _imagePictureDisplay[i].Left = currentImageLeft;
@@ -400,7 +399,7 @@ namespace DML
         }
 
         /// <summary>
-        /// Sending WM_NCLBUTTONDOWN with hit-test value 2 (HTCAPTION) after ReleaseCapture makes
+        /// Sending WM_NCLBUTTONDOWN with hit-test value HT_CAPTION after ReleaseCapture makes
         /// Windows treat the press as a title-bar press, so dragging here moves the form. The other
         /// MouseDown handlers below repeat this.
         /// </summary>
@@ -411,7 +410,7 @@ namespace DML
                 if (e.Button == MouseButtons.Left)
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
                 
             }
@@ -424,7 +423,7 @@ namespace DML
                 if (e.Button == MouseButtons.Left)
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
 
             }
@@ -437,7 +436,7 @@ namespace DML
                 if (e.Button == MouseButtons.Left)
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
 
             }
@@ -450,7 +449,7 @@ namespace DML
                 if (e.Button == MouseButtons.Left)
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
 
             }
@@ -463,7 +462,7 @@ namespace DML
                 if (e.Button == MouseButtons.Left)
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
 
             }
@@ -476,7 +475,7 @@ namespace DML
                 if (e.Button == MouseButtons.Left)
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
 
             }
@@ -489,7 +488,7 @@ namespace DML
                 if (e.Button == MouseButtons.Left)
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
 
             }
@@ -502,7 +501,7 @@ namespace DML
                 if (e.Button == MouseButtons.Left)
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
 
             }
@@ -515,7 +514,7 @@ namespace DML
                 if (e.Button == MouseButtons.Left)
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
 
             }
@@ -540,7 +539,7 @@ namespace DML
                 if (e.Button == MouseButtons.Left)
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
 
             }
@@ -637,7 +636,7 @@ namespace DML
         /// becomes "c.jpg". With both flags set, the limit of 2 applies. Every element must be a
         /// string, or the foreach cast throws InvalidCastException.
         /// </summary>
-        public List<string> ArrayTostringList(ArrayList _array, bool _replaceAs, bool _removeHeader)
+        public List<string> ArrayToStringList(ArrayList _array, bool _replaceAs, bool _removeHeader)
         {
             int lng = 0;
             List<string> _new = new List<string>();
@@ -700,10 +699,10 @@ namespace DML
                 if (Convert.ToInt64(_m.LastUpdate) > _lastUpdate)
                 {
                     lng++;
-                    _cre = ArrayTostringList(_m.Crew, false, false);
-                    _cas = ArrayTostringList(_m.Cast, true, false);
-                    _gen = ArrayTostringList(_m.Genre, false, false);
-                    _thu = ArrayTostringList(_m.ImgThumb, false, true);
+                    _cre = ArrayToStringList(_m.Crew, false, false);
+                    _cas = ArrayToStringList(_m.Cast, true, false);
+                    _gen = ArrayToStringList(_m.Genre, false, false);
+                    _thu = ArrayToStringList(_m.ImgThumb, false, true);
                     string _legalTitle = GetLegalMovieTitle(_m.Title);
                     // The thumbnail is taken from the first of these that works: the saved thumb
                     // scaled to fit 270x405, then the cover, then the first ImgThumb URL, then the
@@ -719,7 +718,7 @@ namespace DML
                         {
                             // Unlike ScaleImage, this Bitmap constructor stretches the cover to
                             // exactly 270x405 without keeping its aspect ratio.
-                            using (Image _cover = Image.FromStream(new MemoryStream(File.ReadAllBytes(_CoverlLocation + _legalTitle + "_cover.jpg"))))
+                            using (Image _cover = Image.FromStream(new MemoryStream(File.ReadAllBytes(_CoverLocation + _legalTitle + "_cover.jpg"))))
                             using (var newImage = new Bitmap(_cover, 270, 405))
                             {
                                 using (FileStream _fs = File.Create(_ThumbnailLocation + _legalTitle + "_thumb.jpg")) { newImage.Save(_fs, System.Drawing.Imaging.ImageFormat.Jpeg); }
@@ -800,15 +799,14 @@ namespace DML
             _date = _date.AddDays(-30);
             // This builds a yyyymmdd number, so month 3 and day 9 add 309. The comparison is
             // strictly greater, so films updated on that exact day are left out.
-            int last31Updates = (_date.Year * 10000) + (_date.Month * 100) + _date.Day;
+            int cutoffDate = (_date.Year * 10000) + (_date.Month * 100) + _date.Day;
 
-            WriteUpdatesToFile(last31Updates);
+            WriteUpdatesToFile(cutoffDate);
         }
 
         private void MenuDMLMobileSpecDate_Click(object sender, EventArgs e)
         {
-            int last31Updates = 20180309;
-            WriteUpdatesToFile(last31Updates);
+            WriteUpdatesToFile(20180309);
         }
 
         private void MenuAddMovieManually_Click(object sender, EventArgs e)

@@ -360,7 +360,7 @@ namespace DML
 
             int _fromLeftAdj = (_imageAbsBottom / 2);
 
-            string _coverImageFilename = _dvdCovers;
+            string _coverImageFolder = _dvdCovers;
 
             string _legalTitle;
             string _filePath = "";
@@ -441,7 +441,7 @@ namespace DML
             // Example: 820 % (7 × 67) = 351, and 351 / 7 = 50 pixels per gap.
             int _wide = (_loadDatagridWidth) % (_loadNumColumnsForWidth * _loadImageSizeW);
 
-            int _newSIze = _wide / _loadNumColumnsForWidth;
+            int _spaceBetweenImages = _wide / _loadNumColumnsForWidth;
 
             // Rows needed for the whole list. A partial last row is added further down.
             _loadNumRows = _loadNumImagesRequired / _loadNumColumnsForWidth;
@@ -452,7 +452,7 @@ namespace DML
 
             int _loadNumImagesForDisplayed = _loadNumColumnsForWidth * numRowsVisible;
 
-            _fromLeftAdj = _fromLeftAdj + (_newSIze / 2);
+            _fromLeftAdj = _fromLeftAdj + (_spaceBetweenImages / 2);
 
 
             // When the leftover after dividing by columns exceeds half a tile, the tiles are
@@ -503,23 +503,22 @@ namespace DML
                     {
                         _rowChanged = true;
                         _loadTop = _labelBottom + _movieTileSpacer + _loadImageSizeH;
-                        _fromLeftAdj = (_imageAbsBottom / 2) + (_newSIze / 2);
+                        _fromLeftAdj = (_imageAbsBottom / 2) + (_spaceBetweenImages / 2);
                         PctArrowDown.Top = _loadTop;
                         PctArrowUp.Top = _loadTop + (_loadImageSizeH - PctArrowUp.Height);
                     }
                 }
 
-                PictureBox _writer = new PictureBox() { SizeMode = PictureBoxSizeMode.StretchImage, Size = new Size(_loadImageSizeW, _loadImageSizeH) };
+                PictureBox _coverBox = new PictureBox() { SizeMode = PictureBoxSizeMode.StretchImage, Size = new Size(_loadImageSizeW, _loadImageSizeH) };
                 _highlightPanelHeightDiff = (int)((_highlighterPanelHeight - _loadImageSizeH) / 2.8);
                 _highlightPanelWidthDiff = (_highlighterPanelWidth - _loadImageSizeW) / 3;
 
-                _writer.BorderStyle = BorderStyle.Fixed3D;
-                _imagePictureDisplay[index] = _writer;
+                _coverBox.BorderStyle = BorderStyle.Fixed3D;
+                _imagePictureDisplay[index] = _coverBox;
                 _imagePictureDisplay[index].Top = _newRowTop;
                 _imagePictureDisplay[index].Left = _newRowLeft;
 
-                PictureBox _writer2 = new PictureBox() { SizeMode = PictureBoxSizeMode.StretchImage, Size = new Size(_diskTypeSize, _diskTypeSize), BackColor = Color.Ivory, BorderStyle = BorderStyle.FixedSingle };
-                _imageDiskTypeDisplay[index] = _writer2;
+                _imageDiskTypeDisplay[index] = new PictureBox() { SizeMode = PictureBoxSizeMode.StretchImage, Size = new Size(_diskTypeSize, _diskTypeSize), BackColor = Color.Ivory, BorderStyle = BorderStyle.FixedSingle };
 
                 if (MovieIsAvailable(index))
                 {
@@ -546,7 +545,7 @@ namespace DML
                     // Cover files are found by the title with GetLegalMovieTitle applied plus
                     // "_cover.jpg". Titles without a file show the not-available image.
                     _legalTitle = GetLegalMovieTitle(_movieTitles[index]);
-                    _filePath = _coverImageFilename + _legalTitle + "_cover.jpg";
+                    _filePath = _coverImageFolder + _legalTitle + "_cover.jpg";
 
                     if (File.Exists(_filePath))
                     {
@@ -578,7 +577,7 @@ namespace DML
                 _adjustPanelTop[index] = _loadTop;
                 _adjustPanelLeft[index] = _fromLeftAdj;
                 // Advances one tile plus the shared gap to the next column.
-                _fromLeftAdj = _fromLeftAdj + _loadImageSizeW + _newSIze;
+                _fromLeftAdj = _fromLeftAdj + _loadImageSizeW + _spaceBetweenImages;
 
             }
 
@@ -683,7 +682,7 @@ namespace DML
                     }
                 }
 
-                LoadGridWithMovies(true, 999, 1); // true to +6, flase to -6, 999 to keep selected position
+                LoadGridWithMovies(true, 999, DECREMENT_INCREMENT.DECREMENT); // true to +6, flase to -6, 999 to keep selected position
             }
         }
 
@@ -716,7 +715,7 @@ namespace DML
                 {
                     FindIndexOfCurrentSelectedPanel(_currentSelectedMovieNum);
 
-                    LoadGridWithMovies(false, 999, 1); // true to +6, flase to -6, 999 to keep selected position
+                    LoadGridWithMovies(false, 999, DECREMENT_INCREMENT.DECREMENT); // true to +6, flase to -6, 999 to keep selected position
                 }
             }
         }
@@ -747,7 +746,7 @@ namespace DML
                 _mouseEventPictureIndex = 0;
             }
 
-            string _coverImageFilename = _dvdCovers;
+            string _coverImageFolder = _dvdCovers;
             string _filePath = "";
             string _legalTitle = "";
             Boolean _loadImage = false;
@@ -822,7 +821,7 @@ namespace DML
                     _arrayTags[i] = _movieIndex;
 
                     _legalTitle = GetLegalMovieTitle(_movieTitles[_movieIndex]);
-                    _filePath = _coverImageFilename + _legalTitle + "_cover.jpg";
+                    _filePath = _coverImageFolder + _legalTitle + "_cover.jpg";
 
                     if (File.Exists(_filePath))
                     {
@@ -857,7 +856,7 @@ namespace DML
                         _imagePictureDisplay[i].Tag = _movieIndex;
                         _arrayTags[i] = _movieIndex;
 
-                        _filePath = _coverImageFilename + _movieTitles[_movieIndex] + "_cover.jpg";
+                        _filePath = _coverImageFolder + _movieTitles[_movieIndex] + "_cover.jpg";
                         _imagePictureDisplay[i].Image = new Bitmap(Resources.DML_ThumbLarger.GetThumbnailImage(_loadImageSizeW, _loadImageSizeH, null, IntPtr.Zero));
                         _imageDiskTypeDisplay[i].Visible = false;
                         _loadImage = true;
