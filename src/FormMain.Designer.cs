@@ -29,7 +29,7 @@ namespace DML
             this.MenuFiles = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCopyImages = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCopyToHDMovieFolders = new System.Windows.Forms.ToolStripMenuItem();
-            this.MenucopyToMovieFolders = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuCopyToMovieFolders = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuFiles_CreateTxtFile = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPrintTitlesOnly = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPrintTitleAndDate = new System.Windows.Forms.ToolStripMenuItem();
@@ -39,7 +39,7 @@ namespace DML
             this.MenuMovieLoans = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuDMLMobile = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuBackupMovieFile = new System.Windows.Forms.ToolStripMenuItem();
-            this.MenucleanUpBackupFiles = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuCleanUpBackupFiles = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuHTML = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCreateNewHTML = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCreateViewHTML = new System.Windows.Forms.ToolStripMenuItem();
@@ -122,12 +122,12 @@ namespace DML
             this.mnuReconnectNetworkDrives = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCreateFolders = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCreateVideoFolders = new System.Windows.Forms.ToolStripMenuItem();
-            this.MenushowDiscrepancies = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuShowDiscrepancies = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuMovieNotAvailable = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuMultipleMovies = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuListAvailable = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuListAvailableOther = new System.Windows.Forms.ToolStripMenuItem();
-            this.MenucheckAndStoreColorDepthForAntiAlias = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuCheckAndStoreColorDepthForAntiAlias = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCheckThisImageDepth = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCheckAllImageDepths = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCheckImageDepthsFromHere = new System.Windows.Forms.ToolStripMenuItem();
@@ -437,7 +437,7 @@ namespace DML
             this.MenuMovieLoans,
             this.MenuDMLMobile,
             this.MenuBackupMovieFile,
-            this.MenucleanUpBackupFiles});
+            this.MenuCleanUpBackupFiles});
             this.MenuFiles.Name = "MenuFiles";
             this.MenuFiles.Text = "Files";
             // 
@@ -445,7 +445,7 @@ namespace DML
             // 
             this.MenuCopyImages.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MenuCopyToHDMovieFolders,
-            this.MenucopyToMovieFolders});
+            this.MenuCopyToMovieFolders});
             this.MenuCopyImages.Name = "MenuCopyImages";
             this.MenuCopyImages.Text = "Copy cover images";
             // 
@@ -455,11 +455,11 @@ namespace DML
             this.MenuCopyToHDMovieFolders.Text = "To the HD movie (DVD) folders";
             this.MenuCopyToHDMovieFolders.Click += new System.EventHandler(this.MenuCopyToHDMovieFolders_Click);
             // 
-            // MenucopyToMovieFolders
+            // MenuCopyToMovieFolders
             // 
-            this.MenucopyToMovieFolders.Name = "MenucopyToMovieFolders";
-            this.MenucopyToMovieFolders.Text = "To the movie folders";
-            this.MenucopyToMovieFolders.Click += new System.EventHandler(this.CopyToMovieFoldersToolStripMenuItem_Click);
+            this.MenuCopyToMovieFolders.Name = "MenuCopyToMovieFolders";
+            this.MenuCopyToMovieFolders.Text = "To the movie folders";
+            this.MenuCopyToMovieFolders.Click += new System.EventHandler(this.CopyToMovieFoldersToolStripMenuItem_Click);
             // 
             // MenuFiles_CreateTxtFile
             // 
@@ -520,11 +520,11 @@ namespace DML
             this.MenuBackupMovieFile.Text = "Back up the data files";
             this.MenuBackupMovieFile.Click += new System.EventHandler(this.MenuBackupMovieFile_Click);
             // 
-            // MenucleanUpBackupFiles
+            // MenuCleanUpBackupFiles
             // 
-            this.MenucleanUpBackupFiles.Name = "MenucleanUpBackupFiles";
-            this.MenucleanUpBackupFiles.Text = "Clean up the backup files";
-            this.MenucleanUpBackupFiles.Visible = false;
+            this.MenuCleanUpBackupFiles.Name = "MenuCleanUpBackupFiles";
+            this.MenuCleanUpBackupFiles.Text = "Clean up the backup files";
+            this.MenuCleanUpBackupFiles.Visible = false;
             // 
             // MenuHTML
             // 
@@ -1075,8 +1075,8 @@ namespace DML
             this.mnuReconnectNetworkDrives,
             this.MenuCreateFolders,
             this.mnuCreateVideoFolders,
-            this.MenushowDiscrepancies,
-            this.MenucheckAndStoreColorDepthForAntiAlias,
+            this.MenuShowDiscrepancies,
+            this.MenuCheckAndStoreColorDepthForAntiAlias,
             this.MenuVersion});
             this.MenuTools.Name = "MenuTools";
             this.MenuTools.Text = "Tools";
@@ -1099,15 +1099,15 @@ namespace DML
             this.mnuCreateVideoFolders.Text = "Create folders for missing movies...";
             this.mnuCreateVideoFolders.Click += new System.EventHandler(this.MenuCreateVideoFolders_Click);
             // 
-            // MenushowDiscrepancies
+            // MenuShowDiscrepancies
             // 
-            this.MenushowDiscrepancies.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MenuShowDiscrepancies.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MenuMovieNotAvailable,
             this.MenuMultipleMovies,
             this.MenuListAvailable,
             this.MenuListAvailableOther});
-            this.MenushowDiscrepancies.Name = "MenushowDiscrepancies";
-            this.MenushowDiscrepancies.Text = "Show discrepancies";
+            this.MenuShowDiscrepancies.Name = "MenuShowDiscrepancies";
+            this.MenuShowDiscrepancies.Text = "Show discrepancies";
             // 
             // MenuMovieNotAvailable
             // 
@@ -1133,14 +1133,14 @@ namespace DML
             this.MenuListAvailableOther.Text = "List the movie folders";
             this.MenuListAvailableOther.Click += new System.EventHandler(this.MenuListAvailableOther_Click);
             // 
-            // MenucheckAndStoreColorDepthForAntiAlias
+            // MenuCheckAndStoreColorDepthForAntiAlias
             // 
-            this.MenucheckAndStoreColorDepthForAntiAlias.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MenuCheckAndStoreColorDepthForAntiAlias.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MenuCheckThisImageDepth,
             this.MenuCheckAllImageDepths,
             this.MenuCheckImageDepthsFromHere});
-            this.MenucheckAndStoreColorDepthForAntiAlias.Name = "MenucheckAndStoreColorDepthForAntiAlias";
-            this.MenucheckAndStoreColorDepthForAntiAlias.Text = "Store the colour depth of backdrops";
+            this.MenuCheckAndStoreColorDepthForAntiAlias.Name = "MenuCheckAndStoreColorDepthForAntiAlias";
+            this.MenuCheckAndStoreColorDepthForAntiAlias.Text = "Store the colour depth of backdrops";
             // 
             // MenuCheckThisImageDepth
             // 

@@ -174,7 +174,7 @@ namespace DML
         private ToolStripMenuItem MenuFiles;
         private ToolStripMenuItem MenuCopyImages;
         private ToolStripMenuItem MenuCopyToHDMovieFolders;
-        private ToolStripMenuItem MenucopyToMovieFolders;
+        private ToolStripMenuItem MenuCopyToMovieFolders;
         private ToolStripMenuItem MenuFiles_CreateTxtFile;
         private ToolStripMenuItem MenuHTML;
         private ToolStripMenuItem MenuCreateNewHTML;
@@ -182,13 +182,13 @@ namespace DML
         private ToolStripMenuItem MenuViewHTML;
         private ToolStripMenuItem MenuSetupHTML;
         private ToolStripMenuItem MenuMobileHTML;
-        private ToolStripMenuItem MenushowDiscrepancies;
+        private ToolStripMenuItem MenuShowDiscrepancies;
         private ToolStripMenuItem MenuMovieNotAvailable;
         private ToolStripMenuItem MenuMultipleMovies;
         private ToolStripMenuItem MenuListAvailable;
         private ToolStripMenuItem MenuListAvailableOther;
         private ToolStripMenuItem MenuRemoveThe;
-        private ToolStripMenuItem MenucheckAndStoreColorDepthForAntiAlias;
+        private ToolStripMenuItem MenuCheckAndStoreColorDepthForAntiAlias;
         private ToolStripMenuItem MenuCheckThisImageDepth;
         private ToolStripMenuItem MenuCheckAllImageDepths;
         private ToolStripMenuItem MenuCheckImageDepthsFromHere;
@@ -402,7 +402,7 @@ namespace DML
         private ToolStripMenuItem mnuPrintTitleDateAndType;
         private ToolStripMenuItem mnuCreateFileSeparateFileType;
         private ToolStripMenuItem MenuBackupMovieFile;
-        private ToolStripMenuItem MenucleanUpBackupFiles;
+        private ToolStripMenuItem MenuCleanUpBackupFiles;
         private ToolStripMenuItem MenuSortAllReload;
         private ToolStripMenuItem MenuVersion;
         private PictureBox PctDML_Logo;

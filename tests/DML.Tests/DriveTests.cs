@@ -128,7 +128,7 @@ namespace DML.Tests
             {
                 Wait(form);
                 Harness.Click(form, "MenuCopyToHDMovieFolders");
-                Harness.Click(form, "MenucopyToMovieFolders");
+                Harness.Click(form, "MenuCopyToMovieFolders");
             });
             Assert.Equal(File.ReadAllBytes(cover), File.ReadAllBytes($"/MyMovies/{a}/Folder.jpg"));
             Assert.Equal(File.ReadAllBytes(cover), File.ReadAllBytes($"/MyHDMovies/{b}/Folder.jpg"));
