@@ -45,7 +45,7 @@ namespace DML
             _msBudget = _tmdb.GetBudget();
             _msRevenue = _tmdb.GetRevenue();
             _msStudioName = _sc.CheckForAfflictions(_tmdb.GetMovieStudio());
-            _msTmdbURL = _tmdb.GettmdbURLForMovie();
+            _msTmdbURL = _tmdb.GetTmdbURLForMovie();
             _genres = _tmdb.GetGenre();
             // Each genre is followed by four spaces, and SetGenreForSave splits this text back on
             // runs of two or more spaces. For example, ["Action", "Science Fiction"] becomes

@@ -186,7 +186,7 @@ namespace DML
 
         string[] _musicFileTypes = new string[] { ".mp3", ".wma" };
 
-        string[] _seperatList = new string[] { "~" };
+        string[] _separatorList = new string[] { "~" };
 
         string[] _songToPlay = new string[2];
 
@@ -525,7 +525,6 @@ namespace DML
             SetGenreMenuArray();
             LoadGenreParameters();
 
-            string[] _extsToDisplay = _params_FileExts.Params;
 
             //sets the movie file paths to determine if the movie is available to play,  &&   Sets up music player
             SetMovieFilePaths();
@@ -593,8 +592,8 @@ namespace DML
         /// </summary>
         public void SetupLabelFonts()
         {
-            FontStyle fsBold = FontStyle.Regular;
-            FontStyle fsReg = FontStyle.Regular;
+            FontStyle labelFontStyle = FontStyle.Regular;
+            FontStyle musicFontStyle = FontStyle.Regular;
 
             string[] fontsize = new string[6];
 
@@ -663,20 +662,20 @@ namespace DML
                         // below.
                         if (_fontsize[3].ToUpper() == "TRUE")
                         {
-                            fsBold = FontStyle.Bold;
+                            labelFontStyle = FontStyle.Bold;
                         }
                         else
                         {
-                            fsBold = FontStyle.Regular;
+                            labelFontStyle = FontStyle.Regular;
                         }
 
                         if (_fontsize[4].ToUpper() == "TRUE")
                         {
-                            fsReg = FontStyle.Bold;
+                            musicFontStyle = FontStyle.Bold;
                         }
                         else
                         {
-                            fsReg = FontStyle.Regular;
+                            musicFontStyle = FontStyle.Regular;
                         }
 
                         // float.Parse uses the current culture's decimal separator. A size that
@@ -685,16 +684,16 @@ namespace DML
                         // ones keep their previous values.
                         float parFontSize = float.Parse(_fontsize[0], System.Globalization.NumberStyles.Float);
 
-                        _lblOViewFontSize = new Font("Tahoma", parFontSize, fsBold);
+                        _lblOViewFontSize = new Font("Tahoma", parFontSize, labelFontStyle);
 
                         parFontSize = float.Parse(_fontsize[1], System.Globalization.NumberStyles.Float);
-                        _lblCastFontSize = new Font("Tahoma", parFontSize, fsBold);
+                        _lblCastFontSize = new Font("Tahoma", parFontSize, labelFontStyle);
 
                         parFontSize = float.Parse(_fontsize[2], System.Globalization.NumberStyles.Float);
-                        _lblCreditFontSize = new Font("Tahoma", parFontSize, fsBold);
+                        _lblCreditFontSize = new Font("Tahoma", parFontSize, labelFontStyle);
 
                         parFontSize = float.Parse(_fontsize[5], System.Globalization.NumberStyles.Float);
-                        _musicListFontSize = new Font("Tahoma", parFontSize, fsReg);
+                        _musicListFontSize = new Font("Tahoma", parFontSize, musicFontStyle);
                     }
                     catch (Exception ex)
                     {
@@ -724,34 +723,34 @@ namespace DML
                 {
                     if (_fontsize[3].ToUpper() == "TRUE")
                     {
-                        fsBold = FontStyle.Bold;
+                        labelFontStyle = FontStyle.Bold;
                     }
                     else
                     {
-                        fsBold = FontStyle.Regular;
+                        labelFontStyle = FontStyle.Regular;
                     }
 
                     if (_fontsize[4].ToUpper() == "TRUE")
                     {
-                        fsReg = FontStyle.Bold;
+                        musicFontStyle = FontStyle.Bold;
                     }
                     else
                     {
-                        fsReg = FontStyle.Regular;
+                        musicFontStyle = FontStyle.Regular;
                     }
 
                     float parFontSize = float.Parse(_fontsize[0], System.Globalization.NumberStyles.Float);
 
-                    _lblOViewFontSize = new Font("Tahoma", parFontSize, fsBold);
+                    _lblOViewFontSize = new Font("Tahoma", parFontSize, labelFontStyle);
 
                     parFontSize = float.Parse(_fontsize[1], System.Globalization.NumberStyles.Float);
-                    _lblCastFontSize = new Font("Tahoma", parFontSize, fsBold);
+                    _lblCastFontSize = new Font("Tahoma", parFontSize, labelFontStyle);
 
                     parFontSize = float.Parse(_fontsize[2], System.Globalization.NumberStyles.Float);
-                    _lblCreditFontSize = new Font("Tahoma", parFontSize, fsBold);
+                    _lblCreditFontSize = new Font("Tahoma", parFontSize, labelFontStyle);
 
                     parFontSize = float.Parse(_fontsize[5], System.Globalization.NumberStyles.Float);
-                    _musicListFontSize = new Font("Tahoma", parFontSize, fsReg);
+                    _musicListFontSize = new Font("Tahoma", parFontSize, musicFontStyle);
                 }
                 catch (Exception ex)
                 {
@@ -943,9 +942,7 @@ namespace DML
             ClearAllFieldsForNewLoad();
 
             ClearAllArrays();
-            bool retVal = GetMovieData(val, _index);
-
-            return retVal;
+            return GetMovieData(val, _index);
         }
 
         private void ClearAllFieldsForNewLoad()
@@ -1045,7 +1042,7 @@ namespace DML
             _msBudget = _tmdb.GetBudget();
             _msRevenue = _tmdb.GetRevenue();
             _msStudioName = _sc.CheckForAfflictions(_tmdb.GetMovieStudio());
-            _msTmdbURL = _tmdb.GettmdbURLForMovie();
+            _msTmdbURL = _tmdb.GetTmdbURLForMovie();
 
             _genres = _tmdb.GetGenre();
             _msGenre = GetGenreText(_genres);
@@ -1086,7 +1083,7 @@ namespace DML
             _msBudget = _tmdb.GetBudget();
             _msRevenue = _tmdb.GetRevenue();
             _msStudioName = _sc.CheckForAfflictions(_tmdb.GetMovieStudio());
-            _msTmdbURL = _tmdb.GettmdbURLForMovie();
+            _msTmdbURL = _tmdb.GetTmdbURLForMovie();
 
             _genres = _tmdb.GetGenre();
             _msGenre = GetGenreText(_genres);

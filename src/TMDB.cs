@@ -50,7 +50,7 @@ namespace DML
         public string _thumbnail = "";
         public string _cover = "";
         public string _backdrop = "";
-        public string _prodCompanieString = "";
+        public string _prodCompanyString = "";
         public string _prodCountryString = "";
         public string _languageString = "";
         public string _backdropString = "";
@@ -123,9 +123,7 @@ namespace DML
         {
             _title = title;
             SetAPIKey(apiKey);
-            char[] splitChar1 = { '{' };
-            char[] splitChar2 = { ',' };
-            bool _leaveTread = false;
+            bool _startPagingThread = false;
             // The raw apiKey argument goes into the URL rather than the stored _apiKey, so this
             // search uses the caller's key even when SetAPIKey kept an older one.
             _startURL = "http://api.themoviedb.org/3/search/movie?api_key=" + apiKey + "&query=";
@@ -143,26 +141,25 @@ namespace DML
             _numResultsAvailable = newMovieRes.total_results;
             _multiTitles.Clear();
             _allResults.Clear();
-            string[] _stringArr = new string[4];     //id, posterpath, title, release date
             // Only when more than one match exists does the user pick, and only when more than one
             // page exists does the background thread fetch the rest.
             if (_count > 1)
             {
                 if (_numPagesAvailable > 1)
                 {
-                    _leaveTread = true;
+                    _startPagingThread = true;
                     tmdbThread = new Thread(TMDBDownloadThread);
                 }
                 else
                 {
-                    _leaveTread = false;
+                    _startPagingThread = false;
                 }
                 _frmMulti = new FormMultiTitles();
                 // Passes _formM, not frm; it is whatever SetThisForm or an earlier multi-search
                 // stored, and may be null.
-                _frmMulti.LoadMultiData(newMovieRes, this,_formM, _ismovie, _leaveTread,_title);
+                _frmMulti.LoadMultiData(newMovieRes, this,_formM, _ismovie, _startPagingThread,_title);
                 _frmMulti.Show();
-                if (_leaveTread) tmdbThread.Start();
+                if (_startPagingThread) tmdbThread.Start();
             }
             else if (_count == 1)
             {
@@ -184,8 +181,6 @@ namespace DML
         {
             _title = title;
             SetAPIKey(apiKey);
-            char[] splitChar1 = { '{' };
-            char[] splitChar2 = { ',' };
             _startURL = "http://api.themoviedb.org/3/search/movie?api_key=" + apiKey + "&query=";
             _startURL4Get = "http://api.themoviedb.org/3/movie/";
             string url1 = _startURL + Uri.EscapeDataString(_title ?? "");
@@ -199,7 +194,6 @@ namespace DML
             _numResultsAvailable = newMovieRes.total_results;
             _multiTitles.Clear();
             _allResults.Clear();
-            string[] _stringArr = new string[4];     //id, posterpath, title, release date
             bool _foundYear = false;
             if (_count >= 1)
             {
@@ -338,8 +332,6 @@ namespace DML
             _title = title;
             SetAPIKey(apiKey);
             _userChooses = userChoice;
-            char[] splitChar1 = { '{' };
-            char[] splitChar2 = { ',' };
             _startURL = "http://api.themoviedb.org/3/search/movie?query=";
             _startURL4Get = "http://api.themoviedb.org/3/movie/";
             // Unlike the other searches, this one puts the stored _apiKey after the query rather
@@ -355,7 +347,6 @@ namespace DML
             SearchResults newMovieRes = JsonConvert.DeserializeObject<SearchResults>(returnData);
             int _count = newMovieRes.results.Length;
             _multiTitles.Clear();
-            string[] _stringArr = new string[4];     //id, posterpath, title, release date
             if (_count > 1)
             {
                 _searchResultOK = true;
@@ -406,17 +397,16 @@ namespace DML
         /// </summary>
         public void GetNewImageData(string _TMDB_ID)
         {
-            string _TMDB_id = _TMDB_ID;
-            string values = GetTMDBMovie(_TMDB_id);
+            string values = GetTMDBMovie(_TMDB_ID);
             _searchResultOK = values != "";
             if (!_searchResultOK)
             {
                 return;
             }
-            TMDBMovieAllData valTest = JsonConvert.DeserializeObject<TMDBMovieAllData>(values);
-            _backdropImage = GetBackdropImages(valTest.images);
-            _coverImage = GetCoverImages(valTest.images);
-            _thumbImage = GetThumbImages(valTest.images);
+            TMDBMovieAllData movieData = JsonConvert.DeserializeObject<TMDBMovieAllData>(values);
+            _backdropImage = GetBackdropImages(movieData.images);
+            _coverImage = GetCoverImages(movieData.images);
+            _thumbImage = GetThumbImages(movieData.images);
         }
         /// <summary>
         /// Reads the _TMDB_id field, not the _TMDB_ID parameter, so callers must set the field
@@ -436,42 +426,42 @@ namespace DML
             {
                 return;
             }
-            TMDBMovieAllData valTest = JsonConvert.DeserializeObject<TMDBMovieAllData>(values);
+            TMDBMovieAllData movieData = JsonConvert.DeserializeObject<TMDBMovieAllData>(values);
             _movst = new List<TMDBMovieStudio>();
             // Each studio entry is turned back into JSON and parsed again; an entry that fails is
             // dropped and the rest are still kept.
-            for (int ii = 0; ii < valTest.production_companies.Count; ii++)
+            for (int ii = 0; ii < movieData.production_companies.Count; ii++)
             {
                 try
                 {
-                    string st = valTest.production_companies[ii].ToString();
+                    string st = movieData.production_companies[ii].ToString();
                     _movst.Add(JsonConvert.DeserializeObject<TMDBMovieStudio>(st));
                 }
                 catch
                 { }
             }
-            _backdropImage = GetBackdropImages(valTest.images);
-            _coverImage = GetCoverImages(valTest.images);
-            _thumbImage = GetThumbImages(valTest.images);
-            SetCastFields(valTest.credits);
-            SetCrewFields(valTest.credits);
+            _backdropImage = GetBackdropImages(movieData.images);
+            _coverImage = GetCoverImages(movieData.images);
+            _thumbImage = GetThumbImages(movieData.images);
+            SetCastFields(movieData.credits);
+            SetCrewFields(movieData.credits);
 
             // Takes the first non-empty US certification; if there is none, it stays empty.
             _certification = "";
-            for (int i = 0; i < valTest.releases.countries.Length; i++)
+            for (int i = 0; i < movieData.releases.countries.Length; i++)
             {
-                if (valTest.releases.countries[i].iso_3166_1 == "US")
+                if (movieData.releases.countries[i].iso_3166_1 == "US")
                 {
-                    if (valTest.releases.countries[i].certification != "")
+                    if (movieData.releases.countries[i].certification != "")
                     {
-                        _certification = valTest.releases.countries[i].certification;
+                        _certification = movieData.releases.countries[i].certification;
                         break;
                     }
                 }
             }
-            for (int i = 0; i < valTest.genres.Length; i++ )
+            for (int i = 0; i < movieData.genres.Length; i++ )
             {
-                _genres.Add(valTest.genres[i].name);
+                _genres.Add(movieData.genres[i].name);
             }
 
             // Studio names are joined with ", " in the order received, for example "A, B".
@@ -489,27 +479,27 @@ namespace DML
                     _movieStudio = _movieStudio + ", " + _ms.name;
                 }
             }
-            _title = valTest.title;
-            _IMDB_id = valTest.imdb_id;
-            _releaseDate = valTest.release_date;
-            _runtime = valTest.runtime;
-            _tagline = valTest.tagline;
-            _originalTitle = valTest.original_title;
-            _Overview = valTest.overview;
-            _movieURL = valTest.homepage;
-            _budget = valTest.budget;
-            _revenue = valTest.revenue;
+            _title = movieData.title;
+            _IMDB_id = movieData.imdb_id;
+            _releaseDate = movieData.release_date;
+            _runtime = movieData.runtime;
+            _tagline = movieData.tagline;
+            _originalTitle = movieData.original_title;
+            _Overview = movieData.overview;
+            _movieURL = movieData.homepage;
+            _budget = movieData.budget;
+            _revenue = movieData.revenue;
         }
         private delegate void SetTextCallback(string text);
-        public void SetThumbFromIMDB(Image img)
+        public void SetThumbFromTMDB(Image img)
         {
             _Image_Small = img;
         }
-        public void SetCoverFromIMDB(Image img)
+        public void SetCoverFromTMDB(Image img)
         {
             _Image_Normal = img;
         }
-        public void SetBackdropFromIMDB(Image img)
+        public void SetBackdropFromTMDB(Image img)
         {
             _Image_Large = img;
         }
@@ -636,7 +626,7 @@ namespace DML
         {
             _movieStudio = val;
         }
-        public string GettmdbURLForMovie()
+        public string GetTmdbURLForMovie()
         {
             return _tmdbURL;
         }
@@ -700,14 +690,14 @@ namespace DML
             {
                 _startURL4Get = "http://api.themoviedb.org/3/movie/";
             }
-            string json1 = _startURL4Get + MovieNum + "?&api_key=" + _apiKey + "&append_to_response=images,credits,releases";
+            string url = _startURL4Get + MovieNum + "?&api_key=" + _apiKey + "&append_to_response=images,credits,releases";
             WebClient webClient = new WebClient();
             webClient.Encoding = Encoding.UTF8;
             string returnData = string.Empty;
             webClient.Headers.Add("Accept", "application/json");
             try
             {
-                returnData = webClient.DownloadString(json1);
+                returnData = webClient.DownloadString(url);
             }
             catch (Exception exp)
             {
@@ -718,14 +708,14 @@ namespace DML
         }
         private static string GetTMDBMovieImages(string MovieNum)
         {
-            string json1 = _startURL4Get + MovieNum + "/images?&api_key=" + _apiKey;
+            string url = _startURL4Get + MovieNum + "/images?&api_key=" + _apiKey;
             WebClient webClient = new WebClient();
             webClient.Encoding = Encoding.UTF8;
             string returnData = string.Empty;
             webClient.Headers.Add("Accept", "application/json");
             try
             {
-                returnData = webClient.DownloadString(json1);
+                returnData = webClient.DownloadString(url);
             }
             catch (Exception exp)
             {
@@ -735,14 +725,14 @@ namespace DML
         }
         private static string GetTMDBMoviePeople(string MovieNum)
         {
-            string json1 = _startURL4Get + MovieNum + "/credits?&api_key=" + _apiKey;
+            string url = _startURL4Get + MovieNum + "/credits?&api_key=" + _apiKey;
             WebClient webClient = new WebClient();
             webClient.Encoding = Encoding.UTF8;
             string returnData = string.Empty;
             webClient.Headers.Add("Accept", "application/json");
             try
             {
-                returnData = webClient.DownloadString(json1);
+                returnData = webClient.DownloadString(url);
             }
             catch (Exception exp)
             {
@@ -752,14 +742,14 @@ namespace DML
         }
         private static string GetTMDBCertification(string MovieNum)
         {
-            string json1 = _startURL4Get + MovieNum + "/releases?&api_key=" + _apiKey;
+            string url = _startURL4Get + MovieNum + "/releases?&api_key=" + _apiKey;
             WebClient webClient = new WebClient();
             webClient.Encoding = Encoding.UTF8;
             string returnData = string.Empty;
             webClient.Headers.Add("Accept", "application/json");
             try
             {
-                returnData = webClient.DownloadString(json1);
+                returnData = webClient.DownloadString(url);
             }
             catch (Exception exp)
             {
@@ -840,7 +830,7 @@ namespace DML
         /// Results go to the add/edit form when one is set, otherwise to the main form, which must
         /// then be set.
         /// </summary>
-        public void SetresultsFromMultiSearch()
+        public void SetResultsFromMultiSearch()
         {
             if(_frmMulti!=null)
             {

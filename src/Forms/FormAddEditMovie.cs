@@ -153,7 +153,7 @@ namespace DML
             int depth = _formMain.SaveImagesForTitle(title, _tmdb.GetImageThumb(), _tmdb.GetImageCovers(), _tmdb.GetImageBackdrop());
             CreateMovieFolder(_createVideoSub, _folders[0], title);
             CreateMovieFolder(_createDVDSub, _folders[1], title);
-            DML_Movie mov = new DML_Movie(title, depth, 1, _tmdb.GetID(), _tmdb.GetIMDB_ID(), _tmdb.GettmdbURLForMovie(),
+            DML_Movie mov = new DML_Movie(title, depth, 1, _tmdb.GetID(), _tmdb.GetIMDB_ID(), _tmdb.GetTmdbURLForMovie(),
                 TextBoxCertification.Text, TextBoxReleaseDate.Text, TextBoxRuntime.Text, TextBoxOverview.Text, TextBoxTagline.Text, _tmdb.GetBudget(), _tmdb.GetRevenue(),
                 _tmdb.GetMovieUrl(), TextBoxStudio.Text, _formMain.RemoveLeadingTHE(title), _discType, "", ToList(TextBoxGenres.Text, ','),
                 ToList(TextBoxCrew.Text, '\r', '\n'), ToList(TextBoxCast.Text, '\r', '\n'), _tmdb.GetImageThumb(), _tmdb.GetImageCovers(), _tmdb.GetImageBackdrop());

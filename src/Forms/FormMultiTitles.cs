@@ -9,7 +9,7 @@ namespace DML
     /// The pick list shown when a TMDB search finds several titles. It shows page 1 of the search;
     /// once TMDB's paging thread has fetched the other pages (TMDB._allResults), the arrows page
     /// through them. A pick loads that movie into TMDB and hands it on through
-    /// SetresultsFromMultiSearch; closing without a pick lets a waiting batch go on.
+    /// SetResultsFromMultiSearch; closing without a pick lets a waiting batch go on.
     /// </summary>
     public class FormMultiTitles : Form
     {
@@ -126,7 +126,7 @@ namespace DML
             Hide();
             _tmdb.SetTMDB_ID(_shown[ListTitles.SelectedIndex].id);
             _tmdb.GetAllMovieData(_tmdb.GetID(), _isMovie);
-            _tmdb.SetresultsFromMultiSearch();
+            _tmdb.SetResultsFromMultiSearch();
             Close();
         }
 
