@@ -350,7 +350,7 @@ namespace DML
         public void SetupMovieListForLoad()
         {
             var sbCredits = new System.Text.StringBuilder();
-            var sbCast = new System.Collections.ArrayList();
+            var castList = new System.Collections.ArrayList();
 
             if (_movieList != null && _movieList.Count > 0)
             {
@@ -367,7 +367,7 @@ namespace DML
                     // One builder is reused for every movie, so it is cleared at the start of each
                     // pass. Otherwise each movie's credits would carry the earlier ones.
                     sbCredits.Clear();
-                    sbCast = _movieList[i].Cast;
+                    castList = _movieList[i].Cast;
                     _movieTitles.Add(_movieList[i].Title);
                     _movieTaglines[i] = _movieList[i].Tagline;
                     _movieOverviews[i] = _movieList[i].Overview;
@@ -398,7 +398,7 @@ namespace DML
                     }
 
                     _movieCredits[i] = sbCredits.ToString(); ;
-                    _movieCasts[i] = GetStringFromArray(sbCast, true);
+                    _movieCasts[i] = GetStringFromArray(castList, true);
                 }
 
             }
@@ -680,7 +680,7 @@ namespace DML
                     string[] _castToSplit = _movieCasts[_currentSelectedMovieNum].Split(_splitter, StringSplitOptions.RemoveEmptyEntries);
                     var _castString1 = new System.Text.StringBuilder();
                     var _castString2 = new System.Text.StringBuilder();
-                    int _useColorThreeDepth = 1;
+                    int _movieColorDepth = 1;
 
                     double _numLinesNeeded;
 
@@ -692,7 +692,7 @@ namespace DML
                         // _startDefault picks the start of a group. The first cut that the movie's
                         // AvgColorDepth exceeds chooses the brush from _textColorsToUse.
                         int[] _depthColorCuts = { 90, 0, 170, 90, 0, 180, 130, 90, 0, 200, 160, 110, 60, 0 };
-                        _useColorThreeDepth = _thisMov.AvgColorDepth;
+                        _movieColorDepth = _thisMov.AvgColorDepth;
                         int _startArray = _textColorsToUse[0]; int _useArrayStart = 0; int _startDefault = 0;
                         // _textColorsToUse[0] is the number of colours. The values 3, 4 and 5 give
                         // groups starting at 2, 5 and 9. Any other count starts at group 0.
@@ -705,7 +705,7 @@ namespace DML
                         // brush. A depth of 0 or below keeps the previous _defaultBrush.
                         for ( int q = _startDefault; q < _useArrayStart; q++)
                         {
-                            if (_useColorThreeDepth > _depthColorCuts[q])
+                            if (_movieColorDepth > _depthColorCuts[q])
                             {
                                 _defaultBrush.Dispose();
                                 _defaultBrush = new System.Drawing.SolidBrush(_depthColorArray[_textColorsToUse[_thisCount]]);
